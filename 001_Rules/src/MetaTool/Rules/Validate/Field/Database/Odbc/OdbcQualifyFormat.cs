@@ -1,0 +1,9 @@
+namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
+{
+    internal enum QualifyFormat
+    {
+        Default,
+        OrderByTable,
+        OrderBySchema
+    }
+}

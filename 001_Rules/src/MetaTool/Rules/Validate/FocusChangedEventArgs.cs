@@ -1,0 +1,13 @@
+using System;
+
+namespace CB_MetaTool.Rules.Validate
+{
+    class FocusChangedEventArgs : EventArgs
+    {
+        public readonly int Id;
+        internal FocusChangedEventArgs(int id)
+        {
+            Id = id;
+        }
+    }
+}

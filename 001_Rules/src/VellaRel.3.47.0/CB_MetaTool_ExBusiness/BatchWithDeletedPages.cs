@@ -1,0 +1,254 @@
+using System;
+using System.Collections;
+using Kofax.Eclipse.Base;
+using CB_MetaToolLib_3._3;
+
+namespace VellaRel._3
+{
+    class BatchWithDeletedPages : ICbBatch
+    {
+	internal BatchWithDeletedPages(bool exporting, System.Collections.Generic.IList<IExporter> exporters, GALRANIA.Common.ProgressSettings progressSettings, string progressLevel, string jobName, ICbBatch batch, string deletePageField, int deletePageFieldCondition, IExtractRule[] separateRules)
+	{
+	    if (string.IsNullOrEmpty(deletePageField))
+	    {
+		throw new System.Exception("No delete page field selected.");
+	    }
+	    this.m_Exporters = exporters;
+	    this.m_JobName = jobName;
+	    this.m_Batch = batch;
+	    this.m_BatchSheetCount = GALRANIA.Common.Utilities.BatchSheetCount(this.m_Batch);
+	    this.m_BatchPageCount = BatchWithDeletedPages.BatchPageCount(this.m_Batch);
+	    this.m_TotalImagesCount = 0;
+	    int indexFieldCount = batch.IndexFieldCount;
+	    string[] array = new string[indexFieldCount];
+	    for (int i = 0; i < indexFieldCount; i++)
+	    {
+		array[i] = batch.GetIndexField(i).Label;
+	    }
+	    int index = this.GetIndex(array, deletePageField);
+	    System.Collections.Generic.List<ICbDocument> list = new System.Collections.Generic.List<ICbDocument>();
+	    IExtractRule[] array2 = separateRules;
+	    bool[] array3 = new bool[array2.Length];
+	    int num = -1;
+	    try
+	    {
+		for (int i = 0; i < array2.Length; i++)
+		{
+		    array2[i].StartExtract();
+		    array3[i] = true;
+		}
+		for (int j = 0; j < batch.DocumentCount; j++)
+		{
+		    ICbDocument document = batch.GetDocument(j + batch.FirstDocumentNumber);
+		    DocumentAppendPage2 documentAppendPage = new DocumentAppendPage2(document);
+		    for (int k = 1; k <= document.PageCount; k++)
+		    {
+			num++;
+			IPage page = document.GetPage(k);
+			IndexInfo[] array4 = new IndexInfo[indexFieldCount];
+			for (int l = 0; l < indexFieldCount; l++)
+			{
+			    array4[l] = new IndexInfo(array[l], document.GetIndexDataValue(l));
+			}
+			this.ApplyRules(exporting, progressSettings, progressLevel, (num + 1), document, page.Number - 1, separateRules, ref array4);
+			string allValues = array4[index].AllValues(" ");
+			if ((0 == deletePageFieldCondition && string.IsNullOrEmpty(allValues)) || (1 == deletePageFieldCondition && !string.IsNullOrEmpty(allValues)))
+			{
+			    documentAppendPage.Add(document.GetPage(k));
+			}
+		    }
+		    if (0 < documentAppendPage.PageCount)
+		    {
+			list.Add(documentAppendPage);
+			this.m_TotalImagesCount += documentAppendPage.PageCount;
+		    }
+		}
+	    }
+	    finally
+	    {
+		for (int j = 0; j < array2.Length; j++)
+		{
+		    if (array3[j])
+		    {
+			array2[j].EndExtract();
+			array3[j] = false;
+		    }
+		}
+	    }
+	    this.m_Document = list.ToArray();
+	}
+
+	private static int BatchPageCount(ICbBatch batch)
+	{
+	    int num = 0;
+	    for (int i = 0; i < batch.DocumentCount; i++)
+	    {
+		ICbDocument document = batch.GetDocument(i + batch.FirstDocumentNumber);
+		num += document.PageCount;
+	    }
+	    return num;
+	}
+
+	private int GetIndex(string[] indexLabels, string name)
+	{
+	    for (int i = 0; i < indexLabels.Length; i++)
+	    {
+		if (name == indexLabels[i])
+		{
+		    return i;
+		}
+	    }
+	    throw new Exception(string.Format("Cannot find Index field {0}.", name));
+	}
+
+	private void ApplyRules(bool exporting, GALRANIA.Common.ProgressSettings progressSettings, string progressLevel, int batchPageNumber, ICbDocument document, int pageIndex, IExtractRule[] rules, ref IndexInfo[] indexInfo)
+	{
+	    int num = 0;
+	    string str = string.Empty;
+	    try
+	    {
+		foreach (IExtractRule extractRule in rules)
+		{
+		    num++;
+		    str = extractRule.Name;
+		    if (extractRule.Enabled)
+		    {
+			extractRule.Apply(exporting, this.m_Exporters, progressSettings, progressLevel, BrowseMode.Page, this.m_JobName, this.m_Batch.Name, this.m_Batch.DocumentCount, this.m_BatchPageCount, this.m_BatchSheetCount, System.DateTime.Now, batchPageNumber, document, System.DateTime.Now, pageIndex + 1, ref indexInfo);
+		    }
+		}
+	    }
+	    catch (System.Exception ex)
+	    {
+		throw new System.Exception(string.Format("Rule {0}, {1}: {2}", num, str, ex.Message));
+	    }
+	}
+
+	public string Name
+	{
+	    get
+	    {
+		return this.m_Batch.Name;
+	    }
+	}
+
+	public System.DateTime CreationDateTime
+	{
+	    get
+	    {
+		return this.m_Batch.CreationDateTime;
+	    }
+	}
+
+	public int IndexFieldCount
+	{
+	    get
+	    {
+		return this.m_Batch.IndexFieldCount;
+	    }
+	}
+
+	public IIndexField GetIndexField(int position)
+	{
+	    return this.m_Batch.GetIndexField(position);
+	}
+
+	public int DocumentCount
+	{
+	    get
+	    {
+		return this.m_Document.Length;
+	    }
+	}
+
+	public int FirstDocumentNumber
+	{
+	    get
+	    {
+		return this.m_Batch.FirstDocumentNumber;
+	    }
+	}
+
+	public int LastDocumentNumber
+	{
+	    get
+	    {
+		return this.m_Batch.FirstDocumentNumber + this.DocumentCount - 1;
+	    }
+	}
+
+	public ICbDocument GetDocument(int docNumber)
+	{
+	    return this.m_Document[docNumber - 1];
+	}
+
+	public int BitonalImagesCount
+	{
+	    get
+	    {
+		return 0;
+	    }
+	}
+
+	public int ColorImagesCount
+	{
+	    get
+	    {
+		return this.m_TotalImagesCount;
+	    }
+	}
+
+	public int GrayscaleImagesCount
+	{
+	    get
+	    {
+		return 0;
+	    }
+	}
+
+	public int ManuallyDeletedPagesCount
+	{
+	    get
+	    {
+		return this.m_Batch.ManuallyDeletedPagesCount;
+	    }
+	}
+
+	public int TotalImagesCount
+	{
+	    get
+	    {
+		return this.m_TotalImagesCount;
+	    }
+	}
+
+	public int TotalPagesCount
+	{
+	    get
+	    {
+		return this.m_TotalImagesCount;
+	    }
+	}
+
+	public int VRSDeletedPagesCount
+	{
+	    get
+	    {
+		return this.m_Batch.VRSDeletedPagesCount;
+	    }
+	}
+
+	private readonly System.Collections.Generic.IList<IExporter> m_Exporters;
+
+	private readonly string m_JobName;
+
+	private readonly ICbBatch m_Batch;
+
+	private readonly int m_BatchSheetCount;
+
+	private readonly int m_BatchPageCount;
+
+	private readonly ICbDocument[] m_Document;
+
+	private readonly int m_TotalImagesCount;
+    }
+}
