@@ -33,7 +33,7 @@ namespace ObdaTro._3
                         cmdLine = cmdLine.Substring(1 + pos);
                     }
                 }
-                var param = cmdLine.Trim();
+                var param = cmdLine.Trim().Trim('"');
                 using (var pdf = new Pdf(param))
                 {
                     for (var pageIndex = 0; pageIndex < pdf.PageCount; pageIndex++)

@@ -30,8 +30,7 @@ namespace JalviNor.PdfLib
             m_Document = m_Pdf.OpenDocumentFromFile(fileName, null, null);
             m_FileName = fileName;
         }
-        [DllImport("ObdaTro.3.dll", EntryPoint = "PXC_GetInstance")]
-        public static extern IntPtr PXC_GetInstance86(out IPXC_Inst pInst);
+        public static IntPtr PXC_GetInstance86(out IPXC_Inst pInst) => PXC.GetInstance(out pInst);
 
         /// <summary>
         /// Dispose
