@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 namespace GALRANIA.Common
 {
     //===================================================================================================
-    internal class Utilities
+    internal partial class Utilities
     {
         internal enum SpecialName
         {
@@ -57,7 +57,7 @@ namespace GALRANIA.Common
                 case SpecialName.ExportTempDirectory:
                     string exportTempDirectory = Path.Combine(
                                                      Path.Combine(Path.GetTempPath(),
-                                                                  "DorreNia\\Express\\ExportConnectors"), param);
+                                                                  Path.Combine("DorreNia", "Express", "ExportConnectors")), param);
                     Directory.CreateDirectory(exportTempDirectory);
                     return exportTempDirectory;
 
@@ -67,7 +67,7 @@ namespace GALRANIA.Common
                     return myDocumentsPath;
 
                 case SpecialName.ShortPathName:
-                    if (3 >= param.Length)
+                    if (3 >= param.Length || null != Type.GetType("Mono.Runtime"))
                     {
                         return param;
                     }

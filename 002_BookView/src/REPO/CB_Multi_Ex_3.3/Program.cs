@@ -94,7 +94,7 @@ namespace CB_Multi_Ex_3._3
                     }
                 }
             }
-            bmp.Save(bmpFileName);
+            bmp.Save(bmpFileName, ImageFormat.Bmp);
         }
     }
 }

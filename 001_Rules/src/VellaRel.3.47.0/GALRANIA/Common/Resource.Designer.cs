@@ -1,4 +1,4 @@
-namespace GALRANIA.Common.PdfLib {
+namespace GALRANIA.Common {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
