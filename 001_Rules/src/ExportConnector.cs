@@ -8,7 +8,6 @@ namespace VellaRel._3
     using Kofax.Eclipse.Base;
     using Kofax.Eclipse.EclipseStorage.Metadata;
 
-    using CB;
     using GALRANIA.Common;
     using CB_MetaToolLib_3._3;
     using CB_MetaTool.Rules.Extract.Message;
@@ -22,7 +21,6 @@ namespace VellaRel._3
     using VellaRel._3.Dialogs;
     using CB_MetaTool.Rules.Extract;
     using CB_MetaTool.Rules.Validate;
-    using GALRANIA.Common.Extensions;
     using System.Management;
     using System.Linq.Expressions;
     using static GALRANIA.Common.ExportConnectorSettings;

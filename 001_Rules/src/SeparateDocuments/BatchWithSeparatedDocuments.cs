@@ -43,6 +43,7 @@ namespace CB_MetaTool.SeparateDocuments
                 nullData[index] = string.Empty;
             }
             IDictionary<int, string[]> supplier = new Dictionary<int, string[]>();
+            ICollection<int> separators = new HashSet<int>();
             IExtractRule[] rules = separateRules;
             bool[] extracted = new bool[rules.Length];
             int batchPageNumber = -1;
@@ -81,6 +82,8 @@ namespace CB_MetaTool.SeparateDocuments
                                     data[index] = indexInfo[index].AllValues("\n");
                                 }
                                 supplier.Add(page.SheetNumber, data);
+                                if (!string.IsNullOrEmpty(separateFieldValue))
+                                    separators.Add(page.SheetNumber);
                             }
                         }
                     }
@@ -136,6 +139,7 @@ namespace CB_MetaTool.SeparateDocuments
                                 sheetNumber = page.SheetNumber;
                             }
                             AppendPages(newDocument, sourceDocument, sheetPageStart, sheetPageCount);
+                            newDocument.SetIndexValues(supplier[page.SheetNumber]);
                         }
                         if (sheetNumber != page.SheetNumber)
                         {
@@ -143,20 +147,21 @@ namespace CB_MetaTool.SeparateDocuments
                             {
                                 documentsList.Add(newDocument);
                             }
-                            newDocument = new DocumentAppendPage(documentsList.Count + 1, ids, indexFieldLabel, supplier[page.SheetNumber]);
+                            newDocument = new DocumentAppendPage(documentsList.Count + 1, ids, indexFieldLabel, separateAfter ? nullData : supplier[page.SheetNumber]);
                             sheetNumber = page.SheetNumber;
                         }
                         if (!separateAfter)
                         {
-                            if (deleteSeparator)
+                            if (deleteSeparator && separators.Contains(page.SheetNumber))
                             {
                                 if (separatorSide == MetaToolSettings.DeleteSeparatorSide.Front)
                                 {
                                     sheetPageStart++;
                                 }
-                                else if (MetaToolSettings.DeleteSeparatorSide.Back == separatorSide && sheetPageCount > sheetPageStart)
+                                else if (MetaToolSettings.DeleteSeparatorSide.Back == separatorSide)
                                 {
-                                    sheetPageCount = sheetPageStart;
+                                    if (sheetPageCount > sheetPageStart)
+                                        sheetPageCount = sheetPageStart;
                                 }
                                 else
                                 {

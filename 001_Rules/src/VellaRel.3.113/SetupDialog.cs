@@ -22,7 +22,6 @@ namespace VellaRel._3.Dialogs
   using DevExpress.XtraTreeList;
   using DevExpress.XtraTreeList.Nodes;
   using Kofax.Eclipse.Base;
-  using ProductInfo;
   using CB_MetaTool.Rules.Extract.Edit.SetFieldValue;
   using CB_MetaTool.Rules.Extract.Edit.KeepCharacters;
   using CB_MetaTool.Rules.Extract.Edit.RemoveCharacters;

@@ -44,6 +44,19 @@ namespace GALRANIA.Common
 			CursorData cursorData;
 			using (Bitmap bitmap = (Bitmap)VellaRel._3.Properties.Resources.ResourceManager.GetObject(resourceName))
 			{
+				if (null != Type.GetType("Mono.Runtime"))
+				{
+					// Mono has no user32/gdi32: the icon of the bitmap, saved as a cursor file (type 2, hot spot), gives the cursor
+					System.IO.MemoryStream stream = new System.IO.MemoryStream();
+					Icon.FromHandle(bitmap.GetHicon()).Save(stream);
+					byte[] file = stream.ToArray();
+					file[2] = 2;
+					BitConverter.GetBytes((short)((bitmap.Width * 3) / 8)).CopyTo(file, 10);
+					BitConverter.GetBytes((short)((bitmap.Height * 3) / 8)).CopyTo(file, 12);
+					cursorData = new CursorData(new Cursor(new System.IO.MemoryStream(file)), IntPtr.Zero);
+					Cursors.Add(resourceName, cursorData);
+					return cursorData;
+				}
 				IntPtr hIcon = bitmap.GetHicon();
 				IconInfo iconInfo = new IconInfo();
 				GetIconInfo(hIcon, ref iconInfo);

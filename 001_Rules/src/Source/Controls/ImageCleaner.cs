@@ -904,7 +904,7 @@ namespace CB_MetaTool.Controls
 
         protected virtual void OnColorSelected(Point location, bool raiseIfOutsideImage)
         {
-            if (null != ColorChanged)
+            if (null != ColorSelected)
             {
                 if ((null != m_ImageFull) && (0 <= location.X) && (location.X < m_ImageFull.Width) && (0 <= location.Y) && (location.Y < m_ImageFull.Height))
                 {

@@ -1,4 +1,4 @@
-namespace MisaRo.Controls
+namespace CB_MetaTool.Controls
 {
   partial class ExtractSetup
   {

@@ -9,11 +9,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using MisaRoLib_3._3;
+using CB_MetaToolLib_3._3;
 
 #endregion
 
-namespace MisaRo.Controls
+namespace CB_MetaTool.Controls
 {
   /// <summary>
   /// Summary description for ExtractSetup
@@ -23,14 +23,14 @@ namespace MisaRo.Controls
     #region Declarations
 
     private string m_HelpAddress;
-    private MisaRoLib_3._3.BrowseMode m_BrowseMode;
+    private CB_MetaToolLib_3._3.BrowseMode m_BrowseMode;
     private bool m_Separate;
     private string m_SeparateField;
     private bool m_KeepExpressDocuments;
     private System.Collections.Generic.IList<Kofax.Eclipse.Base.IExporter> m_Exporters;
     private System.Collections.Generic.List<string> m_IndexFieldNames;
     private DateTime m_SetupStart;
-    private MisaRoLib_3._3.ICbBatch m_Batch;
+    private CB_MetaToolLib_3._3.ICbBatch m_Batch;
     private int m_BatchPageCount;
     private VellaRel._3.DocumentOfBatch[] m_Document;
     private int m_StartDocumentIndex;
@@ -72,7 +72,7 @@ namespace MisaRo.Controls
       set;
     }
 
-    internal MisaRoLib_3._3.ICbBatch Batch
+    internal CB_MetaToolLib_3._3.ICbBatch Batch
     {
       set
       {
@@ -122,16 +122,16 @@ namespace MisaRo.Controls
       get { return m_PageIndex; }
     }
 
-    internal MisaRoLib_3._3.IExtractRule[] ExtractRules
+    internal CB_MetaToolLib_3._3.IExtractRule[] ExtractRules
     {
       get
       {
-        var rules = new MisaRoLib_3._3.IExtractRule[lstCRules.Nodes.Count];
+        var rules = new CB_MetaToolLib_3._3.IExtractRule[lstCRules.Nodes.Count];
         int i = 0;
 
         foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in lstCRules.Nodes)
         {
-          rules[i] = node[colCRule] as MisaRoLib_3._3.IExtractRule;
+          rules[i] = node[colCRule] as CB_MetaToolLib_3._3.IExtractRule;
           i++;
         }
 
@@ -140,7 +140,7 @@ namespace MisaRo.Controls
       set
       {
         lstCRules.Nodes.Clear();
-        foreach (MisaRoLib_3._3.IExtractRule rule in value)
+        foreach (CB_MetaToolLib_3._3.IExtractRule rule in value)
         {
           AppendNewCRule(rule);
         }
@@ -178,7 +178,7 @@ namespace MisaRo.Controls
 
     #region Internal methods
 
-    internal void Initialize(string helpAddress, MisaRoLib_3._3.BrowseMode browseMode, System.Collections.Generic.IList<Kofax.Eclipse.Base.IExporter> exporters, System.Collections.Generic.List<string> indexFieldNames)
+    internal void Initialize(string helpAddress, CB_MetaToolLib_3._3.BrowseMode browseMode, System.Collections.Generic.IList<Kofax.Eclipse.Base.IExporter> exporters, System.Collections.Generic.List<string> indexFieldNames)
     {
       m_HelpAddress = helpAddress;
       btnHelp.Enabled = btnHelp.Visible = !String.IsNullOrEmpty(helpAddress);
@@ -225,7 +225,7 @@ namespace MisaRo.Controls
 
       switch (m_BrowseMode)
       {
-        case MisaRoLib_3._3.BrowseMode.Page:
+        case CB_MetaToolLib_3._3.BrowseMode.Extract:
 
           var hideSeparatorId = panelNavigateSeparator.Enabled = txtSeparator.Visible = txtNotSeparator.Visible = panelNavigateSeparator.Visible = false;
 
@@ -237,7 +237,7 @@ namespace MisaRo.Controls
           var hideLineSeparator = panelLineSeparator.Enabled = panelLineSeparator.Visible = false;
           break;
 
-        case MisaRoLib_3._3.BrowseMode.Batch:
+        case CB_MetaToolLib_3._3.BrowseMode.Batch:
 
           grpBatchPage.Location = grpDocument.Location;
           var showBatchPage = grpBatchPage.Enabled = grpBatchPage.Visible = true;
@@ -283,7 +283,7 @@ namespace MisaRo.Controls
 
     private void SetRulePage(SetRulePageMode mode)
     {
-      MisaRoLib_3._3.SelectionType selectionType = MisaRoLib_3._3.SelectionType.AlignedAreaOfPage;
+      CB_MetaToolLib_3._3.SelectionType selectionType = CB_MetaToolLib_3._3.SelectionType.AlignedAreaOfPage;
       System.Drawing.RectangleF selectionCm = new System.Drawing.RectangleF();
 
       if (0 <= m_DocumentIndex)
@@ -301,18 +301,18 @@ namespace MisaRo.Controls
           return;
         }
 
-        var rule = lstCRules.FocusedNode[colCRule] as MisaRoLib_3._3.IExtractRuleExtract;
+        var rule = lstCRules.FocusedNode[colCRule] as CB_MetaToolLib_3._3.IExtractRuleExtract;
         if (null == rule)
         {
           if (SetRulePageMode.RefreshRule == mode)
           {
             return;
           }
-          if (m_BrowseMode == MisaRoLib_3._3.BrowseMode.Page)
+          if (m_BrowseMode == CB_MetaToolLib_3._3.BrowseMode.Extract)
           {
             for (var node = lstCRules.FocusedNode.PrevNode; (null != node); node = node.PrevNode)
             {
-              var previousRule = node[colCRule] as MisaRoLib_3._3.IExtractRuleExtract;
+              var previousRule = node[colCRule] as CB_MetaToolLib_3._3.IExtractRuleExtract;
               if (null != previousRule)
               {
                 var pageIndex = SelectionPageIndex(previousRule);
@@ -423,7 +423,7 @@ namespace MisaRo.Controls
       }
     }
 
-    private int SelectionPageIndex(MisaRoLib_3._3.IExtractRuleExtract rule)
+    private int SelectionPageIndex(CB_MetaToolLib_3._3.IExtractRuleExtract rule)
     {
       int pageIndex = rule.ShowPage(m_BrowseMode, m_PageIndex, m_Document[m_DocumentIndex]);
       if (pageIndex < 0)
@@ -449,19 +449,19 @@ namespace MisaRo.Controls
       imgPage.ClearImage();
       if (0 <= pageIndex && m_Document[documentIndex].PageCount > pageIndex)
       {
-        MisaRoLib_3._3.SelectionType selectionType = MisaRoLib_3._3.SelectionType.AlignedAreaOfPage;
+        CB_MetaToolLib_3._3.SelectionType selectionType = CB_MetaToolLib_3._3.SelectionType.AlignedAreaOfPage;
         System.Drawing.RectangleF selectionCm = new System.Drawing.RectangleF();
         float offsetX = 0;
         float offsetY = 0;
 
         if (null != lstCRules.FocusedNode)
         {
-          var rule = lstCRules.FocusedNode[colCRule] as MisaRoLib_3._3.IExtractRuleExtract;
+          var rule = lstCRules.FocusedNode[colCRule] as CB_MetaToolLib_3._3.IExtractRuleExtract;
           if ((null != rule) && (pageIndex == SelectionPageIndex(rule)))
           {
             selectionType = rule.SelectionType;
             selectionCm = rule.SelectionCm;
-            if (selectionType == MisaRoLib_3._3.SelectionType.AlignedAreaOfPage)
+            if (selectionType == CB_MetaToolLib_3._3.SelectionType.AlignedAreaOfPage)
             {
               if ((ContentAlignment.TopRight == rule.Alignment) || (ContentAlignment.MiddleRight == rule.Alignment) || (ContentAlignment.BottomRight == rule.Alignment))
               {
@@ -490,7 +490,7 @@ namespace MisaRo.Controls
 
     internal void SetExtractSettings(bool separate, string separateField, bool keepExpressDocuments)
     {
-      if (MisaRoLib_3._3.BrowseMode.Batch == m_BrowseMode)
+      if (CB_MetaToolLib_3._3.BrowseMode.Batch == m_BrowseMode)
       {
         m_Separate = separate;
         m_SeparateField = separateField;
@@ -544,7 +544,7 @@ namespace MisaRo.Controls
       Test(ExtractRules);
     }
 
-    private void Test(MisaRoLib_3._3.IExtractRule[] rules)
+    private void Test(CB_MetaToolLib_3._3.IExtractRule[] rules)
     {
       if (m_Document.Length == 0)
       {
@@ -553,11 +553,11 @@ namespace MisaRo.Controls
       }
 
       var indexCount = m_IndexFieldNames.Count;
-      var indexInfo = new MisaRoLib_3._3.IndexInfo[indexCount];
+      var indexInfo = new CB_MetaToolLib_3._3.IndexInfo[indexCount];
 
       for (int i = 0; i < indexCount; i++)
       {
-        indexInfo[i] = new MisaRoLib_3._3.IndexInfo(m_IndexFieldNames[i], lstIndexValues.Nodes[i][colOriginalValue].ToString());
+        indexInfo[i] = new CB_MetaToolLib_3._3.IndexInfo(m_IndexFieldNames[i], lstIndexValues.Nodes[i][colOriginalValue].ToString());
         lstIndexValues.Nodes[i][colProcessedValue] = string.Empty;
         lstIndexValues.Nodes[i].Tag = string.Empty;
       }
@@ -588,13 +588,13 @@ namespace MisaRo.Controls
             lstIndexValues.Nodes[indexNumber].Tag = indexInfo[indexNumber].AllValues("\r\n");
           }
 
-          if ((MisaRoLib_3._3.BrowseMode.Batch == m_BrowseMode) && (m_Separate))
+          if ((CB_MetaToolLib_3._3.BrowseMode.Batch == m_BrowseMode) && (m_Separate))
           {
             if (String.IsNullOrEmpty(m_SeparateField))
             {
               throw new Exception(@"No separator field selected.");
             }
-            var separateIndex = MisaRo.Rules.Extract.ExtractUtilities.GetIndex(indexInfo, m_SeparateField);
+            var separateIndex = CB_MetaTool.Rules.Extract.ExtractUtilities.GetIndex(indexInfo, m_SeparateField);
 
             bool showSeparator =
                 (!String.IsNullOrEmpty(indexInfo[separateIndex].AllValues(Separator)))
@@ -624,15 +624,15 @@ namespace MisaRo.Controls
       }
     }
 
-    private void ApplyRules(MisaRoLib_3._3.ICbDocument document, int pageIndex, MisaRoLib_3._3.IExtractRule[] rules, ref MisaRoLib_3._3.IndexInfo[] indexInfo)
+    private void ApplyRules(CB_MetaToolLib_3._3.ICbDocument document, int pageIndex, CB_MetaToolLib_3._3.IExtractRule[] rules, ref CB_MetaToolLib_3._3.IndexInfo[] indexInfo)
     {
       int ruleNumber = 0;
       string ruleName = string.Empty;
 
-      MisaRo.Rules.Extract.Message.ShowProgress.ExportProgress.Close();
+      CB_MetaTool.Rules.Extract.Message.ShowProgress.ExportProgress.Close();
       try
       {
-        foreach (MisaRoLib_3._3.IExtractRule rule in rules)
+        foreach (CB_MetaToolLib_3._3.IExtractRule rule in rules)
         {
           ruleNumber++;
           ruleName = rule.Name;
@@ -658,7 +658,7 @@ namespace MisaRo.Controls
             );
           }
         }
-        MisaRo.Rules.Extract.Message.ShowProgress.ExportProgress.Close();
+        CB_MetaTool.Rules.Extract.Message.ShowProgress.ExportProgress.Close();
       }
       catch (Exception ex)
       {
@@ -703,19 +703,19 @@ namespace MisaRo.Controls
       GALRANIA.Common.Utilities.ShowMenu(ParentForm, btnCRuleAdd, popupMenuCAdd);
     }
 
-    private void AppendNewCRule(MisaRoLib_3._3.IExtractRule rule)
+    private void AppendNewCRule(CB_MetaToolLib_3._3.IExtractRule rule)
     {
       var node = lstCRules.AppendNode(new object[] { lstCRules.Nodes.Count + 1 }, -1);
       UpdateCRule(node, rule);
     }
 
-    private void UpdateCRule(MisaRoLib_3._3.IExtractRule rule)
+    private void UpdateCRule(CB_MetaToolLib_3._3.IExtractRule rule)
     {
       UpdateCRule(lstCRules.FocusedNode, rule);
       AutoTest(0);
     }
 
-    private void UpdateCRule(DevExpress.XtraTreeList.Nodes.TreeListNode node, MisaRoLib_3._3.IExtractRule rule)
+    private void UpdateCRule(DevExpress.XtraTreeList.Nodes.TreeListNode node, CB_MetaToolLib_3._3.IExtractRule rule)
     {
       node[colCEnabled] = rule.Enabled;
       node[colCDescription] = rule.Description;
@@ -725,16 +725,16 @@ namespace MisaRo.Controls
       SetupHasChanged = true;
     }
 
-    private void AddCRule(MisaRoLib_3._3.IExtractRule rule)
+    private void AddCRule(CB_MetaToolLib_3._3.IExtractRule rule)
     {
-      var newRule = rule as MisaRoLib_3._3.IExtractRule;
+      var newRule = rule as CB_MetaToolLib_3._3.IExtractRule;
       if (newRule.Setup(m_SetupStart, m_Exporters, m_ProgressSettings, m_BrowseMode, this.JobName, m_Batch.Name, m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
       {
         InsertNewCRule(rule);
       }
     }
 
-    private void InsertNewCRule(MisaRoLib_3._3.IExtractRule newRule)
+    private void InsertNewCRule(CB_MetaToolLib_3._3.IExtractRule newRule)
     {
       int nextPos = (null == lstCRules.FocusedNode) ? 0 : 1 + lstCRules.Nodes.IndexOf(lstCRules.FocusedNode);
 
@@ -743,16 +743,16 @@ namespace MisaRo.Controls
       {
         lstCRules.BeginUnboundLoad();
 
-        var rules = new List<MisaRoLib_3._3.IExtractRule>();
+        var rules = new List<CB_MetaToolLib_3._3.IExtractRule>();
         rules.Add(newRule);
 
         while (nextPos < lstCRules.Nodes.Count)
         {
-          rules.Add(lstCRules.Nodes[nextPos][colCRule] as MisaRoLib_3._3.IExtractRule);
+          rules.Add(lstCRules.Nodes[nextPos][colCRule] as CB_MetaToolLib_3._3.IExtractRule);
           lstCRules.Nodes.RemoveAt(nextPos);
         }
 
-        foreach (MisaRoLib_3._3.IExtractRule rule in rules)
+        foreach (CB_MetaToolLib_3._3.IExtractRule rule in rules)
         {
           AppendNewCRule(rule);
         }
@@ -854,48 +854,48 @@ namespace MisaRo.Controls
       });
     }
 
-    private void btnCRuleExtractAdvancedBarcode_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Extract.AdvancedBarcode.CRuleExtractAdvancedBarcode()); }
-    private void btnCRuleExtractAdvancedOCR_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Extract.AdvancedOcr.CRuleExtractAdvancedOcr()); }
-    private void btnCRuleExtractBlankDetection_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Extract.BlankDetection.CRuleExtractBlankDetection()); }
-    private void btnCRuleExtractMarkDetection_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Extract.MarkDetection.CRuleExtractMarkDetection()); }
-    private void btnCRuleExtractOCR_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Extract.Ocr.CRuleExtractOcr()); }
+    private void btnCRuleExtractAdvancedBarcode_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode.CRuleExtractAdvancedBarcode()); }
+    private void btnCRuleExtractAdvancedOCR_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Extract.AdvancedOcr.CRuleExtractAdvancedOcr()); }
+    private void btnCRuleExtractBlankDetection_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Extract.BlankDetection.CRuleExtractBlankDetection()); }
+    private void btnCRuleExtractMarkDetection_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Extract.MarkDetection.CRuleExtractMarkDetection()); }
+    private void btnCRuleExtractOCR_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Extract.Ocr.CRuleExtractOcr()); }
 
-    private void btnCRuleFindLineMask_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Find.LineMask.CRuleFindLineMask()); }
-    private void btnCRuleFindLineLineNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Find.LineLineNumber.CRuleFindLineLineNumber()); }
-    private void btnCRuleFindNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Find.Number.CRuleFindNumber()); }
-    private void btnCRuleFindWordMask_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Find.WordMask.CRuleFindWordMask()); }
+    private void btnCRuleFindLineMask_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Find.LineMask.CRuleFindLineMask()); }
+    private void btnCRuleFindLineLineNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Find.LineLineNumber.CRuleFindLineLineNumber()); }
+    private void btnCRuleFindNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Find.Number.CRuleFindNumber()); }
+    private void btnCRuleFindWordMask_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Find.WordMask.CRuleFindWordMask()); }
     private void btnCRuleFindWordWordNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { }
 
-    private void btnCRuleEditKeepCharacters_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Edit.KeepCharacters.CRuleEditKeepCharacters()); }
-    private void btnCRuleEditRemoveCharacters_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Edit.RemoveCharacters.CRuleEditRemoveCharacters()); }
-    private void btnCRuleEditRemoveText_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Edit.RemoveText.CRuleEditRemoveText()); }
-    private void btnCRuleEditReplaceText_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Edit.ReplaceText.CRuleEditReplaceText()); }
-    private void btnCRuleEditSetFieldValue_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Edit.SetFieldValue.CRuleEditSetFieldValue()); }
-    private void btnCRuleEditCalcDate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Edit.CalcDate.CRuleEditCalcDate()); }
-    private void btnCRuleEditCalcNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Edit.CalcNumber.CRuleEditCalcNumber()); }
+    private void btnCRuleEditKeepCharacters_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Edit.KeepCharacters.CRuleEditKeepCharacters()); }
+    private void btnCRuleEditRemoveCharacters_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Edit.RemoveCharacters.CRuleEditRemoveCharacters()); }
+    private void btnCRuleEditRemoveText_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Edit.RemoveText.CRuleEditRemoveText()); }
+    private void btnCRuleEditReplaceText_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Edit.ReplaceText.CRuleEditReplaceText()); }
+    private void btnCRuleEditSetFieldValue_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Edit.SetFieldValue.CRuleEditSetFieldValue()); }
+    private void btnCRuleEditCalcDate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Edit.CalcDate.CRuleEditCalcDate()); }
+    private void btnCRuleEditCalcNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Edit.CalcNumber.CRuleEditCalcNumber()); }
 
-    private void btnCRuleMessageShowProgress_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Extract.Message.ShowProgress.CRuleMessageShowProgress()); }
+    private void btnCRuleMessageShowProgress_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Extract.Message.ShowProgress.CRuleMessageShowProgress()); }
 
-    private void btnCRuleFormatArabic_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Format.Arabic.CRuleFormatArabic()); }
-    private void btnCRuleFormatChangeCase_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Format.Case.CRuleFormatCase()); }
-    private void btnCRuleFormatDate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Format.Date.CRuleFormatDate()); }
-    private void btnCRuleFormatNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Format.Number.CRuleFormatNumber()); }
-    private void btnCRuleFormatText_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new MisaRo.Rules.Format.Text.CRuleFormatText()); }
+    private void btnCRuleFormatArabic_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Format.Arabic.CRuleFormatArabic()); }
+    private void btnCRuleFormatChangeCase_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Format.Case.CRuleFormatCase()); }
+    private void btnCRuleFormatDate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Format.Date.CRuleFormatDate()); }
+    private void btnCRuleFormatNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Format.Number.CRuleFormatNumber()); }
+    private void btnCRuleFormatText_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AddCRule(new CB_MetaTool.Rules.Format.Text.CRuleFormatText()); }
 
     private void btnCRuleDuplicate_Click(object sender, EventArgs e)
     {
       if (null != lstCRules.FocusedNode)
       {
-        var rule = lstCRules.FocusedNode[colCRule] as MisaRoLib_3._3.IExtractRule;
+        var rule = lstCRules.FocusedNode[colCRule] as CB_MetaToolLib_3._3.IExtractRule;
 
         using (var stream = new System.IO.MemoryStream())
         {
-          using (var serializer = new MisaRoLib_3._3.Serializer(stream))
+          using (var serializer = new CB_MetaToolLib_3._3.Serializer(stream))
           {
             rule.Serialize(serializer);
             stream.Position = 0;
 
-            using (var deserializer = new MisaRoLib_3._3.Deserializer(stream))
+            using (var deserializer = new CB_MetaToolLib_3._3.Deserializer(stream))
             {
               var newRule = VellaRel._3.MetaToolSettings.DeserializeExtractRule(deserializer, rule.Id);
 
@@ -911,15 +911,15 @@ namespace MisaRo.Controls
     {
       if (null != lstCRules.FocusedNode)
       {
-        var rule = lstCRules.FocusedNode[colCRule] as MisaRoLib_3._3.IExtractRule;
+        var rule = lstCRules.FocusedNode[colCRule] as CB_MetaToolLib_3._3.IExtractRule;
         if (null != rule)
         {
-          var editRule = rule as MisaRoLib_3._3.IExtractRule;
+          var editRule = rule as CB_MetaToolLib_3._3.IExtractRule;
 
           if (editRule.Setup(m_SetupStart, m_Exporters, m_ProgressSettings, m_BrowseMode, this.JobName, m_Batch.Name, m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
           {
             UpdateCRule(rule);
-            if (rule is MisaRoLib_3._3.IExtractRuleExtract)
+            if (rule is CB_MetaToolLib_3._3.IExtractRuleExtract)
             {
               SetRulePage(SetRulePageMode.RuleChanged);
             }
@@ -937,7 +937,7 @@ namespace MisaRo.Controls
     {
       if (null != lstCRules.FocusedNode)
       {
-        (lstCRules.FocusedNode[colCRule] as MisaRoLib_3._3.IExtractRule).Enabled = (System.Windows.Forms.CheckState.Checked == (sender as DevExpress.XtraEditors.CheckEdit).CheckState);
+        (lstCRules.FocusedNode[colCRule] as CB_MetaToolLib_3._3.IExtractRule).Enabled = (System.Windows.Forms.CheckState.Checked == (sender as DevExpress.XtraEditors.CheckEdit).CheckState);
         SetupHasChanged = true;
         AutoTest(2000);
       }
@@ -959,19 +959,19 @@ namespace MisaRo.Controls
         {
           lstCRules.BeginUnboundLoad();
 
-          var rules = new List<MisaRoLib_3._3.IExtractRule>();
+          var rules = new List<CB_MetaToolLib_3._3.IExtractRule>();
 
-          rules.Add(lstCRules.Nodes[prevPos][colCRule] as MisaRoLib_3._3.IExtractRule);
+          rules.Add(lstCRules.Nodes[prevPos][colCRule] as CB_MetaToolLib_3._3.IExtractRule);
           lstCRules.Nodes.RemoveAt(prevPos);
           prevPos--;
 
           while (prevPos < lstCRules.Nodes.Count)
           {
-            rules.Add(lstCRules.Nodes[prevPos][colCRule] as MisaRoLib_3._3.IExtractRule);
+            rules.Add(lstCRules.Nodes[prevPos][colCRule] as CB_MetaToolLib_3._3.IExtractRule);
             lstCRules.Nodes.RemoveAt(prevPos);
           }
 
-          foreach (MisaRoLib_3._3.IExtractRule rule in rules)
+          foreach (CB_MetaToolLib_3._3.IExtractRule rule in rules)
           {
             AppendNewCRule(rule);
           }
@@ -1000,18 +1000,18 @@ namespace MisaRo.Controls
         {
           lstCRules.BeginUnboundLoad();
 
-          var rules = new List<MisaRoLib_3._3.IExtractRule>();
+          var rules = new List<CB_MetaToolLib_3._3.IExtractRule>();
 
-          rules.Add(lstCRules.Nodes[prevPos + 1][colCRule] as MisaRoLib_3._3.IExtractRule);
+          rules.Add(lstCRules.Nodes[prevPos + 1][colCRule] as CB_MetaToolLib_3._3.IExtractRule);
           lstCRules.Nodes.RemoveAt(prevPos + 1);
 
           while (prevPos < lstCRules.Nodes.Count)
           {
-            rules.Add(lstCRules.Nodes[prevPos][colCRule] as MisaRoLib_3._3.IExtractRule);
+            rules.Add(lstCRules.Nodes[prevPos][colCRule] as CB_MetaToolLib_3._3.IExtractRule);
             lstCRules.Nodes.RemoveAt(prevPos);
           }
 
-          foreach (MisaRoLib_3._3.IExtractRule rule in rules)
+          foreach (CB_MetaToolLib_3._3.IExtractRule rule in rules)
           {
             AppendNewCRule(rule);
           }
@@ -1193,7 +1193,7 @@ namespace MisaRo.Controls
 
     private void FindSeparator(int documentIndexStart, int pageIndexStart, int increment)
     {
-      if ((MisaRoLib_3._3.BrowseMode.Batch == m_BrowseMode) && (m_Separate))
+      if ((CB_MetaToolLib_3._3.BrowseMode.Batch == m_BrowseMode) && (m_Separate))
       {
         try
         {
@@ -1214,12 +1214,12 @@ namespace MisaRo.Controls
               }
 
               var indexCount = m_IndexFieldNames.Count;
-              var indexInfo = new MisaRoLib_3._3.IndexInfo[indexCount];
+              var indexInfo = new CB_MetaToolLib_3._3.IndexInfo[indexCount];
               for (int i = 0; i < indexCount; i++)
               {
-                indexInfo[i] = new MisaRoLib_3._3.IndexInfo(m_IndexFieldNames[i], lstIndexValues.Nodes[i][colOriginalValue].ToString());
+                indexInfo[i] = new CB_MetaToolLib_3._3.IndexInfo(m_IndexFieldNames[i], lstIndexValues.Nodes[i][colOriginalValue].ToString());
               }
-              var separateIndex = MisaRo.Rules.Extract.ExtractUtilities.GetIndex(indexInfo, m_SeparateField);
+              var separateIndex = CB_MetaTool.Rules.Extract.ExtractUtilities.GetIndex(indexInfo, m_SeparateField);
 
               var page = pageIndexStart;
               for (var document = documentIndexStart; (0 <= document) && (document < m_Document.Length); document += increment)
@@ -1344,8 +1344,8 @@ namespace MisaRo.Controls
     {
       if (null != lstCRules.FocusedNode)
       {
-        var rule = lstCRules.FocusedNode[colCRule] as MisaRoLib_3._3.IExtractRule;
-        var rules = new List<MisaRoLib_3._3.IExtractRule>();
+        var rule = lstCRules.FocusedNode[colCRule] as CB_MetaToolLib_3._3.IExtractRule;
+        var rules = new List<CB_MetaToolLib_3._3.IExtractRule>();
         foreach (var testRule in ExtractRules)
         {
           rules.Add(testRule);

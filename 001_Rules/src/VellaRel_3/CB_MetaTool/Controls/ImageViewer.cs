@@ -223,7 +223,7 @@ namespace CB_MetaTool.Controls
 					Color hilitComplement;
 					switch (m_Valid)
 					{
-						case Validity.False:
+						case Validity.Invalid:
 							hilitComplement = Color.Red;
 							break;
 						case Validity.NotChecked:

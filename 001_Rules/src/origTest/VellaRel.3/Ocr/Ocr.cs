@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using GALRANIA.Common;
-using GALRANIA.Common.Extensions;
 using GALRANIA.Common.PdfLib;
 using Convert = System.Convert;
 using CB_MetaTool.Ocr.Format;

@@ -135,7 +135,7 @@ namespace CB_MetaTool.Rules.Edit.AddFolder
 		{
 			VellaRel._3.Batch resultBatch = new VellaRel._3.Batch(batch);
 
-			int sheetNumber = Utilities.BatchSheeNumber(batch);
+			int sheetNumber = Utilities.BatchSheetCount(batch);
 
 			int indexNumber = batch.IndexFieldCount - 1;	
 			while(0 <= indexNumber) 

@@ -454,7 +454,7 @@ namespace CB_MetaTool.Rules.Edit.ClipEditor
 
     private void DoYouWantToLeave()
        {
-       if(SupraMessageBox.Show(UserLookAndFeel.Default, "All documents have been edited.\r\n\r\nDo you want to export the batch?", Text, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+       if(SupraMessageBox.Show(UserLookAndFeel.Default, "All documents have been edited.\r\n\r\nDo you want to export the batch?", Text, 0) == DialogResult.Yes)
           {
           m_DefaultClip.Save(m_ConnectorStringId, m_JobName);
           DialogResult = DialogResult.OK;

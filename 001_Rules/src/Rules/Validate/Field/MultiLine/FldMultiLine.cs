@@ -1,4 +1,3 @@
-using CB;
 using GALRANIA.Common;
 using CB_MetaToolLib_3._3;
 using DevExpress.XtraEditors;

@@ -4,12 +4,10 @@ using CB_MetaToolLib_3._3;
 using W = CB_MetaToolLib_3._3;
 using GALRANIA.Common;
 using Kofax.Eclipse.Base;
-using CB_MetaTool.Utilities;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using EclipseStorage;
 using System.Management;
 namespace CB_MetaTool.Rules.Extract.Extract.BlankDetection
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Globalization;
 using Kofax.Eclipse.Base;
-using CB;
 using CB_MetaToolLib_3._3;
 using VellaRel._3;
 using DevExpress.XtraEditors;

@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using CB;
 
 
-namespace MisaRo.Rules.Extract.Find.LineLineNumber
+namespace CB_MetaTool.Rules.Extract.Find.LineLineNumber
 {
-  internal class  CRuleFindLineLineNumber : MisaRoLib_3._3.IExtractRule
+  internal class  CRuleFindLineLineNumber : CB_MetaToolLib_3._3.IExtractRule
   {
     #region Rule properties
     internal bool    On;
@@ -38,7 +37,7 @@ namespace MisaRo.Rules.Extract.Find.LineLineNumber
       set { m_Description = value; }
     }
 
-    public string Settings( MisaRoLib_3._3.BrowseMode browseMode, List<string> indexFieldNames )
+    public string Settings( CB_MetaToolLib_3._3.BrowseMode browseMode, List<string> indexFieldNames )
     {
       return  string.Format( "{0} - {1}", IndexFieldName, SourceFieldName )
              +
@@ -62,7 +61,7 @@ namespace MisaRo.Rules.Extract.Find.LineLineNumber
       Description = string.Empty;
     }
 
-    internal CRuleFindLineLineNumber( MisaRoLib_3._3.Deserializer reader )
+    internal CRuleFindLineLineNumber( CB_MetaToolLib_3._3.Deserializer reader )
     {
       try
       {
@@ -150,13 +149,13 @@ namespace MisaRo.Rules.Extract.Find.LineLineNumber
       }
     }
 
-    string ReadLineNumber( MisaRoLib_3._3.Deserializer reader )
+    string ReadLineNumber( CB_MetaToolLib_3._3.Deserializer reader )
     {
       Int32 lineNumber = reader.ReadInt32() ;
       return  Convert.ToString( 0 <= lineNumber ? lineNumber + 1 : lineNumber ) ;
     }
 
-    public void Serialize( MisaRoLib_3._3.Serializer writer )
+    public void Serialize( CB_MetaToolLib_3._3.Serializer writer )
     {
       writer.Write(4);  // write version number
 
@@ -186,8 +185,8 @@ namespace MisaRo.Rules.Extract.Find.LineLineNumber
     #region IRule implementations
 
     public bool Setup( DateTime setupStart, IList<Kofax.Eclipse.Base.IExporter> exporters, GALRANIA.Common.ProgressSettings progressSettings
-                     , MisaRoLib_3._3.BrowseMode browseMode, string? jobName, string? batchName
-                     , MisaRoLib_3._3.ICbDocument[] documents, int currentDocument, int currentPage, List<string> indexFieldNames )
+                     , CB_MetaToolLib_3._3.BrowseMode browseMode, string? jobName, string? batchName
+                     , CB_MetaToolLib_3._3.ICbDocument[] documents, int currentDocument, int currentPage, List<string> indexFieldNames )
     {
       bool result = false ;
       using( CRuleFindLineLineNumberSetupDialog setupDialog = new ( exporters, documents, indexFieldNames, this ) )
@@ -228,9 +227,9 @@ namespace MisaRo.Rules.Extract.Find.LineLineNumber
 
     // Apply() is called once for each document page regardless of whether any document is selected. If a document is selected,
     // Apply() is called only for pages in that document.
-    public void Apply( bool exporting, IList<Kofax.Eclipse.Base.IExporter> exporters, GALRANIA.Common.ProgressSettings progressSettings, string progressLevel, MisaRoLib_3._3.BrowseMode browseMode
+    public void Apply( bool exporting, IList<Kofax.Eclipse.Base.IExporter> exporters, GALRANIA.Common.ProgressSettings progressSettings, string progressLevel, CB_MetaToolLib_3._3.BrowseMode browseMode
                      , string? jobName, string? batchName, int batchDocumentCount, int batchPageCount, int batchSheetCount, DateTime batchExportTime, int batchPageNumber
-                     , MisaRoLib_3._3.ICbDocument document, DateTime documentExportTime, int pageNumber, ref MisaRoLib_3._3.IndexInfo[] indexInfo )
+                     , CB_MetaToolLib_3._3.ICbDocument document, DateTime documentExportTime, int pageNumber, ref CB_MetaToolLib_3._3.IndexInfo[] indexInfo )
     {
       // The fields in the indexInfo parameter are not necessarily in the same order as the
       // configured field names, so the array indices are located by name.

@@ -1,0 +1,254 @@
+using System;
+using System.IO;
+using CB_MetaTool.Rules.Validate;
+using CB_MetaToolLib_3._3;
+using GALRANIA.Common;
+
+namespace VellaRel._3
+{
+    /// <summary>
+    /// The settings of a MetaTool export connector, kept by Kofax Express with the job
+    /// </summary>
+    internal partial class MetaToolSettings : ISerializable
+    {
+        /// <summary>
+        /// Which side of a separator sheet is deleted with it
+        /// </summary>
+        internal enum DeleteSeparatorSide
+        {
+            /// <summary>Front only</summary>
+            Front,
+            /// <summary>Back only</summary>
+            Back,
+            /// <summary>Both</summary>
+            Both
+        }
+
+        /// <summary>What is done with the pages before the rules (RuleSettings.Processing)</summary>
+        internal int Processing = RuleSettings.Processing.NoSplitting;
+        /// <summary>Index field that decides whether a page is deleted</summary>
+        internal string DeletePageField = string.Empty;
+        /// <summary>0: delete the page if the field is not blank, 1: if it is blank</summary>
+        internal int DeletePageFieldCondition = 0;
+        /// <summary>Id of the ISeparateMethod</summary>
+        internal Guid SeparateMethod = new Guid("{13ADDC53-62C5-4480-8A26-97C9C490358A}");
+        /// <summary>Rules run on every page before deleting pages or separating documents</summary>
+        internal IExtractRule[] SeparateRules = new IExtractRule[0];
+        /// <summary>Index field that marks a separator page</summary>
+        internal string SeparateField = string.Empty;
+        /// <summary>The separator sheet is deleted</summary>
+        internal bool DeleteSeparator = false;
+        /// <summary>Side of the separator sheet deleted</summary>
+        internal DeleteSeparatorSide SeparatorSide = DeleteSeparatorSide.Both;
+        /// <summary>The documents of Kofax Express stay separate</summary>
+        internal bool KeepExpressDocuments = false;
+        /// <summary>A document ends with its separator page instead of starting with it</summary>
+        internal bool SeparateAfter = false;
+        /// <summary>Edit rules</summary>
+        internal IEditRule[] EditRules = new IEditRule[0];
+        /// <summary>Extract rules</summary>
+        internal IExtractRule[] ExtractRules = new IExtractRule[0];
+        /// <summary>Joins the lines of a multi-line index value for the downstream connectors</summary>
+        internal string LineSeparator = ";";
+        /// <summary>Validate rules</summary>
+        internal IValidateRule[] ValidateRules = new IValidateRule[0];
+        /// <summary>Invalid documents go to their own connector instead of holding the batch</summary>
+        internal bool ValidateExportInvalidBatches = false;
+        /// <summary>Width in % of the index panel of the validation dialog</summary>
+        internal int ValidatePanelWidth = 30;
+        /// <summary>Index field that receives the validation errors</summary>
+        internal string InvalidErrorField = string.Empty;
+        /// <summary>Format rules</summary>
+        internal IFormatRule[] FormatRules = new IFormatRule[0];
+        /// <summary>Documents with the same value of MergeField are merged</summary>
+        internal bool MergeDocuments = false;
+        /// <summary>Index field of the merge</summary>
+        internal string MergeField = string.Empty;
+        /// <summary>Index values of a merged document: 0 from its first document, 1 from its last</summary>
+        internal int IndexDocumentIndex = 0;
+        /// <summary>Downstream connectors: all documents, valid documents, invalid documents</summary>
+        internal Connector[] Connector = { new Connector(), new Connector(), new Connector() };
+        /// <summary>A batch whose export failed is saved and exported again</summary>
+        internal bool Retry = false;
+        /// <summary>The operator confirms the export after the validation</summary>
+        internal bool ConfirmExport = false;
+        /// <summary>Validation errors are shown in a message</summary>
+        internal bool ShowErrorMessage = false;
+        /// <summary>Progress window</summary>
+        internal ProgressSettings ProgressSettings = new ProgressSettings();
+
+        #region Rules by Id
+
+        /// <summary>An extract rule read back by its Id (separation and extraction lists)</summary>
+        internal static IExtractRule DeserializeExtractRule(Deserializer reader, Guid id)
+        {
+            switch (id.ToString().ToUpperInvariant())
+            {
+                default:
+                    throw new Exception(string.Format("Unknown extract rule {0}.", id));
+            }
+        }
+
+        /// <summary>A format rule read back by its Id</summary>
+        internal static IFormatRule DeserializeFormatRule(Deserializer reader, Guid id)
+        {
+            switch (id.ToString().ToUpperInvariant())
+            {
+                default:
+                    return DeserializeExtractRule(reader, id);
+            }
+        }
+
+        /// <summary>An edit rule read back by its Id</summary>
+        internal static IEditRule DeserializeEditRule(Deserializer reader, Guid id)
+        {
+            switch (id.ToString().ToUpperInvariant())
+            {
+                default:
+                    throw new Exception(string.Format("Unknown edit rule {0}.", id));
+            }
+        }
+
+        /// <summary>A validate rule read back by its Id</summary>
+        internal static IValidateRule DeserializeValidateRule(Deserializer reader, Guid id)
+        {
+            switch (id.ToString().ToUpperInvariant())
+            {
+                default:
+                    throw new Exception(string.Format("Unknown validate rule {0}.", id));
+            }
+        }
+
+        #endregion
+
+        #region ISerializable
+
+        /// <nodoc />
+        public Guid TypeId => new Guid("{5E1A8F0B-3C7D-4B52-9E61-2F4A7C9D0B13}");
+
+        /// <nodoc />
+        public string Label => "MetaTool Settings";
+
+        /// <summary>Writes the settings as the job keeps them</summary>
+        internal void Serialize(string connectorStringId, Stream output)
+        {
+            using (Serializer writer = new Serializer(output))
+                Serialize(writer);
+        }
+
+        /// <nodoc />
+        public void Serialize(Serializer writer)
+        {
+            writer.Write(0); // version
+            writer.Write(Processing);
+            writer.Write(DeletePageField);
+            writer.Write(DeletePageFieldCondition);
+            writer.Write(SeparateMethod);
+            WriteRules(writer, SeparateRules);
+            writer.Write(SeparateField);
+            writer.Write(DeleteSeparator);
+            writer.Write((int)SeparatorSide);
+            writer.Write(KeepExpressDocuments);
+            writer.Write(SeparateAfter);
+            WriteRules(writer, EditRules);
+            WriteRules(writer, ExtractRules);
+            writer.Write(LineSeparator);
+            WriteRules(writer, ValidateRules);
+            writer.Write(ValidateExportInvalidBatches);
+            writer.Write(ValidatePanelWidth);
+            writer.Write(InvalidErrorField);
+            WriteRules(writer, FormatRules);
+            writer.Write(MergeDocuments);
+            writer.Write(MergeField);
+            writer.Write(IndexDocumentIndex);
+            writer.Write(Connector.Length);
+            foreach (Connector connector in Connector)
+                connector.Serialize(writer);
+            writer.Write(Retry);
+            writer.Write(ConfirmExport);
+            writer.Write(ShowErrorMessage);
+            writer.Write(ProgressSettings.Settings);
+        }
+
+        /// <summary>Reads the settings into this instance; an empty or bad stream leaves the defaults</summary>
+        public ISerializable Deserialize(Deserializer reader)
+        {
+            try
+            {
+                if (0 != reader.ReadInt32())
+                    throw new Exception("Deserialization: Unexpected version.");
+                MetaToolSettings s = new MetaToolSettings();
+                s.Processing = reader.ReadInt32();
+                s.DeletePageField = reader.ReadString();
+                s.DeletePageFieldCondition = reader.ReadInt32();
+                s.SeparateMethod = reader.ReadGuid();
+                s.SeparateRules = ReadRules(reader, DeserializeExtractRule);
+                s.SeparateField = reader.ReadString();
+                s.DeleteSeparator = reader.ReadBoolean();
+                s.SeparatorSide = (DeleteSeparatorSide)reader.ReadInt32();
+                s.KeepExpressDocuments = reader.ReadBoolean();
+                s.SeparateAfter = reader.ReadBoolean();
+                s.EditRules = ReadRules(reader, DeserializeEditRule);
+                s.ExtractRules = ReadRules(reader, DeserializeExtractRule);
+                s.LineSeparator = reader.ReadString();
+                s.ValidateRules = ReadRules(reader, DeserializeValidateRule);
+                s.ValidateExportInvalidBatches = reader.ReadBoolean();
+                s.ValidatePanelWidth = reader.ReadInt32();
+                s.InvalidErrorField = reader.ReadString();
+                s.FormatRules = ReadRules(reader, DeserializeFormatRule);
+                s.MergeDocuments = reader.ReadBoolean();
+                s.MergeField = reader.ReadString();
+                s.IndexDocumentIndex = reader.ReadInt32();
+                s.Connector = new Connector[reader.ReadInt32()];
+                for (int i = 0; i < s.Connector.Length; i++)
+                    s.Connector[i] = new Connector(reader);
+                s.Retry = reader.ReadBoolean();
+                s.ConfirmExport = reader.ReadBoolean();
+                s.ShowErrorMessage = reader.ReadBoolean();
+                s.ProgressSettings.Settings = reader.ReadString();
+                Copy(s, this);
+            }
+            catch (Exception)
+            {
+                Copy(new MetaToolSettings(), this);
+            }
+            return this;
+        }
+
+        #endregion
+
+        private static void Copy(MetaToolSettings from, MetaToolSettings to)
+        {
+            foreach (System.Reflection.FieldInfo field in typeof(MetaToolSettings).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+                field.SetValue(to, field.GetValue(from));
+        }
+
+        /// <summary>Writes each rule with its Id, in its own block so that a rule never reads into the next one</summary>
+        private static void WriteRules<T>(Serializer writer, T[] rules) where T : IRule
+        {
+            writer.Write(rules.Length);
+            foreach (T rule in rules)
+            {
+                writer.Write(rule.Id);
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    using (Serializer ruleWriter = new Serializer(stream))
+                        rule.Serialize(ruleWriter);
+                    writer.Write(Convert.ToBase64String(stream.ToArray()));
+                }
+            }
+        }
+
+        private static T[] ReadRules<T>(Deserializer reader, Func<Deserializer, Guid, T> deserialize)
+        {
+            T[] rules = new T[reader.ReadInt32()];
+            for (int i = 0; i < rules.Length; i++)
+            {
+                Guid id = reader.ReadGuid();
+                using (Deserializer ruleReader = new Deserializer(new MemoryStream(Convert.FromBase64String(reader.ReadString()))))
+                    rules[i] = deserialize(ruleReader, id);
+            }
+            return rules;
+        }
+    }
+}
