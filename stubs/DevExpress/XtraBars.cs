@@ -354,6 +354,9 @@ namespace DevExpress.XtraBars
         {
             foreach (BarItem item in Items)
                 item.Manager = this;
+            DockStyle[] sides = { DockStyle.Top, DockStyle.Bottom, DockStyle.Left, DockStyle.Right }; // the designers add the dock controls in this order
+            for (int i = 0; i < DockControls.Count && i < sides.Length; i++)
+                if (DockStyle.None == DockControls[i].Dock) DockControls[i].Dock = sides[i];
             foreach (Bar bar in Bars)
             {
                 DockStyle side = BarDockStyle.Top == bar.DockStyle ? DockStyle.Top : BarDockStyle.Left == bar.DockStyle ? DockStyle.Left : BarDockStyle.Right == bar.DockStyle ? DockStyle.Right : DockStyle.Bottom;
