@@ -16,7 +16,6 @@ namespace VellaRel._3.Dialogs
   using CB_MetaTool.Rules.Validate.Field.QuickChoice;
   using CB_MetaTool.Rules.Validate.Field.Text;
   using CB_MetaToolLib_3._3;
-  using CB_MetaTool.Properties;
   using DevExpress.XtraBars;
   using DevExpress.XtraEditors;
   using DevExpress.XtraTreeList;
@@ -29,7 +28,6 @@ namespace VellaRel._3.Dialogs
   using CB_MetaTool.Rules.Extract.Edit.ReplaceText;
   using CB_MetaTool.Rules.Extract.Edit.CalcDate;
   using CB_MetaTool.Rules.Extract.Edit.CalcNumber;
-  using VellaRel._3.Exporter;
   using CB_MetaTool.Rules.Edit.AddFile;
   using CB_MetaTool.Rules.Edit.AddFolder;
   using CB_MetaTool.Rules.Edit.Clip;

@@ -279,7 +279,7 @@ namespace VellaRel._3.Dialogs
                             {
                                 if (separateMethod.Id.Equals(SeparateMethod))
                                 {
-                                    m_SeparatedBatch = separateMethod.Apply(autoTest: false, m_Exporters, m_Settings.ProgressSettings, "1", m_JobName, m_Batch, SeparateField, DeleteSeparator, SeparateAfter, SeparatorSide, KeepExpressDocuments, SeparateRules);
+                                    m_SeparatedBatch = separateMethod.Apply(exporting: false, m_Exporters, m_Settings.ProgressSettings, "1", m_JobName, m_Batch, SeparateField, DeleteSeparator, SeparateAfter, SeparatorSide, KeepExpressDocuments, SeparateRules);
                                     break;
                                 }
                             }
