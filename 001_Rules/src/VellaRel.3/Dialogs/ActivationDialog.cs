@@ -55,6 +55,7 @@ namespace VellaRel._3.Dialogs
             Controls.AddRange(new Control[] { lblExpressId, txtExpressId, lblActivationCode, txtActivationCode, btnOK, btnCancel });
             AcceptButton = btnOK;
             CancelButton = btnCancel;
+            ActiveControl = txtActivationCode;
         }
 
         /// <summary>
