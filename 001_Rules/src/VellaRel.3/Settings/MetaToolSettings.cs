@@ -84,6 +84,11 @@ namespace VellaRel._3
         {
             switch (id.ToString().ToUpperInvariant())
             {
+                case "5F0882D5-4D4E-46E5-BBFE-52EEF09CECC3": return new CB_MetaTool.Rules.Format.Arabic.CRuleFormatArabic(reader);
+                case "308C194A-3B0A-4130-8A37-594BD1B64517": return new CB_MetaTool.Rules.Format.Case.CRuleFormatCase(reader);
+                case "2EF83DCC-AA70-4C41-803E-6AB791AF6F97": return new CB_MetaTool.Rules.Format.Date.CRuleFormatDate(reader);
+                case "8E894D10-2E42-4C2D-812F-9D6D055E5AB5": return new CB_MetaTool.Rules.Format.Number.CRuleFormatNumber(reader);
+                case "33034BF0-E9DD-4D27-96F8-2A99896B57CC": return new CB_MetaTool.Rules.Format.Text.CRuleFormatText(reader);
                 default:
                     throw new Exception(string.Format("Unknown extract rule {0}.", id));
             }
