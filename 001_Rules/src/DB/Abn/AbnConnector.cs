@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CB_MetaToolLib_3._3;      // Needed for IDbConnector and all the stuff which implements IDb
+using Schemas_ABRWebService_AbrSearchPortTypeClient;
 
 namespace VellaRel._3.DB.Abn
 {
@@ -17,6 +18,7 @@ namespace VellaRel._3.DB.Abn
         private const string AbnMapFieldTradingName = "Trading name";
 
         private readonly string m_Password;
+        private readonly string m_Url;
 
         string m_TableName;
         string m_RecordFieldName;
@@ -45,6 +47,7 @@ namespace VellaRel._3.DB.Abn
         {
             m_Password = string.Empty;
             m_Password = password;
+            m_Url = url;
         }
         public void Disconnect()
         {
@@ -126,7 +129,7 @@ namespace VellaRel._3.DB.Abn
                 if (TextTypeAbn.IsValid(recordValue))
                 {
                     // AbnSearch.asmx
-                    ABRXMLSearch search = new ABRXMLSearch();
+                    ABRXMLSearch search = new ABRXMLSearch { Url = m_Url };
                     if (recordField.Name == AbnQueryFieldAbn)
                     {
                         // Search by ABN.

@@ -31,7 +31,7 @@ namespace VellaRel._3.DB.Abn
         {
             get
             {
-                return string.Empty;
+                return "Url";
             }
         }
 

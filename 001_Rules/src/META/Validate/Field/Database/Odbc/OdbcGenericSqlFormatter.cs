@@ -130,7 +130,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc.Formatter
             string orderBy = string.Empty;
             if (null != recordField)
             {
-                orderBy = string.Format("ORDER BY {1}{0}", null == recordField ? string.Empty : EscapeName(recordField.Name), QualifyFormat.None == sqlFormat.QualifyFormat ? "" : string.Format("{0}.", tableName));
+                orderBy = string.Format("ORDER BY {1}{0}", null == recordField ? string.Empty : EscapeName(recordField.Name), QualifyFormat.Default == sqlFormat.QualifyFormat ? "" : string.Format("{0}.", tableName));
             }
 
             // Create the appropriate search, depending on the count format

@@ -13,6 +13,8 @@ using DevExpress.XtraEditors;
 
 namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
 {
+    using Field = CB_MetaToolLib_3._3.Field;
+
     internal class OdbcConnector : IDbConnector
     {
         #region Variables
