@@ -15,7 +15,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
 {
     using Field = CB_MetaToolLib_3._3.Field;
 
-    internal class OdbcConnector : IDbConnector
+    internal partial class OdbcConnector : IDbConnector
     {
         #region Variables
         private readonly Log m_Log;
@@ -110,7 +110,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
             m_Log.Write("GetSchema DataType", "DataTypes");
             List<string> schemaReply = new List<string>();
 
-            using (DataTable types = m_Connection.GetSchema("DataTypes"))
+            using (DataTable types = GetSchema("DataTypes"))
             {
                 schemaReply.Add(types.Rows.Count.ToString());
 
@@ -204,7 +204,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
                 m_Log.Write("GetSchema " + schemaType, schemaType);
                 List<string> schemaReply = new List<string>();
 
-                using (DataTable tables = m_Connection.GetSchema(schemaType))
+                using (DataTable tables = GetSchema(schemaType))
                 {
                     schemaReply.Add(tables.Rows.Count.ToString());
 
@@ -269,7 +269,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
             {
                 List<string> schemaReply = new List<string>();
 
-                using (DataTable columns = m_Connection.GetSchema(OdbcMetaDataCollectionNames.Columns, new string[] { null, null, table.Name, null }))
+                using (DataTable columns = GetSchema(OdbcMetaDataCollectionNames.Columns, new string[] { null, null, table.Name, null }))
                 {
                     schemaReply.Add(columns.Rows.Count.ToString());
 
