@@ -80,6 +80,12 @@ namespace GALRANIA.Common
         {
             m_Control.Cursor = m_Cursor;
         }
+
+        /// <summary>Ends the wait before the end of its block (e.g. to show a message)</summary>
+        internal void Close()
+        {
+            Dispose();
+        }
     }
 
     /// <summary>
