@@ -97,7 +97,7 @@ static class Program
         if (method != "GetListItems")
             throw new Exception("Unknown method " + method);
         XElement where = request.Descendants().FirstOrDefault(d => d.Name.LocalName == "Where");
-        string[] view = request.Descendants().First(d => d.Name.LocalName == "viewFields").Descendants().Where(d => d.Name.LocalName == "FieldRef").Select(d => (string)d.Attribute("Name")).ToArray();
+        string[] view = request.Descendants().First(d => d.Name.LocalName == "viewFields").Descendants().Where(d => d.Name.LocalName == "FieldRef").Select(d => (string)d.Attribute("Name")).Distinct().ToArray();
         int limit = int.Parse("0" + Value(request, "rowLimit"));
         var rows = list.Elements("Row").Where(r => null == where || Matches(where.Elements().First(), r)).Take(0 == limit ? int.MaxValue : limit).ToArray();
         return string.Format("<GetListItemsResponse xmlns=\"{0}\"><GetListItemsResult><listitems xmlns:rs=\"urn:schemas-microsoft-com:rowset\" xmlns:z=\"#RowsetSchema\"><rs:data ItemCount=\"{1}\">{2}</rs:data></listitems></GetListItemsResult></GetListItemsResponse>", ns, rows.Length,

@@ -54,8 +54,15 @@ namespace MetaTool.Tests
         }
     }
 
+    /// <summary> The database and services are made once for all the database tests (unixODBC reads its odbc.ini once a process). </summary>
+    [CollectionDefinition("Database")]
+    public class DatabaseCollection : ICollectionFixture<DatabaseFixture>
+    {
+    }
+
     /// <summary> Look-ups in each kind of database, as the Database lookup rule makes them (Utilities.LoadDbTypes, Connect, GetTables, GetQueryFields/GetMapFields, FindMultiple). </summary>
-    public class DatabaseTests : IClassFixture<DatabaseFixture>
+    [Collection("Database")]
+    public class DatabaseTests
     {
         private readonly DatabaseFixture m_Fixture;
 

@@ -87,7 +87,8 @@ namespace CB_MetaTool.Rules.Validate
     {
         Invalid,
         NotChecked,
-        Valid
+        Valid,
+        Passed
     }
 
     internal interface IValidateRuleExtract : IValidateRule

@@ -7,6 +7,8 @@ using GALRANIA.Common;
 
 namespace CB_MetaTool.Rules.Validate.Field.Database
 {
+    using Field = CB_MetaToolLib_3._3.Field;
+
     internal class FldDatabase : DevExpress.XtraEditors.XtraUserControl
     {
         private readonly VRuleDatabase.FindRecords FindRecords;

@@ -15,6 +15,8 @@ using CB_MetaTool.Ocr;
 
 namespace CB_MetaTool.Rules.Validate.Field.Database
 {
+using Field = CB_MetaToolLib_3._3.Field;
+
 class VRuleDatabase : IValidateRuleExtract
 {   internal VRuleDatabase()
     {   On = true;
