@@ -13,7 +13,9 @@ using DevExpress.XtraEditors;
 
 namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
 {
-    internal class OdbcConnector : IDbConnector
+    using Field = CB_MetaToolLib_3._3.Field;
+
+    internal partial class OdbcConnector : IDbConnector
     {
         #region Variables
         private readonly Log m_Log;
@@ -108,7 +110,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
             m_Log.Write("GetSchema DataType", "DataTypes");
             List<string> schemaReply = new List<string>();
 
-            using (DataTable types = m_Connection.GetSchema("DataTypes"))
+            using (DataTable types = GetSchema("DataTypes"))
             {
                 schemaReply.Add(types.Rows.Count.ToString());
 
@@ -202,7 +204,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
                 m_Log.Write("GetSchema " + schemaType, schemaType);
                 List<string> schemaReply = new List<string>();
 
-                using (DataTable tables = m_Connection.GetSchema(schemaType))
+                using (DataTable tables = GetSchema(schemaType))
                 {
                     schemaReply.Add(tables.Rows.Count.ToString());
 
@@ -267,7 +269,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
             {
                 List<string> schemaReply = new List<string>();
 
-                using (DataTable columns = m_Connection.GetSchema(OdbcMetaDataCollectionNames.Columns, new string[] { null, null, table.Name, null }))
+                using (DataTable columns = GetSchema(OdbcMetaDataCollectionNames.Columns, new string[] { null, null, table.Name, null }))
                 {
                     schemaReply.Add(columns.Rows.Count.ToString());
 
