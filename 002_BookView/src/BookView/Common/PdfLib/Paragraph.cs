@@ -5,7 +5,7 @@ using System.Text;
 
 namespace GALRANIA.Common.PdfLib
 {
-    internal class Paragraph : IComparable
+    internal partial class Paragraph : IComparable
     {
         private readonly List<String> m_Lines = new List<String>();
         private String m_Line = string.Empty;

@@ -47,11 +47,11 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedOcr
             m_IndexFieldNames = indexFieldNames;
             switch (m_BrowseMode)
             {
-                case CB_MetaToolLib_3._3.BrowseMode.Batch:
+                case CB_MetaToolLib_3._3.BrowseMode.Document:
                     // batch browsing doesn't support side selection
                     panelSide.Enabled = panelSide.Visible = false;
                     break;
-                case CB_MetaToolLib_3._3.BrowseMode.Document:
+                case CB_MetaToolLib_3._3.BrowseMode.Page:
                     // document browsing doesn't support page selection;
                     // the side selection takes its place
                     panelSide.Location = panelPage.Location;
@@ -465,7 +465,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedOcr
                     lstIndexField.Focus();
                     throw new Exception("Please select the index field to be set.");
                 }
-                if (BrowseMode.Batch == m_BrowseMode)
+                if (BrowseMode.Document == m_BrowseMode)
                 {
                     // page selection doesn't make sense when browsing document set
                     switch (PageSelectionType)

@@ -492,7 +492,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedOcr {
           string temp = TempDirectory.NewFileName(".tif");
           pageTif.Save(temp);
           pageTif.DisposeBitmap();
-          values.AddRange(SetCharacterSize ? CB_MetaTool.Ocr.Tocr.OcrFile(temp, pageTif.Resolution, OcrSettings, out m_MinimumConfidence, out m_MinimumCharacterSize, out m_MaximumCharacterSize) : CB_MetaTool.Ocr.Tocr.OcrFile(temp, pageTif.Resolution, OcrSettings));
+          values.AddRange(SetCharacterSize ? CB_MetaTool.Ocr.Tocr.OcrFile(temp, pageTif.Resolution, OcrSettings, out m_MinimumConfidence, out m_MinimumCharacterSize, out m_MaximumCharacterSize, OcrSettings.TextBy, OcrSettings.OcrFormatter, false) : CB_MetaTool.Ocr.Tocr.OcrFile(temp, pageTif.Resolution, OcrSettings, OcrSettings.TextBy, OcrSettings.OcrFormatter));
         }
       }
       bool appendBehavior;

@@ -239,7 +239,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode
 
             switch (m_BrowseMode)
             {
-                case BrowseMode.Batch:
+                case BrowseMode.Document:
                     panelSide.Enabled = panelSide.Visible = false;
                     break;
                 case BrowseMode.Image:
@@ -365,7 +365,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode
                     lstIndexField.Focus();
                     throw new Exception("Please select the index field to be set.");
                 }
-                if (BrowseMode.Batch == m_BrowseMode)
+                if (BrowseMode.Document == m_BrowseMode)
                 {
                     switch (PageSelectionType)
                     {
