@@ -84,6 +84,11 @@ namespace VellaRel._3
         {
             switch (id.ToString().ToUpperInvariant())
             {
+                case "C0D53A38-F8AA-4E3C-A26B-B6134D1661FD": return new CB_MetaTool.Rules.Extract.Extract.Ocr.CRuleExtractOcr(reader);
+                case "A9D37BC2-8A40-460E-AF48-26BF1BED0498": return new CB_MetaTool.Rules.Extract.Extract.AdvancedOcr.CRuleExtractAdvancedOcr(reader);
+                case "6B8B7CB1-AE14-4234-9773-E0A0067336A3": return new CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode.CRuleExtractAdvancedBarcode(reader);
+                case "E81803D0-8DBA-4099-8E48-9DA397601307": return new CB_MetaTool.Rules.Extract.Extract.BlankDetection.CRuleExtractBlankDetection(reader);
+                case "2181C10E-B79D-4176-BCA9-0404BF2A22F8": return new CB_MetaTool.Rules.Extract.Extract.MarkDetection.CRuleExtractMarkDetection(reader);
                 default:
                     throw new Exception(string.Format("Unknown extract rule {0}.", id));
             }
