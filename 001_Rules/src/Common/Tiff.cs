@@ -35,8 +35,10 @@ namespace GALRANIA.Common
             }
         }
 
-        /// <summary>Horizontal resolution in dpi</summary>
-        internal int Resolution => (int)(m_Bitmap.HorizontalResolution + 0.5f);
+        private int m_Resolution;
+
+        /// <summary>Horizontal resolution in dpi (kept when the image is freed: the OCR reads it after DisposeBitmap)</summary>
+        internal int Resolution => null == m_Bitmap ? m_Resolution : (int)(m_Bitmap.HorizontalResolution + 0.5f);
 
         /// <summary>Vertical resolution in dpi</summary>
         internal int YResolution => (int)(m_Bitmap.VerticalResolution + 0.5f);
@@ -128,6 +130,7 @@ namespace GALRANIA.Common
         /// <summary>Frees the image</summary>
         internal void DisposeBitmap()
         {
+            m_Resolution = Resolution;
             Bitmap = null;
         }
     }

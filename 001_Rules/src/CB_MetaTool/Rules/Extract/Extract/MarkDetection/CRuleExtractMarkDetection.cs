@@ -342,7 +342,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.MarkDetection
             writer.Write(this.ConditionField);
             writer.Write(this.ConditionSetup);
             writer.Write(this.IndexFieldName);
-            writer.Write(this.AppendToField);
+            writer.Write(this.AppendToField.ToString()); // read back as "true|false" (or the page selection of old settings)
             writer.Write(this.ClearIfBlank);
             writer.Write((int)this.PageSelectionType);
             writer.Write(this.PageIndex);
