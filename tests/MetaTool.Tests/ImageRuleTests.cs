@@ -81,14 +81,23 @@ namespace MetaTool.Tests
         [Fact]
         public void OcrReadsTheZoneThroughTheSearchablePdfConverter()
         {
-            // as the host does: Kofax Express's path in the registry, CB_MetaTool_Ext.exe beside the program that runs the plug-in
+            // as the host does: Kofax Express's path in the registry, CB_MetaTool_Ext.exe beside the program that runs the plug-in (here the test runner)
             using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Kofax\\Kofax Express"))
                 key.SetValue("ApplicationPath", Path.GetDirectoryName(Programs.Bin("KofaxExpress", "KofaxExpress.exe")));
-            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Programs.Bin("004_JSLib", "x"))))
-                File.Copy(file, Path.Combine(System.Windows.Forms.Application.StartupPath, Path.GetFileName(file)), true);
-            var rule = KeptByTheJob(new CRuleExtractOcr { IndexFieldName = "Value", AppendToField = false, SelectionType = SelectionType.FullPage });
-            var exporters = new List<IExporter> { new KofaxExpress.Parts.SearchablePdf() };
-            Assert.Equal(new[] { "INVOICE 4711" }, Apply(rule, Document(TextPage("ocr", "INVOICE 4711")), exporters: exporters));
+            var helper = Directory.GetFiles(Path.GetDirectoryName(Programs.Bin("004_JSLib", "x")))
+                .Select(file => Path.Combine(System.Windows.Forms.Application.StartupPath, Path.GetFileName(file)))
+                .Where(file => !File.Exists(file)).ToList();
+            try
+            {
+                helper.ForEach(file => File.Copy(Programs.Bin("004_JSLib", Path.GetFileName(file)), file));
+                var rule = KeptByTheJob(new CRuleExtractOcr { IndexFieldName = "Value", AppendToField = false, SelectionType = SelectionType.FullPage });
+                var exporters = new List<IExporter> { new KofaxExpress.Parts.SearchablePdf() };
+                Assert.Equal(new[] { "INVOICE 4711" }, Apply(rule, Document(TextPage("ocr", "INVOICE 4711")), exporters: exporters));
+            }
+            finally
+            {
+                helper.ForEach(File.Delete);
+            }
         }
 
         [Fact]
