@@ -174,5 +174,20 @@ namespace MetaTool.Tests
             rule.ConditionSetup = EvaluateSetFieldValue.Instance.Normalize("other");
             Assert.Empty(Apply(KeptByTheJob(rule), Document(page)));
         }
+
+        [Fact]
+        public void SetupDialogsOfferPagesToExtractionAndSidesToSeparation()
+        {
+            var documents = new[] { Document(Page("dialog", 100, 850, 1100, "")) };
+            var names = new List<string> { "Value" };
+            var dialogs = new Func<BrowseMode, System.Windows.Forms.Form>[] {
+                mode => new CRuleExtractAdvancedOcrSetupDialog(DateTime.Now, new List<IExporter>(), mode, "Job", "B1", documents, 0, 0, names, new CRuleExtractAdvancedOcr()),
+                mode => new CRuleExtractAdvancedBarcodeSetupDialog(DateTime.Now, new List<IExporter>(), mode, "Job", "B1", documents, 0, 0, names, new CRuleExtractAdvancedBarcode()),
+            };
+            foreach (var dialog in dialogs)
+                foreach (var (mode, pages, sides) in new[] { (BrowseMode.Document, true, false), (BrowseMode.Page, false, true) })
+                    using (var form = dialog(mode))
+                        Assert.Equal((pages, sides), (form.Controls.Find("panelPage", true)[0].Enabled, form.Controls.Find("panelSide", true)[0].Enabled));
+        }
     }
 }
