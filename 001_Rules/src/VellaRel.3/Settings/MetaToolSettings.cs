@@ -104,6 +104,11 @@ namespace VellaRel._3
         {
             switch (id.ToString().ToUpperInvariant())
             {
+                case "7B3E5A41-2C9D-4F08-B6E1-93A0D4C8F215": return new CB_MetaTool.Rules.Edit.AddFile.ERuleAddFile(reader);
+                case "CE044331-4656-484E-8BFB-42D489768BAF": return new CB_MetaTool.Rules.Edit.AddFolder.ERuleAddFolder(reader);
+                case "14A0B4C6-F5B3-41ED-A3A7-882A572E0F5A": return new CB_MetaTool.Rules.Edit.Clip.ERuleClip(reader);
+                case "E8C925E4-D76C-4221-8934-ACC041F8406E": return new CB_MetaTool.Rules.Edit.ClipEditor.ERuleClipEditor(reader);
+                case "1E08D6CA-7279-4834-97ED-BC294CE2C09D": return new CB_MetaTool.Rules.Edit.ImageEditor.ERuleImageEditor(reader);
                 default:
                     throw new Exception(string.Format("Unknown edit rule {0}.", id));
             }

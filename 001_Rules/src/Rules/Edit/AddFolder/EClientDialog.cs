@@ -75,7 +75,18 @@ namespace CB_MetaTool.Rules.Edit.AddFolder
 			lstError.SelectedIndex = (int) rule.Error;
 			radSelection.SelectedIndex = rule.Selection;
 			lstIndexField.Text = rule.IndexFieldName;
+
+			// the Add File rule: the same settings with a file instead of a folder
+			m_File = rule is AddFile.ERuleAddFile;
+			if (m_File)
+			{
+				Text = "Add File - Setup";
+				lblFolder.Text = "&File:";
+				lblDescription.Text = "Select the file to be appended to the selected documents";
+			}
 		}
+
+		private readonly bool m_File;
 
 		private void ERuleAddFolderSetupDialog_Load(object sender, EventArgs e)
 		{
@@ -132,6 +143,14 @@ namespace CB_MetaTool.Rules.Edit.AddFolder
 			}
 			catch (Exception)
 			{
+			}
+
+			if (m_File)
+			{
+				using (OpenFileDialog dlg = new OpenFileDialog { Filter = "Tiff images (*.tif)|*.tif" })
+					if (DialogResult.OK == dlg.ShowDialog())
+						txtFolder.Text = dlg.FileName;
+				return;
 			}
 
 			using (FolderBrowserDialog dlg = new FolderBrowserDialog())

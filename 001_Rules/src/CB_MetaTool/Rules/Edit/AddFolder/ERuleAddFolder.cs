@@ -156,7 +156,7 @@ namespace CB_MetaTool.Rules.Edit.AddFolder
 						indexFieldValues.Add(document.GetIndexDataValue(j));
 					}
 
-					string folder = EvaluateDocumentCopyFile.Instance.Evaluate(Folder, batch.Name, DateTime.Now, document.Number, document.PageCount, indexFieldValues);
+					string folder = EvaluateDocumentCopyFile.Instance.Evaluate(Folder, batch.Name, DateTime.Now, document.Number, document.PageCount, indexFieldValues).Replace('\\', Path.DirectorySeparatorChar);
 					if (!Directory.Exists(folder))
 					{
 						if (ErrorMode.Continue != Error) throw new Exception("'Append Kofax Images': Folder not found: " + folder);
