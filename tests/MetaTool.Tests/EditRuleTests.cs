@@ -20,8 +20,12 @@ using Xunit;
 namespace MetaTool.Tests
 {
     /// <summary> The edit rules as ExportConnector.EndBatch applies them: batch = editRule.Batch(StringId, jobName, batch, exporters). </summary>
-    public class EditRuleTests
+    public class EditRuleTests : IDisposable
     {
+        /// <summary> The connector opens the temporary folder of the export before it runs the rules. </summary>
+        public EditRuleTests() { TempDirectory.Open("MetaTool", 759999999); }
+        public void Dispose() { TempDirectory.Close(); }
+
         static readonly string Folder = Programs.TempFolder();
         static readonly string[] Labels = { "Name", "Files" };
         static readonly List<IExporter> Exporters = new List<IExporter>();

@@ -82,6 +82,7 @@ namespace CB_MetaTool.Rules.Edit.AddFolder
 			{
 				Text = "Add File - Setup";
 				lblFolder.Text = "&File:";
+				lblError.Text = "&When file does not exist:";
 				lblDescription.Text = "Select the file to be appended to the selected documents";
 			}
 		}

@@ -212,6 +212,7 @@ namespace CB_MetaTool.Rules.Edit.ImageEditor
 		{
 			Text = string.Format(Text, m_JobName, m_Batch.Name);
 			WindowState = FormWindowState.Maximized;
+			ImageEditorDialog_Resize(this, EventArgs.Empty);
 			SetDocument(0);
 		}
 
