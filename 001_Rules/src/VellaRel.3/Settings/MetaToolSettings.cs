@@ -84,6 +84,13 @@ namespace VellaRel._3
         {
             switch (id.ToString().ToUpperInvariant())
             {
+                case "551666F3-B366-4CDA-89E3-7B938F43022E": return new CB_MetaTool.Rules.Extract.Edit.KeepCharacters.CRuleEditKeepCharacters(reader);
+                case "AD931A7D-78FA-4BB2-AE12-BC77F44BE577": return new CB_MetaTool.Rules.Extract.Edit.RemoveCharacters.CRuleEditRemoveCharacters(reader);
+                case "6087B293-0785-41A6-AC2B-75BA4E560900": return new CB_MetaTool.Rules.Extract.Edit.RemoveText.CRuleEditRemoveText(reader);
+                case "E7767A95-52B7-4057-A701-05238A85EA6C": return new CB_MetaTool.Rules.Extract.Edit.SetFieldValue.CRuleEditSetFieldValue(reader);
+                case "E1A2F202-8906-4C13-A4F3-8687436AC466": return new CB_MetaTool.Rules.Extract.Edit.CalcDate.CRuleEditCalcDate(reader);
+                case "5853E00E-9740-4E98-AA7E-76C7C77769F2": return new CB_MetaTool.Rules.Extract.Edit.CalcNumber.CRuleEditCalcNumber(reader);
+                case "08CA0226-EDB0-4FE7-981F-AB3C00D46501": return new CB_MetaTool.Rules.Extract.Message.ShowProgress.CRuleMessageShowProgress(reader);
                 default:
                     throw new Exception(string.Format("Unknown extract rule {0}.", id));
             }

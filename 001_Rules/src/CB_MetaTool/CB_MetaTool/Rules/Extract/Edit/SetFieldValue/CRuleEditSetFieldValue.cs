@@ -348,7 +348,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             result = !string.IsNullOrEmpty(indexInfo[index].AllValues("\n"));
             break;
           case ApplyCondition.EqualTo:
-            string equal = (BrowseMode.Document == browseMode)
+            string equal = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
                 document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
@@ -358,7 +358,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             result = (ConvertToString(indexInfo) == equal);
             break;
           case ApplyCondition.DifferentThan:
-            string different = (BrowseMode.Document == browseMode)
+            string different = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
                 document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
@@ -372,7 +372,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             {
               throw new Exception("Condition Setup: Value is not defined.");
             }
-            string greater = (BrowseMode.Document == browseMode)
+            string greater = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
                 document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
@@ -386,7 +386,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             {
               throw new Exception("Condition Setup: Value is not defined.");
             }
-            string greaterThanOrEqual = (BrowseMode.Document == browseMode)
+            string greaterThanOrEqual = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
                 document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
@@ -400,7 +400,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             {
               throw new Exception("Condition Setup: Value is not defined.");
             }
-            string less = (BrowseMode.Document == browseMode)
+            string less = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
                 document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
@@ -414,7 +414,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             {
               throw new Exception("Condition Setup: Value is not defined.");
             }
-            string lessThanOrEqualTo = (BrowseMode.Document == browseMode)
+            string lessThanOrEqualTo = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
                 document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
@@ -438,7 +438,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
               {
                 indexes[index] = indexInfo[index].Values[value];
                 // Update value
-                list.AddRange(Lines(((BrowseMode.Document == browseMode)
+                list.AddRange(Lines(((BrowseMode.Batch == browseMode)
                   ? EvaluateSetFieldBatchValue.Instance.Evaluate(Value, value + 1, jobName, batchName, batchDocumentCount,
                     batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
                     document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
@@ -450,7 +450,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             else
             {
               // Update value
-              list.AddRange(Lines(((BrowseMode.Document == browseMode)
+              list.AddRange(Lines(((BrowseMode.Batch == browseMode)
 
                 ? EvaluateSetFieldBatchValue.Instance.Evaluate(Value, 1, jobName, batchName, batchDocumentCount,
                   batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,

@@ -45,6 +45,13 @@ namespace CB_MetaTool.Rules.Extract.Message.ShowProgress {
 			UInt32 uMsg, UInt32 wParam, StringBuilder lParam, UInt32 fuFlags, UInt32 uTimeout, out Int32 lpdwResult);
 
 		internal static void Show(string settings, string text) {
+			if (PlatformID.Unix == Environment.OSVersion.Platform) { // no window messages under Mono: the text goes to the progress window's standard input, each text ended by '\0'
+				if (null == s_Progress || s_Progress.HasExited)
+					s_Progress = Process.Start(new ProcessStartInfo(Path.Combine(Application.StartupPath, "CB_Progress_3.3.exe"), "/CB 1 " + settings) { UseShellExecute = false, RedirectStandardInput = true });
+				s_Progress.StandardInput.Write(text + "\0");
+				s_Progress.StandardInput.Flush();
+				return;
+			}
 			IntPtr handle = ProgressWindow(0, "CB_Progress_3.3");
 			if (IntPtr.Zero == handle) {
 				// start CB_Progress_version.exe
@@ -67,7 +74,16 @@ namespace CB_MetaTool.Rules.Extract.Message.ShowProgress {
 			}
 		}
 		
+		/// <summary>The progress window started under Mono</summary>
+		static Process s_Progress;
+
 		internal static void Close() {
+			if (PlatformID.Unix == Environment.OSVersion.Platform) { // Mono: the end of its input closes the progress window
+				if (null != s_Progress && !s_Progress.HasExited)
+					s_Progress.StandardInput.Close();
+				s_Progress = null;
+				return;
+			}
 			IntPtr window;
 			for (window = GetWindow(GetDesktopWindow(), GetWindowMode.Child);
 				 IntPtr.Zero != window;
