@@ -131,7 +131,7 @@ namespace CB_MetaTool.Rules.Extract.Message.ShowProgress {
 			return false;
 		}
 
-		static readonly uint WM_RCV_CLOSE = RegisterWindowMessage("CB_Progress_Close");
+		static readonly uint WM_RCV_CLOSE = PlatformID.Unix == Environment.OSVersion.Platform ? 0 : RegisterWindowMessage("CB_Progress_Close");
 		static string GetWindowText(IntPtr window) {
 			int length = 0;
 			if ((0 != SendMessageTimeout(window, WM_GETTEXTLENGTH, 0, null, SMTO_ABORTIFHUNG, 500, out length)) && (0 != length)) {
