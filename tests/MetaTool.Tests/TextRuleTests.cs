@@ -22,7 +22,7 @@ using Xunit;
 namespace MetaTool.Tests
 {
     /// <summary> The extract rules that edit index values, kept in the job's settings and applied to a document as the export applies them. </summary>
-    public class TextRuleTests
+    public partial class TextRuleTests
     {
         static readonly string[] Labels = { "Invoice", "Supplier", "Result" };
         static readonly DateTime Time = new DateTime(2024, 3, 5, 7, 8, 9);
