@@ -36,12 +36,12 @@ namespace GALRANIA.Common
                 case SpecialName.ExpressDataDirectory:
                     //			        E3.1 - C:\ProgramData\Kofax\Kofax Express 3.1
                     return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                                        "Kofax\\Kofax Express " + Utilities.ExpressVer());
+                                        Path.Combine("Kofax", "Kofax Express " + Utilities.ExpressVer()));
 
                 case SpecialName.ConnectorDataDirectory:
                     // C:\ProgramData\DorreNia\Express\ExportConnectors\<connector name>
                     return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                                       "DorreNia\\Express\\ExportConnectors"), param);
+                                       Path.Combine("DorreNia", "Express", "ExportConnectors")), param);
 
                 case SpecialName.ConnectorDataFileName:
                     string connectorDataFileName = Path.Combine(GetSpecialName(SpecialName.ConnectorDataDirectory, param),
