@@ -84,6 +84,10 @@ namespace VellaRel._3
         {
             switch (id.ToString().ToUpperInvariant())
             {
+                case "68818D70-027D-47EA-84FF-FFECEE378A56": return new CB_MetaTool.Rules.Extract.Find.LineMask.CRuleFindLineMask(reader);
+                case "1F79440F-5009-4904-A5D3-2FD47BBF8DCD": return new CB_MetaTool.Rules.Extract.Find.LineMask.CRuleFindLineMask(new CB_MetaTool.Rules.Extract.Find.LineWords.CRuleFindLineWords(reader));
+                case "7D5C2D93-C57F-4915-BCD5-11080D39AE30": return new CB_MetaTool.Rules.Extract.Find.LineLineNumber.CRuleFindLineLineNumber(reader);
+                case "ACE0B9A0-043C-464F-B3F2-4A8AC3BCD424": return new CB_MetaTool.Rules.Extract.Find.Number.CRuleFindNumber(reader);
                 default:
                     throw new Exception(string.Format("Unknown extract rule {0}.", id));
             }

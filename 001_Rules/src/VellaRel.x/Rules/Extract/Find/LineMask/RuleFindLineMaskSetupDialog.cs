@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GALRANIA;
 using GALRANIA.Common;
-using GALRANIA.Content;
 using VellaRel._3;
 using VellaRel._3.Dialogs;
 using CB_MetaToolLib_3._3;

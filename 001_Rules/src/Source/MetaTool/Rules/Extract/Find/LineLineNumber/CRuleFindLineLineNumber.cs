@@ -1,3 +1,4 @@
+using Common = GALRANIA.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
