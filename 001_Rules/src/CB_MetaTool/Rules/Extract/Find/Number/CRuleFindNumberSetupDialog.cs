@@ -162,7 +162,7 @@ namespace CB_MetaTool.Rules.Extract.Find.Number
             lblSubValueSourceField = new LabelControl { Location = new System.Drawing.Point(13, 67), Text = "Source field:" };
             lstSubValueSourceField = new ComboBoxEdit { Location = new System.Drawing.Point(119, 64), Size = new System.Drawing.Size(253, 20), TabIndex = 3 };
             lstSubValueSourceField.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            lblDecimalSeparator = new LabelControl { Location = new System.Drawing.Point(13, 93), Text = "Decimal separator:" };
+            lblDecimalSeparator = new LabelControl { Location = new System.Drawing.Point(13, 93), Text = "Separator:" };
             chkDecimalPoint = new CheckEdit { Location = new System.Drawing.Point(117, 91), Size = new System.Drawing.Size(60, 19), Tag = ".", TabIndex = 4 };
             chkDecimalPoint.Properties.Caption = "Point .";
             chkDecimalComma = new CheckEdit { Location = new System.Drawing.Point(187, 91), Size = new System.Drawing.Size(80, 19), Tag = ",", TabIndex = 5 };
