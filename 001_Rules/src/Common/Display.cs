@@ -80,12 +80,6 @@ namespace GALRANIA.Common
         {
             m_Control.Cursor = m_Cursor;
         }
-
-        /// <summary>Shows the control's own cursor again before the end of the wait (e.g. to show a message)</summary>
-        internal void Close()
-        {
-            m_Control.Cursor = m_Cursor;
-        }
     }
 
     /// <summary>
