@@ -47,7 +47,7 @@ namespace MetaTool.Tests
         });
 
         /// <summary> Runs the rules on a document whose field Text holds the page and Result the given value (lines joined by '\n'); returns Result. </summary>
-        static string Extract(string result, params IExtractRule[] rules)
+        internal static string Extract(string result, params IExtractRule[] rules)
         {
             var document = new DocumentFromDisk
             {
