@@ -94,6 +94,7 @@ namespace VellaRel._3
                 case "6B8B7CB1-AE14-4234-9773-E0A0067336A3": return new CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode.CRuleExtractAdvancedBarcode(reader);
                 case "E81803D0-8DBA-4099-8E48-9DA397601307": return new CB_MetaTool.Rules.Extract.Extract.BlankDetection.CRuleExtractBlankDetection(reader);
                 case "2181C10E-B79D-4176-BCA9-0404BF2A22F8": return new CB_MetaTool.Rules.Extract.Extract.MarkDetection.CRuleExtractMarkDetection(reader);
+                case "B7FFE6DD-AEE3-4672-BDBB-30F2507675AC": return new CB_MetaTool.Rules.Extract.Edit.ReplaceText.CRuleEditReplaceText(reader);
                 case "551666F3-B366-4CDA-89E3-7B938F43022E": return new CB_MetaTool.Rules.Extract.Edit.KeepCharacters.CRuleEditKeepCharacters(reader);
                 case "AD931A7D-78FA-4BB2-AE12-BC77F44BE577": return new CB_MetaTool.Rules.Extract.Edit.RemoveCharacters.CRuleEditRemoveCharacters(reader);
                 case "6087B293-0785-41A6-AC2B-75BA4E560900": return new CB_MetaTool.Rules.Extract.Edit.RemoveText.CRuleEditRemoveText(reader);
@@ -101,6 +102,10 @@ namespace VellaRel._3
                 case "E1A2F202-8906-4C13-A4F3-8687436AC466": return new CB_MetaTool.Rules.Extract.Edit.CalcDate.CRuleEditCalcDate(reader);
                 case "5853E00E-9740-4E98-AA7E-76C7C77769F2": return new CB_MetaTool.Rules.Extract.Edit.CalcNumber.CRuleEditCalcNumber(reader);
                 case "08CA0226-EDB0-4FE7-981F-AB3C00D46501": return new CB_MetaTool.Rules.Extract.Message.ShowProgress.CRuleMessageShowProgress(reader);
+                case "68818D70-027D-47EA-84FF-FFECEE378A56": return new CB_MetaTool.Rules.Extract.Find.LineMask.CRuleFindLineMask(reader);
+                case "1F79440F-5009-4904-A5D3-2FD47BBF8DCD": return new CB_MetaTool.Rules.Extract.Find.LineMask.CRuleFindLineMask(new CB_MetaTool.Rules.Extract.Find.LineWords.CRuleFindLineWords(reader));
+                case "7D5C2D93-C57F-4915-BCD5-11080D39AE30": return new CB_MetaTool.Rules.Extract.Find.LineLineNumber.CRuleFindLineLineNumber(reader);
+                case "ACE0B9A0-043C-464F-B3F2-4A8AC3BCD424": return new CB_MetaTool.Rules.Extract.Find.Number.CRuleFindNumber(reader);
                 default:
                     throw new Exception(string.Format("Unknown extract rule {0}.", id));
             }
