@@ -89,6 +89,23 @@ namespace VellaRel._3
                 case "2EF83DCC-AA70-4C41-803E-6AB791AF6F97": return new CB_MetaTool.Rules.Format.Date.CRuleFormatDate(reader);
                 case "8E894D10-2E42-4C2D-812F-9D6D055E5AB5": return new CB_MetaTool.Rules.Format.Number.CRuleFormatNumber(reader);
                 case "33034BF0-E9DD-4D27-96F8-2A99896B57CC": return new CB_MetaTool.Rules.Format.Text.CRuleFormatText(reader);
+                case "C0D53A38-F8AA-4E3C-A26B-B6134D1661FD": return new CB_MetaTool.Rules.Extract.Extract.Ocr.CRuleExtractOcr(reader);
+                case "A9D37BC2-8A40-460E-AF48-26BF1BED0498": return new CB_MetaTool.Rules.Extract.Extract.AdvancedOcr.CRuleExtractAdvancedOcr(reader);
+                case "6B8B7CB1-AE14-4234-9773-E0A0067336A3": return new CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode.CRuleExtractAdvancedBarcode(reader);
+                case "E81803D0-8DBA-4099-8E48-9DA397601307": return new CB_MetaTool.Rules.Extract.Extract.BlankDetection.CRuleExtractBlankDetection(reader);
+                case "2181C10E-B79D-4176-BCA9-0404BF2A22F8": return new CB_MetaTool.Rules.Extract.Extract.MarkDetection.CRuleExtractMarkDetection(reader);
+                case "B7FFE6DD-AEE3-4672-BDBB-30F2507675AC": return new CB_MetaTool.Rules.Extract.Edit.ReplaceText.CRuleEditReplaceText(reader);
+                case "551666F3-B366-4CDA-89E3-7B938F43022E": return new CB_MetaTool.Rules.Extract.Edit.KeepCharacters.CRuleEditKeepCharacters(reader);
+                case "AD931A7D-78FA-4BB2-AE12-BC77F44BE577": return new CB_MetaTool.Rules.Extract.Edit.RemoveCharacters.CRuleEditRemoveCharacters(reader);
+                case "6087B293-0785-41A6-AC2B-75BA4E560900": return new CB_MetaTool.Rules.Extract.Edit.RemoveText.CRuleEditRemoveText(reader);
+                case "E7767A95-52B7-4057-A701-05238A85EA6C": return new CB_MetaTool.Rules.Extract.Edit.SetFieldValue.CRuleEditSetFieldValue(reader);
+                case "E1A2F202-8906-4C13-A4F3-8687436AC466": return new CB_MetaTool.Rules.Extract.Edit.CalcDate.CRuleEditCalcDate(reader);
+                case "5853E00E-9740-4E98-AA7E-76C7C77769F2": return new CB_MetaTool.Rules.Extract.Edit.CalcNumber.CRuleEditCalcNumber(reader);
+                case "08CA0226-EDB0-4FE7-981F-AB3C00D46501": return new CB_MetaTool.Rules.Extract.Message.ShowProgress.CRuleMessageShowProgress(reader);
+                case "68818D70-027D-47EA-84FF-FFECEE378A56": return new CB_MetaTool.Rules.Extract.Find.LineMask.CRuleFindLineMask(reader);
+                case "1F79440F-5009-4904-A5D3-2FD47BBF8DCD": return new CB_MetaTool.Rules.Extract.Find.LineMask.CRuleFindLineMask(new CB_MetaTool.Rules.Extract.Find.LineWords.CRuleFindLineWords(reader));
+                case "7D5C2D93-C57F-4915-BCD5-11080D39AE30": return new CB_MetaTool.Rules.Extract.Find.LineLineNumber.CRuleFindLineLineNumber(reader);
+                case "ACE0B9A0-043C-464F-B3F2-4A8AC3BCD424": return new CB_MetaTool.Rules.Extract.Find.Number.CRuleFindNumber(reader);
                 default:
                     throw new Exception(string.Format("Unknown extract rule {0}.", id));
             }
@@ -109,6 +126,11 @@ namespace VellaRel._3
         {
             switch (id.ToString().ToUpperInvariant())
             {
+                case "7B3E5A41-2C9D-4F08-B6E1-93A0D4C8F215": return new CB_MetaTool.Rules.Edit.AddFile.ERuleAddFile(reader);
+                case "CE044331-4656-484E-8BFB-42D489768BAF": return new CB_MetaTool.Rules.Edit.AddFolder.ERuleAddFolder(reader);
+                case "14A0B4C6-F5B3-41ED-A3A7-882A572E0F5A": return new CB_MetaTool.Rules.Edit.Clip.ERuleClip(reader);
+                case "E8C925E4-D76C-4221-8934-ACC041F8406E": return new CB_MetaTool.Rules.Edit.ClipEditor.ERuleClipEditor(reader);
+                case "1E08D6CA-7279-4834-97ED-BC294CE2C09D": return new CB_MetaTool.Rules.Edit.ImageEditor.ERuleImageEditor(reader);
                 default:
                     throw new Exception(string.Format("Unknown edit rule {0}.", id));
             }
