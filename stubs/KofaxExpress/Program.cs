@@ -161,7 +161,14 @@ namespace KofaxExpress
             {
                 types = e.Types.Where(type => type != null).ToArray();
             }
-            return types.Where(type => type.IsPublic && type.IsClass && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null);
+            try
+            {
+                return types.Where(type => type.IsPublic && type.IsClass && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null).ToArray();
+            }
+            catch (FileNotFoundException)
+            {
+                return new Type[0]; // its types need assemblies that aren't here (zxing.presentation.dll: WPF)
+            }
         }
     }
 }
