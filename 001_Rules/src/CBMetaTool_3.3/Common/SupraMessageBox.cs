@@ -45,6 +45,12 @@ namespace GALRANIA.Common
 			return smb.ShowMessageBoxDialog(xtraMsgboxArgss);
 		}
 
+		/// <summary>Yes/No question as the ValidationDialog asks it: the default button given as MessageBoxButtons (OK: 0, Yes)</summary>
+		internal static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons defaultButton)
+		{
+			return Show(lookAndFeel, text, caption, (int)defaultButton);
+		}
+
 		/// <nodoc />
 		internal static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, bool question)
 		{

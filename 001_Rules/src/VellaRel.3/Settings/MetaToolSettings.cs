@@ -114,6 +114,11 @@ namespace VellaRel._3
         {
             switch (id.ToString().ToUpperInvariant())
             {
+                case "6B2C77E0-83AF-40C4-8F09-B4EE97493585": return new CB_MetaTool.Rules.Validate.Field.Text.VRuleText(reader);
+                case "F88F4F6F-A1E7-478C-B137-EDAF6A6D57E7": return new CB_MetaTool.Rules.Validate.Field.Number.VRuleNumber(reader);
+                case "C8A08E23-6B23-4015-BC1C-3990707DD2B4": return new CB_MetaTool.Rules.Validate.Field.MultiLine.VRuleMultiLine(reader);
+                case "C2646807-F6AF-4FD3-AD07-A1C53DBB9153": return new CB_MetaTool.Rules.Validate.Field.QuickChoice.VRuleQuickChoice(reader);
+                case "3B9E6D14-C2A7-4F80-9D5B-E1A8C7F24063": return new CB_MetaTool.Rules.Validate.Field.Date.VRuleDate(reader);
                 default:
                     throw new Exception(string.Format("Unknown validate rule {0}.", id));
             }

@@ -87,7 +87,11 @@ namespace CB_MetaTool.Rules.Validate
     {
         Invalid,
         NotChecked,
-        Valid
+        Valid,
+        // the same under the names the rules use
+        None = Invalid,
+        Warning = NotChecked, Unchecked = NotChecked, ValidTextFieldNotChecked = NotChecked, Error = NotChecked,
+        Checked = Valid, Image = Valid
     }
 
     internal interface IValidateRuleExtract : IValidateRule
