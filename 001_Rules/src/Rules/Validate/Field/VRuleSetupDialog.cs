@@ -27,7 +27,7 @@ namespace CB_MetaTool.Rules.Validate.Field
         {
             m_Rule = rule;
             Text = name;
-            ClientSize = new Size(420, 520);
+            ClientSize = new Size(420, 640);
             StartPosition = FormStartPosition.CenterParent;
             Button btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
             Button btnCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
@@ -115,6 +115,12 @@ namespace CB_MetaTool.Rules.Validate.Field
             Add(name, editor);
         }
 
+        /// <summary>A setting edited elsewhere (e.g. in a sub-dialog)</summary>
+        protected void Keep(string name, Func<object> value)
+        {
+            m_Editors[name] = value;
+        }
+
         private void Add(string caption, Control editor)
         {
             m_Table.Controls.Add(new Label { Text = caption + ":", AutoSize = true, Anchor = AnchorStyles.Left });
@@ -149,6 +155,13 @@ namespace CB_MetaTool.Rules.Validate.Field
         internal bool Uppercase { get { return Value<bool>("Uppercase"); } }
         internal GALRANIA.Common.FieldCursorInfo CursorInfo { get { return Value<GALRANIA.Common.FieldCursorInfo>("CursorInfo"); } }
         internal string Mask { get { return Value<string>("Mask"); } }
+
+        /// <summary>The mask as the operator writes it (ValidateMask), kept normalized</summary>
+        protected void EditMask()
+        {
+            TextBox txtMask = new TextBox { Text = ValidateMask.Instance.Localize(Value<string>("Mask")), Width = 240 };
+            Edit("Mask", txtMask, () => ValidateMask.Instance.Normalize(txtMask.Text));
+        }
         internal int MinimumLength { get { return Value<int>("MinimumLength"); } }
         internal VellaRel._3.CustomCharacterMask CustomCharacterMask { get { return Value<VellaRel._3.CustomCharacterMask>("CustomCharacterMask"); } }
 

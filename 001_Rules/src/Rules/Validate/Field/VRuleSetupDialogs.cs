@@ -14,7 +14,8 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
             : base(rule.Name, indexFieldNames, rule)
         {
             EditTextType(indexFieldNames);
-            Edit("Mask", "MinimumLength", "Uppercase", "CheckBlank", "CheckNotBlank", "Increment", "IncrementCount");
+            EditMask();
+            Edit("MinimumLength", "Uppercase", "CheckBlank", "CheckNotBlank", "Increment", "IncrementCount");
         }
     }
 }
@@ -27,7 +28,8 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
             : base(rule.Name, indexFieldNames, rule)
         {
             EditTextType(indexFieldNames);
-            Edit("Mask", "MinimumLength", "Uppercase", "CheckBlank", "CheckNotBlank", "LineCount", "MinimumLineCount", "MaximumLineCount", "CheckIfNotMaxiLineCount");
+            EditMask();
+            Edit("MinimumLength", "Uppercase", "CheckBlank", "CheckNotBlank", "LineCount", "MinimumLineCount", "MaximumLineCount", "CheckIfNotMaxiLineCount");
         }
         internal int LineCount { get { return Value<int>("LineCount"); } }
         internal int MinimumLineCount { get { return Value<int>("MinimumLineCount"); } }
@@ -43,8 +45,33 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
         internal VRuleNumberSetupDialog(IList<IExporter> exporters, string jobName, string batchName, string exportId, ICbDocument[] documents, int currentDocument, string[] indexFieldNames, string[] freeIndexFieldNames, VRuleNumber rule)
             : base(rule.Name, indexFieldNames, rule)
         {
-            Edit("DecimalSeparator", "Decimals", "MinimumValue", "MaximumValue", "CheckBlank", "CheckNotBlank", "Increment", "IncrementCount",
-                "Calculated", "CalculatedField1", "CalculatedOperation", "CalculatedField2", "CalculatedRoundDown");
+            Edit("DecimalSeparator", "Decimals", "MinimumValue", "MaximumValue", "CheckBlank", "CheckNotBlank", "Increment", "IncrementCount", "Calculated");
+            // the calculation of the field's button, in its own dialog
+            string field1 = rule.CalculatedField1, field2 = rule.CalculatedField2;
+            int operation = rule.CalculatedOperation;
+            bool roundDown = rule.CalculatedRoundDown;
+            Button btnCalculation = new Button { Text = "Calculation...", AutoSize = true };
+            btnCalculation.Click += (s, e) =>
+            {
+                using (NumberCalcNumberSetupDialog dialog = new NumberCalcNumberSetupDialog(indexFieldNames, DecimalSeparator, Decimals))
+                {
+                    dialog.CalculatedField1 = field1;
+                    dialog.CalculatedOperation = operation;
+                    dialog.CalculatedField2 = field2;
+                    dialog.CalculatedRoundDown = roundDown;
+                    if (DialogResult.OK == dialog.ShowDialog())
+                    {
+                        field1 = dialog.CalculatedField1;
+                        operation = dialog.CalculatedOperation;
+                        field2 = dialog.CalculatedField2;
+                        roundDown = dialog.CalculatedRoundDown;
+                    }
+                }
+            };
+            Edit("CalculatedField1", btnCalculation, () => field1);
+            Keep("CalculatedOperation", () => operation);
+            Keep("CalculatedField2", () => field2);
+            Keep("CalculatedRoundDown", () => roundDown);
         }
         internal string DecimalSeparator { get { return Value<string>("DecimalSeparator"); } }
         internal int Decimals { get { return Value<int>("Decimals"); } }

@@ -17,7 +17,6 @@ namespace CB_MetaTool.Rules.Validate.Field.QuickChoice
         private readonly QuickChoiceOption[] m_Options = new QuickChoiceOption[0];
         private readonly int m_Id;
         private readonly Color m_Color;
-        private bool m_Setting;
 
         internal event EventHandler FocusChanged;
         internal event EventHandler ValueChanged;
@@ -58,8 +57,7 @@ namespace CB_MetaTool.Rules.Validate.Field.QuickChoice
 
         private void OnCheckedChanged(object sender, EventArgs e)
         {
-            if (!m_Setting)
-                ValueChanged?.Invoke(this, new ValueChangedEventArgs(m_Id));
+            ValueChanged?.Invoke(this, new ValueChangedEventArgs(m_Id));
         }
 
         private static bool Checked(ButtonBase button)
@@ -79,7 +77,6 @@ namespace CB_MetaTool.Rules.Validate.Field.QuickChoice
             }
             set
             {
-                m_Setting = true;
                 List<string> values = new List<string>((value ?? string.Empty).Split('\n'));
                 for (int i = 0; i < m_Buttons.Count; i++)
                 {
@@ -88,7 +85,6 @@ namespace CB_MetaTool.Rules.Validate.Field.QuickChoice
                     else
                         ((CheckBox)m_Buttons[i]).Checked = values.Contains(m_Options[i].Value);
                 }
-                m_Setting = false;
             }
         }
 
@@ -101,7 +97,6 @@ namespace CB_MetaTool.Rules.Validate.Field.QuickChoice
         internal void Type(string text)
         {
             Text = text;
-            ValueChanged?.Invoke(this, new ValueChangedEventArgs(m_Id));
         }
     }
 }

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CB_MetaTool.Rules.Validate;
+using CB_MetaTool.Rules.Validate.Field.Date;
+using CB_MetaTool.Rules.Validate.Field.MultiLine;
+using CB_MetaTool.Rules.Validate.Field.Number;
+using CB_MetaTool.Rules.Validate.Field.QuickChoice;
+using CB_MetaTool.Rules.Validate.Field.Text;
+using CB_MetaToolLib_3._3;
+using GALRANIA.Common;
+using Kofax.Eclipse.Base;
+using VellaRel._3;
+using Xunit;
+
+namespace MetaTool.Tests
+{
+    /// <summary> The validate rules as the connector runs them: BatchValidated builds the ValidationDialog on the batch, which checks each document. </summary>
+    public class ValidateRuleTests
+    {
+        static readonly string[] Labels = { "Value", "Error" };
+
+        public ValidateRuleTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+        }
+
+        /// <summary> An Express batch of one-page documents, the field Value of each set to a value. </summary>
+        static ICbBatch Batch(params string[] values)
+        {
+            string image = Path.Combine(Programs.TempFolder(), "page.tif");
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("convert",
+                $"-size 400x300 -units PixelsPerInch -density 100 xc:white -pointsize 24 -annotate +20+50 Invoice -monochrome -compress Group4 \"{image}\"")
+                { UseShellExecute = false }).WaitForExit();
+            var documents = values.Select((value, i) => new DocumentFromDisk
+            {
+                m_Number = i + 1,
+                m_IndexId = Labels.Select(l => Guid.NewGuid()).ToArray(),
+                m_IndexLabel = Labels,
+                m_IndexValue = new[] { value, "" },
+                m_Page = new IPage[] { new GALRANIA.Common.Page(1, 1, DateTime.Now, image, new Dictionary<string, string>()) },
+                m_Valid = true,
+            }).ToArray();
+            var disk = new BatchFromDisk
+            {
+                m_Name = "B1",
+                m_IndexField = Labels.Select(l => (IIndexField)new IndexFieldFromDisk { m_Label = l, m_Id = Guid.NewGuid() }).ToArray(),
+                m_FirstDocumentNumber = 1,
+                m_Document = documents,
+            };
+            var batch = new VellaRel._3.Batch(new CbBatch(new ExpressBatch(disk, "\n"), false));
+            for (int i = 1; i <= disk.DocumentCount; i++)
+                batch.AppendDocument(new CbDocument(new ExpressBatch(disk, "\n").GetDocument(i)));
+            return batch;
+        }
+
+        /// <summary> Validates the values as ExportConnector.EndBatch does when invalid batches are exported: each document
+        /// is valid, or invalid with "field: message" in the field Error. </summary>
+        static string[] Validate(IValidateRule rule, params string[] values)
+        {
+            rule.IndexFieldName = "Value";
+            var batch = new BatchValidated("Job", Batch(values), "Export", DateTime.Now, new List<IExporter>(), new[] { rule },
+                false, false, false, true, "Error", 30, false);
+            return Enumerable.Range(1, batch.DocumentCount).Select(n => batch.GetDocument(n))
+                .Select(d => ((DocumentValidated)d).Valid ? "valid" : d.GetIndexDataValue(1)).ToArray();
+        }
+
+        [Fact]
+        public void TextRequiredMinimumLengthAndMask()
+        {
+            var rule = new VRuleText { Required = true, MinimumLength = 4, Mask = "<94>" };
+            Assert.Equal(new[] { "valid", "Value: This field is required. It cannot be left blank.", "Value: The length of the value must be at least 4.", "Value: The value doesn't match the validation mask:\r\n    <94>" },
+                Validate(rule, "1234", "", "123", "12a4"));
+        }
+
+        [Theory]
+        [InlineData("Luhn", "79927398713", true)]
+        [InlineData("Luhn", "79927398710", false)]
+        [InlineData("VatBe", "0403170701", true)]
+        [InlineData("VatBe", "0403170702", false)]
+        [InlineData("Bsn", "111222333", true)]
+        [InlineData("Bsn", "111222334", false)]
+        [InlineData("VcsBe", "+++090/9337/55493+++", true)]
+        [InlineData("VcsBe", "+++090/9337/55494+++", false)]
+        [InlineData("VatDe", "DE136695976", true)]
+        [InlineData("VatDe", "DE136695977", false)]
+        public void TextTypes(string type, string value, bool valid)
+        {
+            var rule = new VRuleText { TextType = (ITextType)Activator.CreateInstance(typeof(VRuleText).Assembly.GetTypes().First(t => t.Name == "TextType" + type), true) };
+            Assert.Equal(valid ? "valid" : "Value: Invalid value", Validate(rule, value)[0]);
+        }
+
+        [Fact]
+        public void NumberDecimalsAndRange()
+        {
+            var rule = new VRuleNumber { Decimals = 2, DecimalSeparator = ".", MinimumValue = 10, MaximumValue = 100 };
+            Assert.Equal(new[] { "valid", "Value: The value must be numeric, with up to 2 decimals.", "Value: The value may not be lower than 10.", "Value: The value may not be greater than 100." },
+                Validate(rule, "12.50", "12.505", "9.99", "100.01"));
+        }
+
+        [Fact]
+        public void MultiLineLineCountAndTextTypeOfEachLine()
+        {
+            var rule = new VRuleMultiLine { MaximumLineCount = 2, TextType = new TextTypeLuhn() };
+            Assert.Equal(new[] { "valid", "Value: Line 2: Invalid value", "Value: There may not be more than 2 lines." },
+                Validate(rule, "79927398713\n4111111111111111", "79927398713\n1234", "1\n2\n3"));
+        }
+
+        [Fact]
+        public void QuickChoiceOptions()
+        {
+            var options = new[] { new QuickChoiceOption("Paid", "P"), new QuickChoiceOption("Open", "O") };
+            Assert.Equal(new[] { "valid", "Value: Please select an option." }, Validate(new VRuleQuickChoice { Options = options }, "P", "X"));
+            Assert.Equal(new[] { "valid", "Value: Please select between 2 and 2 options." },
+                Validate(new VRuleQuickChoice { Options = options, Radio = false, MinimumSelections = 2, MaximumSelections = 2 }, "P\nO", "P"));
+        }
+
+        [Fact]
+        public void DateFormatsAndLatestDate()
+        {
+            var rule = new VRuleDate { Formats = "dd/MM/yyyy;yyyy-MM-dd", LatestDays = "0" };
+            Assert.Equal(new[] { "valid", "valid", "Value: The value is not a date of the format dd/MM/yyyy or yyyy-MM-dd.", "Value: The date must be on or before " + DateTime.Today.ToString("dd/MM/yyyy") + "." },
+                Validate(rule, "31/01/2024", "2024-01-31", "01/31/2024", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd")));
+        }
+
+        [Fact]
+        public void RulesKeptInTheSettingsAndReadBackById()
+        {
+            var settings = new MetaToolSettings
+            {
+                ValidateRules = new IValidateRule[] {
+                    new VRuleText { IndexFieldName = "A", MinimumLength = 3, TextType = new TextTypeVatBe() },
+                    new VRuleNumber { IndexFieldName = "B", Decimals = 2 },
+                    new VRuleMultiLine { IndexFieldName = "C", MaximumLineCount = 5 },
+                    new VRuleQuickChoice { IndexFieldName = "D", Options = new[] { new QuickChoiceOption("Yes", "Y") } },
+                    new VRuleDate { IndexFieldName = "E", Formats = "yyyyMMdd" } }
+            };
+            var stream = new MemoryStream();
+            settings.Serialize("MetaTool", stream);
+            var read = new MetaToolSettings();
+            read.Deserialize(new Deserializer(new MemoryStream(stream.ToArray())));
+            Assert.Equal(new[] { "A Text 3 F1F38FF2-916A-48A4-8262-D37455D95022", "B Number 2", "C Multi-line 5", "D Quick choice Y", "E Date yyyyMMdd" },
+                read.ValidateRules.Select(r => r.IndexFieldName + " " + Describe(r)));
+        }
+
+        static string Describe(IValidateRule rule)
+        {
+            switch (rule)
+            {
+                case VRuleText t: return t.Name + " " + t.MinimumLength + " " + t.TextType.Id.ToString().ToUpperInvariant();
+                case VRuleNumber n: return n.Name + " " + n.Decimals;
+                case VRuleMultiLine m: return m.Name + " " + m.MaximumLineCount;
+                case VRuleQuickChoice q: return q.Name + " " + q.Options[0].Value;
+                default: return rule.Name + " " + ((VRuleDate)rule).Formats;
+            }
+        }
+
+        /// <summary> The operator corrects the invalid value in the ValidationDialog and exports the batch. </summary>
+        [Fact]
+        public void DialogOperatorFixesTheValueAndExports()
+        {
+            var rule = new VRuleText { IndexFieldName = "Value", Label = "Value", Required = true };
+            var dialog = new ValidationDialog("Job", Batch("1001", ""), "Export", new IValidateRule[] { rule }, false, false, false, false, "Error", 30, false);
+            Assert.False(dialog.BatchIsValid());
+            var timer = new System.Windows.Forms.Timer { Interval = 1500 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                rule.Text = "1002";
+                // the buttons take no focus (AllowFocus false), so PerformClick does nothing: click as the mouse does
+                typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(dialog.Controls.Find("btnExport", true)[0], new object[] { EventArgs.Empty });
+            };
+            timer.Start();
+            Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+            Assert.Equal(new[] { "1001", "1002" }, new[] { 1, 2 }.Select(n => dialog.Batch.GetDocument(n).GetIndexDataValue(0)));
+        }
+    }
+}
