@@ -87,11 +87,7 @@ namespace CB_MetaTool.Rules.Validate
     {
         Invalid,
         NotChecked,
-        Valid,
-        // the same under the names the rules use
-        None = Invalid,
-        Warning = NotChecked, Unchecked = NotChecked, ValidTextFieldNotChecked = NotChecked, Error = NotChecked,
-        Checked = Valid, Image = Valid
+        Valid
     }
 
     internal interface IValidateRuleExtract : IValidateRule

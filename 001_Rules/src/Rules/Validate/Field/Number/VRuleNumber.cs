@@ -1014,7 +1014,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
 
 		public Validity ShowValidity(ICbDocument lastDocument, ICbDocument document, int fieldIndex, string[] indexFieldValues)
 		{
-			Validity validity = (!IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, true)) ? Validity.Invalid : (!IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, m_CheckStatus)) ? Validity.Unchecked : Validity.Checked;
+			Validity validity = (!IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, true)) ? Validity.Invalid : (!IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, m_CheckStatus)) ? Validity.NotChecked : Validity.Valid;
 			m_Control.Valid = validity;
 			return validity;
 		}

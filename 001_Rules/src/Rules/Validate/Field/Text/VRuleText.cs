@@ -1623,7 +1623,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
             }
             else
             {
-                valid = IsValid(lastDocument, document, fieldIndex, Control.Text, indexFieldValues, CheckStatus) ? Validity.Valid : Validity.Warning;
+                valid = IsValid(lastDocument, document, fieldIndex, Control.Text, indexFieldValues, CheckStatus) ? Validity.Valid : Validity.NotChecked;
             }
 
             m_Control.Valid = valid;

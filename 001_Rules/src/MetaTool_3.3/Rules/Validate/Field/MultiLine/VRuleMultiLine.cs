@@ -834,7 +834,7 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
             Validity validity =
                 IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, true) ? 
                     (IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, m_CheckStatus) ? 
-                        Validity.Valid : Validity.ValidTextFieldNotChecked) : 
+                        Validity.Valid : Validity.NotChecked) : 
                     Validity.Invalid;
 
             m_Control.ShowValidity(validity, document);

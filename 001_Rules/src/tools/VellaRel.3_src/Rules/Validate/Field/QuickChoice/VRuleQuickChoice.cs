@@ -943,7 +943,7 @@ namespace CB_MetaTool.Rules.Validate.Field.QuickChoice
 
 		public Validity ShowValidity(ICbDocument lastDocument, ICbDocument document, int fieldIndex, string[] indexFieldValues)
 		{
-			Validity validity = IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, true) ? IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, m_CheckStatus) ? Validity.Image : Validity.Error : Validity.None;
+			Validity validity = IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, true) ? IsValid(lastDocument, document, fieldIndex, m_Control.Text, indexFieldValues, m_CheckStatus) ? Validity.Valid : Validity.NotChecked : Validity.Invalid;
 			m_Control.Valid = validity;
 			return validity;
 		}
