@@ -95,6 +95,24 @@ namespace MetaTool.Tests
         }
 
         [Fact]
+        public void TextTypeMatchingFileLooksForTheFileInTheFolder()
+        {
+            string folder = Programs.TempFolder();
+            File.WriteAllText(Path.Combine(folder, "1001.pdf"), "");
+            var settings = new MemoryStream();
+            using (var writer = new Serializer(settings))
+            {
+                writer.Write(0);
+                writer.Write("\"" + folder + "\""); // as the setup dialog keeps it (normalized: plain text quoted)
+                writer.Write(".pdf");
+                writer.Write(false);
+                writer.Write("");
+            }
+            var rule = new VRuleText { TextType = new TextTypeMatchingFile(new Deserializer(new MemoryStream(settings.ToArray()))) };
+            Assert.Equal(new[] { "valid", "Value: No file 1002.pdf in " + folder }, Validate(rule, "1001", "1002"));
+        }
+
+        [Fact]
         public void NumberDecimalsAndRange()
         {
             var rule = new VRuleNumber { Decimals = 2, DecimalSeparator = ".", MinimumValue = 10, MaximumValue = 100 };

@@ -85,7 +85,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
             List<string> indexValues = new List<string>();
             for (int i = 0; i < document.IndexDataCount; i++)
                 indexValues.Add(document.GetIndexDataValue(i));
-            string folder = EvaluateDocumentCopyFile.Instance.Evaluate(Folder, batchName, DateTime.Now, document.Number, document.PageCount, indexValues);
+            string folder = EvaluateDocumentCopyFile.Instance.Evaluate(Folder, batchName, DateTime.Now, document.Number, document.PageCount, indexValues).Replace('\\', Path.DirectorySeparatorChar);
             return File.Exists(Path.Combine(folder, value + Extension)) ? string.Empty : string.Format("No file {0}{1} in {2}", value, Extension, folder);
         }
     }
