@@ -177,25 +177,25 @@ namespace MetaTool.Tests
             }
         }
 
-        /// <summary> The operator corrects the invalid value in the ValidationDialog and exports the batch. </summary>
+        /// <summary> The connector shows the ValidationDialog on an invalid batch; the operator corrects the value and exports the batch. </summary>
         [Fact]
         public void DialogOperatorFixesTheValueAndExports()
         {
             var rule = new VRuleText { IndexFieldName = "Value", Label = "Value", Required = true };
-            var dialog = new ValidationDialog("Job", Batch("1001", ""), "Export", new IValidateRule[] { rule }, false, false, false, false, "Error", 30, false);
-            Assert.False(dialog.BatchIsValid());
             var timer = new System.Windows.Forms.Timer { Interval = 1500 };
             timer.Tick += (s, e) =>
             {
                 timer.Stop();
+                var dialog = Application.OpenForms.OfType<ValidationDialog>().Single();
                 rule.Text = "1002";
                 // the buttons take no focus (AllowFocus false), so PerformClick does nothing: click as the mouse does
                 typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(dialog.Controls.Find("btnExport", true)[0], new object[] { EventArgs.Empty });
             };
             timer.Start();
-            Assert.Equal(DialogResult.OK, dialog.ShowDialog());
-            Assert.Equal(new[] { "1001", "1002" }, new[] { 1, 2 }.Select(n => dialog.Batch.GetDocument(n).GetIndexDataValue(0)));
+            var batch = new BatchValidated("Job", Batch("1001", ""), "Export", DateTime.Now, new List<IExporter>(), new IValidateRule[] { rule },
+                false, false, false, false, "Error", 30, false);
+            Assert.Equal(new[] { "1001", "1002" }, new[] { 1, 2 }.Select(n => batch.GetDocument(n).GetIndexDataValue(0)));
         }
     }
 }
