@@ -112,6 +112,20 @@ namespace MetaTool.Tests
             Assert.Equal(new[] { "valid", "Value: No file 1002.pdf in " + folder }, Validate(rule, "1001", "1002"));
         }
 
+        /// <summary> The operator draws a zone on the page in the ValidationDialog: the rule reads it by OCR into its field. </summary>
+        [Fact]
+        public void TextReadsTheZoneDrawnOnThePageByOcr()
+        {
+            string image = Path.Combine(Programs.TempFolder(), "zone.tif");
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("convert",
+                $"-size 1200x400 -units PixelsPerInch -density 300 xc:white -font DejaVu-Sans -pointsize 40 -annotate +60+200 INV-4711 -monochrome -compress Group4 \"{image}\"")
+                { UseShellExecute = false }).WaitForExit();
+            var rule = new VRuleText { IndexFieldName = "Value", Label = "Value", Ocr = true };
+            rule.CreateControl("B1", () => null, 0);
+            rule.Extract(image, new System.Drawing.Rectangle(0, 0, 1200, 400), 1, 1, 1, new[] { "", "" }, image);
+            Assert.Equal("INV-4711", rule.Text);
+        }
+
         [Fact]
         public void NumberDecimalsAndRange()
         {
