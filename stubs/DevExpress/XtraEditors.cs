@@ -408,7 +408,14 @@ namespace DevExpress.XtraEditors
         public new BorderStyles BorderStyle
         {
             get { return m_BorderStyle; }
-            set { m_BorderStyle = value; base.BorderStyle = Borders.Of(value); }
+            set
+            {
+                // Mono makes a new window for the new border: the keyboard focus goes back to it, or the typing stops
+                bool focused = Focused;
+                m_BorderStyle = value;
+                base.BorderStyle = Borders.Of(value);
+                if (focused && !Focused) Focus();
+            }
         }
     }
 

@@ -191,20 +191,24 @@ namespace MetaTool.Tests
             }
         }
 
-        /// <summary> The connector shows the ValidationDialog on an invalid batch; the operator corrects the value and exports the batch. </summary>
+        /// <summary> The connector shows the ValidationDialog on an invalid batch; the operator types the value (its field turns
+        /// valid after the first key: the typing goes on) and exports the batch. </summary>
         [Fact]
-        public void DialogOperatorFixesTheValueAndExports()
+        public void DialogOperatorTypesTheValueAndExports()
         {
             var rule = new VRuleText { IndexFieldName = "Value", Label = "Value", Required = true };
             var timer = new System.Windows.Forms.Timer { Interval = 1500 };
             timer.Tick += (s, e) =>
             {
+                if (string.IsNullOrEmpty(rule.Text))
+                {
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "type 1002") { UseShellExecute = false }).WaitForExit();
+                    return;
+                }
                 timer.Stop();
-                var dialog = Application.OpenForms.OfType<ValidationDialog>().Single();
-                rule.Text = "1002";
                 // the buttons take no focus (AllowFocus false), so PerformClick does nothing: click as the mouse does
                 typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(dialog.Controls.Find("btnExport", true)[0], new object[] { EventArgs.Empty });
+                    .Invoke(Application.OpenForms.OfType<ValidationDialog>().Single().Controls.Find("btnExport", true)[0], new object[] { EventArgs.Empty });
             };
             timer.Start();
             var batch = new BatchValidated("Job", Batch("1001", ""), "Export", DateTime.Now, new List<IExporter>(), new IValidateRule[] { rule },
