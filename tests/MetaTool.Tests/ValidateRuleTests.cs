@@ -191,6 +191,26 @@ namespace MetaTool.Tests
             }
         }
 
+        /// <summary> The setup dialog of a rule: the settings edited in it go to the rule on OK. </summary>
+        [Fact]
+        public void SetupDialogSetsTheRule()
+        {
+            var rule = new VRuleQuickChoice();
+            var timer = new System.Windows.Forms.Timer { Interval = 1000 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                var dialog = Application.OpenForms.OfType<CB_MetaTool.Rules.Validate.Field.VRuleSetupDialog>().Single();
+                ((ComboBox)dialog.Controls.Find("Index field", true)[0]).SelectedIndex = 1;
+                dialog.Controls.Find("Options", true)[0].Text = "Paid=P\r\nOpen=O";
+                ((CheckBox)dialog.Controls.Find("Radio", true)[0]).Checked = false;
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+            Assert.True(rule.Setup(DateTime.Now, new List<IExporter>(), "Job", "B1", "Export", new[] { Batch("1").GetDocument(1) }, 0, 0, Labels, new string[0]));
+            Assert.Equal("Error Error P,O False", string.Join(" ", rule.IndexFieldName, rule.Label, string.Join(",", rule.Options.Select(o => o.Value)), rule.Radio));
+        }
+
         /// <summary> The connector shows the ValidationDialog on an invalid batch; the operator types the value (its field turns
         /// valid after the first key: the typing goes on) and exports the batch. </summary>
         [Fact]

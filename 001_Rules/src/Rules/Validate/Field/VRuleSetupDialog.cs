@@ -123,12 +123,13 @@ namespace CB_MetaTool.Rules.Validate.Field
 
         private void Add(string caption, Control editor)
         {
+            editor.Name = caption;
             m_Table.Controls.Add(new Label { Text = caption + ":", AutoSize = true, Anchor = AnchorStyles.Left });
             m_Table.Controls.Add(editor);
         }
 
         internal string IndexFieldName { get { return Value<string>("IndexFieldName"); } }
-        internal string Label { get { return Value<string>("Label"); } }
+        internal string Label { get { string label = Value<string>("Label").Trim(); return 0 != label.Length ? label : IndexFieldName; } }
         internal string Description { get { return Value<string>("Description"); } }
         internal int PageIndex { get { return Value<int>("PageIndex"); } }
         internal CB_MetaToolLib_3._3.SelectionType SelectionType { get { return Value<CB_MetaToolLib_3._3.SelectionType>("SelectionType"); } }
