@@ -11,7 +11,12 @@ using Xunit;
 
 namespace MetaTool.Tests
 {
+    /// <summary> Runs alone: its tests click and show windows on the shared screen </summary>
+    [CollectionDefinition("Host", DisableParallelization = true)]
+    public class HostCollection { }
+
     /// <summary> The connector run by the host stand-in (KofaxExpress.exe export), handing its batch to the host's "Export to Folder". </summary>
+    [Collection("Host")]
     public class ConnectorTests
     {
         static readonly Guid FolderExport = new Guid("{6f0c8a52-3d4e-4b8f-9a61-2c7e5b1d9f30}");
