@@ -1,6 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using Xunit;
+
+// The dialog tests click and type on the one Xvfb screen: the test classes run one after the other
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace MetaTool.Tests
 {

@@ -106,6 +106,7 @@ namespace VellaRel._3
                 case "1F79440F-5009-4904-A5D3-2FD47BBF8DCD": return new CB_MetaTool.Rules.Extract.Find.LineMask.CRuleFindLineMask(new CB_MetaTool.Rules.Extract.Find.LineWords.CRuleFindLineWords(reader));
                 case "7D5C2D93-C57F-4915-BCD5-11080D39AE30": return new CB_MetaTool.Rules.Extract.Find.LineLineNumber.CRuleFindLineLineNumber(reader);
                 case "ACE0B9A0-043C-464F-B3F2-4A8AC3BCD424": return new CB_MetaTool.Rules.Extract.Find.Number.CRuleFindNumber(reader);
+                case "75330F19-EDBC-4478-9F53-A07010B5558D": return new CB_MetaTool.Rules.Extract.Find.WordMask.CRuleFindWordMask(reader);
                 default:
                     throw new Exception(string.Format("Unknown extract rule {0}.", id));
             }
@@ -146,6 +147,7 @@ namespace VellaRel._3
                 case "C8A08E23-6B23-4015-BC1C-3990707DD2B4": return new CB_MetaTool.Rules.Validate.Field.MultiLine.VRuleMultiLine(reader);
                 case "C2646807-F6AF-4FD3-AD07-A1C53DBB9153": return new CB_MetaTool.Rules.Validate.Field.QuickChoice.VRuleQuickChoice(reader);
                 case "3B9E6D14-C2A7-4F80-9D5B-E1A8C7F24063": return new CB_MetaTool.Rules.Validate.Field.Date.VRuleDate(reader);
+                case "DAB152A6-5468-4F02-AED5-BBBE80CC1099": return new CB_MetaTool.Rules.Validate.Field.Database.VRuleDatabase(reader);
                 default:
                     throw new Exception(string.Format("Unknown validate rule {0}.", id));
             }

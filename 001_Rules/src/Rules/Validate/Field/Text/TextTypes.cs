@@ -96,6 +96,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
         public override string Name { get { return "Text"; } }
         internal TextTypeFormat() { }
         internal TextTypeFormat(Deserializer reader) : base(reader) { }
+        internal TextTypeFormat(string name) { }
         internal TextTypeFormat(string name, Deserializer reader) : base(reader) { }
         internal override bool Check(string value) { return true; }
         public override int[] ValidLengths() { return new int[0]; }
