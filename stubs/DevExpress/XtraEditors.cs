@@ -410,10 +410,12 @@ namespace DevExpress.XtraEditors
             get { return m_BorderStyle; }
             set
             {
-                // Mono makes a new window for the new border: the keyboard focus goes back to it, or the typing stops
+                // Mono makes a new window for the new border, on top of its siblings: it goes back to its place in the z-order
+                // (a control laid over it stays visible), and the keyboard focus goes back to it, or the typing stops
                 bool focused = Focused;
                 m_BorderStyle = value;
                 base.BorderStyle = Borders.Of(value);
+                UpdateZOrder();
                 if (focused && !Focused) Focus();
             }
         }

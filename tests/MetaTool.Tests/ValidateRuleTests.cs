@@ -211,29 +211,45 @@ namespace MetaTool.Tests
             Assert.Equal("Error Error P,O False", string.Join(" ", rule.IndexFieldName, rule.Label, string.Join(",", rule.Options.Select(o => o.Value)), rule.Radio));
         }
 
-        /// <summary> The connector shows the ValidationDialog on an invalid batch; the operator types the value (its field turns
-        /// valid after the first key: the typing goes on) and exports the batch. </summary>
+        /// <summary> The connector shows the ValidationDialog on an invalid batch; the operator corrects the field (a text field
+        /// turns valid after the first key: the typing goes on; a multi-line field shows its lines, the third one is deleted) and
+        /// exports the batch. </summary>
         [Fact]
         public void DialogOperatorTypesTheValueAndExports()
         {
-            var rule = new VRuleText { IndexFieldName = "Value", Label = "Value", Required = true };
+            var text = new VRuleText { IndexFieldName = "Value", Label = "Value", Required = true };
+            Assert.Equal(new[] { "1001", "1002" }, Operate(text, "type 1002", () => !string.IsNullOrEmpty(text.Text), "1001", ""));
+            var lines = new VRuleMultiLine { IndexFieldName = "Value", Label = "Value", MaximumLineCount = 2 };
+            Assert.Equal(new[] { "x\ny", "a\nb" }, Operate(lines, "key End BackSpace BackSpace", () => lines.Text == "a\nb", "x\ny", "a\nb\nc"));
+        }
+
+        /// <summary> The values exported after the operator's keys (sent again until done), or the dialog cancelled. </summary>
+        static string[] Operate(IValidateRule rule, string keys, Func<bool> done, params string[] values)
+        {
+            int tick = 0;
             var timer = new System.Windows.Forms.Timer { Interval = 1500 };
             timer.Tick += (s, e) =>
             {
-                if (string.IsNullOrEmpty(rule.Text))
-                {
-                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "type 1002") { UseShellExecute = false }).WaitForExit();
-                    return;
-                }
-                timer.Stop();
-                // the buttons take no focus (AllowFocus false), so PerformClick does nothing: click as the mouse does
-                typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(Application.OpenForms.OfType<ValidationDialog>().Single().Controls.Find("btnExport", true)[0], new object[] { EventArgs.Empty });
+                if (++tick > 6)
+                    Application.OpenForms.Cast<Form>().Reverse().ToList().ForEach(f => f.Close()); // stays invalid
+                else if (!done())
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", keys) { UseShellExecute = false }).WaitForExit();
+                else
+                    // the buttons take no focus (AllowFocus false), so PerformClick does nothing: click as the mouse does
+                    typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(Application.OpenForms.OfType<ValidationDialog>().Single().Controls.Find("btnExport", true)[0], new object[] { EventArgs.Empty });
             };
             timer.Start();
-            var batch = new BatchValidated("Job", Batch("1001", ""), "Export", DateTime.Now, new List<IExporter>(), new IValidateRule[] { rule },
-                false, false, false, false, "Error", 30, false);
-            Assert.Equal(new[] { "1001", "1002" }, new[] { 1, 2 }.Select(n => batch.GetDocument(n).GetIndexDataValue(0)));
+            try
+            {
+                var batch = new BatchValidated("Job", Batch(values), "Export", DateTime.Now, new List<IExporter>(), new[] { rule },
+                    false, false, false, false, "Error", 30, false);
+                return new[] { 1, 2 }.Select(n => batch.GetDocument(n).GetIndexDataValue(0)).ToArray();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
         }
     }
 }

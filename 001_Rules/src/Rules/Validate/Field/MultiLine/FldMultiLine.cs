@@ -87,7 +87,7 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
           selectionLength = txtRich.SelectionLength;
         SPoint pt;
         SendMessage(txtRich.Handle, EM_GETSCROLLPOS, IntPtr.Zero, out pt);
-        txtRich.Rtf = rtb.Rtf;
+        txtRich.Rtf = Rtf(rtb);
         txtRich.SelectionStart = selectionStart;
         txtRich.SelectionLength = selectionLength;
         SendMessage(txtRich.Handle, EM_SETSCROLLPOS, IntPtr.Zero, out pt);
@@ -168,7 +168,7 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
               selectionLength = txtRich.SelectionLength;
             SPoint pt;
             SendMessage(txtRich.Handle, EM_GETSCROLLPOS, IntPtr.Zero, out pt);
-            txtRich.Rtf = rtb.Rtf;
+            txtRich.Rtf = Rtf(rtb);
             txtRich.SelectionStart = selectionStart;
             txtRich.SelectionLength = selectionLength;
             SendMessage(txtRich.Handle, EM_SETSCROLLPOS, IntPtr.Zero, out pt);
@@ -284,6 +284,9 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
     private const int EM_SETSCROLLPOS = WM_USER + 222;
 
     private struct SPoint { public int x; public int y; }
+
+    // Mono reads the last paragraph mark of the RTF as one more line: it is left out there
+    private static string Rtf(RichTextBox rtb) => null == System.Type.GetType("Mono.Runtime") ? rtb.Rtf : System.Text.RegularExpressions.Regex.Replace(rtb.Rtf, @"\\par\s*}\s*$", "}");
 
     private readonly VRuleMultiLine m_Rule;
 
