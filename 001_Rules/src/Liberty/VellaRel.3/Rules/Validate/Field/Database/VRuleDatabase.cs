@@ -1972,7 +1972,7 @@ class VRuleDatabase : IValidateRuleExtract
                 }
             }
             m_Db = dbType.Connect(logDir, dsn, UserName, Password, Timeout, ref connections);
-            GetTable(Table, m_Db.GetTables());
+            bool allowPreload = GetTable(Table, m_Db.GetTables()).AllowPreload;
             Field[] queryFields = m_Db.GetQueryFields(Table);
             Field[] mapFields = m_Db.GetMapFields(Table);
             List<int> fieldIndex = new List<int>();
@@ -2012,7 +2012,7 @@ class VRuleDatabase : IValidateRuleExtract
             }
             fields.AddRange(mappedFields);
             m_Fields = fields.ToArray();
-            m_PreloadedRecords = Preload && 1 != View && 2 != View && 1 != m_LookupType? m_Db.FindAll(Table, m_Fields, AlsoTime) : null;
+            m_PreloadedRecords = Preload && allowPreload && 1 != View && 2 != View && 1 != m_LookupType? m_Db.FindAll(Table, m_Fields, AlsoTime) : null;
         }
         catch (Exception)
         {   Close();
