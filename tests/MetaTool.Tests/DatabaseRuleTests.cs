@@ -26,8 +26,8 @@ namespace MetaTool.Tests
 
         private static IDbType Kind(string name) => Array.Find(GALRANIA.Common.Utilities.LoadDbTypes(), t => t.StringId == name);
 
-        /// <summary> The rule set up for a kind of database, written and read back as the job keeps it, and started on a batch. </summary>
-        private static VRuleDatabase Start(IDbType kind, string dsn, string user, string password, string table, string lookupField, string mapTo, bool preload = false, string cityFilter = null)
+        /// <summary> The rule set up for a kind of database, written and read back as the job keeps it. </summary>
+        private static VRuleDatabase Rule(IDbType kind, string dsn, string user, string password, string table, string lookupField, string mapTo, bool preload = false, string cityFilter = null)
         {
             var rule = new VRuleDatabase
             {
@@ -39,7 +39,13 @@ namespace MetaTool.Tests
             var stream = new MemoryStream();
             rule.Serialize(new Serializer(stream));
             stream.Position = 0;
-            rule = (VRuleDatabase)MetaToolSettings.DeserializeValidateRule(new Deserializer(stream), rule.Id);
+            return (VRuleDatabase)MetaToolSettings.DeserializeValidateRule(new Deserializer(stream), rule.Id);
+        }
+
+        /// <summary> The rule started on a batch. </summary>
+        private static VRuleDatabase Start(IDbType kind, string dsn, string user, string password, string table, string lookupField, string mapTo, bool preload = false, string cityFilter = null)
+        {
+            var rule = Rule(kind, dsn, user, password, table, lookupField, mapTo, preload, cityFilter);
             var connections = new List<object>();
             rule.StartValidate("Job", "B1", 1, 1, 1, DateTime.Now, Labels, new[] { "", "" }, ref connections);
             return rule;
@@ -92,19 +98,16 @@ namespace MetaTool.Tests
         [Fact]
         public void Abn_ValidatesAndFillsFields()
         {
-            var rule = Start(Kind("ABN Lookup"), m_Fixture.Url, "", "6f1b3a52-9c1d-4e0b-8f7e-3d2a1c0b9e84", "ABN", "ABN", "Entity name");
-            Assert.Equal(new[] { "", "AUSTRALIAN TAXATION OFFICE" }, Check(rule, "51824753556"));
-            Assert.Equal("No matching record found in the database.", Check(rule, "53004085616")[0]);
-            rule.EndValidate();
+            // Preload as a new rule has it (the service's records can't be loaded beforehand), validated as the export does
+            var rule = Rule(Kind("ABN Lookup"), m_Fixture.Url, "", "6f1b3a52-9c1d-4e0b-8f7e-3d2a1c0b9e84", "ABN", "ABN", "Entity name", preload: true);
+            Assert.Equal(new[] { "valid AUSTRALIAN TAXATION OFFICE", "Value: No matching record found in the database." }, ValidateRuleTests.Validate(rule, "51824753556", "53004085616"));
         }
 
         [Fact]
         public void Jobpac_ValidatesAndFillsFields()
         {
-            var rule = Start(Kind("Jobpac"), m_Fixture.Url, "scanner", "Secret-1", "ABN", "ABN", "Name");
-            Assert.Equal(new[] { "", "Acme Pty Ltd" }, Check(rule, "53004085616"));
-            Assert.Equal("No matching record found in the database.", Check(rule, "51824753557")[0]);
-            rule.EndValidate();
+            var rule = Rule(Kind("Jobpac"), m_Fixture.Url, "scanner", "Secret-1", "ABN", "ABN", "Name", preload: true);
+            Assert.Equal(new[] { "valid Acme Pty Ltd", "Value: No matching record found in the database." }, ValidateRuleTests.Validate(rule, "53004085616", "51824753557"));
         }
     }
 }

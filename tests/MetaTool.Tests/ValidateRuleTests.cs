@@ -22,7 +22,7 @@ namespace MetaTool.Tests
     /// <summary> The validate rules as the connector runs them: BatchValidated builds the ValidationDialog on the batch, which checks each document. </summary>
     public class ValidateRuleTests
     {
-        static readonly string[] Labels = { "Value", "Error" };
+        static readonly string[] Labels = { "Value", "Error", "City" };
 
         public ValidateRuleTests()
         {
@@ -41,7 +41,7 @@ namespace MetaTool.Tests
                 m_Number = i + 1,
                 m_IndexId = Labels.Select(l => Guid.NewGuid()).ToArray(),
                 m_IndexLabel = Labels,
-                m_IndexValue = new[] { value, "" },
+                m_IndexValue = new[] { value, "", "" },
                 m_Page = new IPage[] { new GALRANIA.Common.Page(1, 1, DateTime.Now, image, new Dictionary<string, string>()) },
                 m_Valid = true,
             }).ToArray();
@@ -59,14 +59,14 @@ namespace MetaTool.Tests
         }
 
         /// <summary> Validates the values as ExportConnector.EndBatch does when invalid batches are exported: each document
-        /// is valid, or invalid with "field: message" in the field Error. </summary>
-        static string[] Validate(IValidateRule rule, params string[] values)
+        /// is valid, or invalid with "field: message" in the field Error; then the field City if a rule filled it. </summary>
+        internal static string[] Validate(IValidateRule rule, params string[] values)
         {
             rule.IndexFieldName = "Value";
             var batch = new BatchValidated("Job", Batch(values), "Export", DateTime.Now, new List<IExporter>(), new[] { rule },
                 false, false, false, true, "Error", 30, false);
             return Enumerable.Range(1, batch.DocumentCount).Select(n => batch.GetDocument(n))
-                .Select(d => ((DocumentValidated)d).Valid ? "valid" : d.GetIndexDataValue(1)).ToArray();
+                .Select(d => ((((DocumentValidated)d).Valid ? "valid" : d.GetIndexDataValue(1)) + " " + d.GetIndexDataValue(2)).TrimEnd()).ToArray();
         }
 
         [Fact]
