@@ -477,11 +477,13 @@ namespace DevExpress.XtraEditors
         public RepositoryItemCheckEdit Properties { get; }
     }
 
-    /// <summary>A combo box; its edit value is the selected item (the value of an image combo box item) or its text.</summary>
+    /// <summary>A combo box; its edit value is the selected item (the value of an image combo box item) or its text. A text that is not
+    /// among its items is kept and shown, also on a drop-down list (which drops it in WinForms).</summary>
     public class ComboBoxEdit : ComboBox
     {
         private readonly RepositoryItemComboBox m_Properties;
         private object m_LastValue, m_PendingValue;
+        private string m_Text;
 
         public ComboBoxEdit() : this(new RepositoryItemComboBox()) { }
 
@@ -491,7 +493,21 @@ namespace DevExpress.XtraEditors
             properties.Owner = this;
             properties.Initialized = () => { if (null != m_PendingValue) EditValue = m_PendingValue; m_PendingValue = null; };
             TextChanged += (s, e) => OnEditValueChanged();
-            SelectedIndexChanged += (s, e) => OnEditValueChanged();
+            SelectedIndexChanged += (s, e) => { if (0 <= SelectedIndex) m_Text = null; OnEditValueChanged(); };
+            DrawMode = DrawMode.OwnerDrawFixed;
+        }
+
+        public override string Text
+        {
+            get { return m_Text ?? base.Text; }
+            set { base.Text = value; m_Text = ComboBoxStyle.DropDownList == DropDownStyle && 0 > SelectedIndex ? value : null; Invalidate(); }
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            TextRenderer.DrawText(e.Graphics, 0 > e.Index ? Text : GetItemText(Items[e.Index]), e.Font, e.Bounds, Enabled ? e.ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter);
+            base.OnDrawItem(e);
         }
 
         public RepositoryItemComboBox Properties => m_Properties;
