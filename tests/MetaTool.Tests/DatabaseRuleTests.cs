@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using CB_MetaTool.Rules.Validate.Field.Database;
 using CB_MetaToolLib_3._3;
 using Kofax.Eclipse.Base;
@@ -67,6 +69,32 @@ namespace MetaTool.Tests
             Assert.Equal(new[] { "No matching record found in the database.", null }, Check(rule, "Zenith"));
             Assert.Equal("Multiple records found in the database.", Check(rule, "Acme")[0]);
             rule.EndValidate();
+        }
+
+        /// <summary> The rule's setup opened on its saved settings: Connect on the Database tab shows the saved lookup field and description column, and OK keeps them. </summary>
+        [Fact]
+        public void Odbc_SetupDialogShowsTheSavedFields()
+        {
+            var rule = new VRuleDatabase
+            {
+                IndexFieldName = Labels[0], Label = Labels[0], DbTypeId = Kind("ODBC").Id, Dsn = "MetaToolTest",
+                Table = new TableName("Customers", "Customers", string.Empty, true), LookupField = "Name", LookupDescription = new[] { "City" },
+            };
+            var timer = new System.Windows.Forms.Timer { Interval = 1000 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                var dialog = Application.OpenForms.OfType<VRuleDatabaseSetupDialog>().Single();
+                ((TabControl)dialog.Controls.Find("tabControl", true)[0]).SelectedIndex = 1;
+                ((Button)dialog.Controls.Find("btnConnect", true)[0]).PerformClick();
+                if (string.IsNullOrEmpty(dialog.LookupField))
+                    dialog.Close(); // OK would answer "Please select the field to look the value up in."
+                else
+                    ((Button)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+            bool ok = rule.Setup(DateTime.Now, new List<IExporter>(), "Job", "B1", "Export", new ICbDocument[] { Doc("Acme") }, 0, 0, Labels, Labels);
+            Assert.Equal("True Name City", string.Join(" ", ok, rule.LookupField, string.Join(",", rule.LookupDescription)));
         }
 
         [Fact]
