@@ -118,7 +118,7 @@ namespace MetaTool.Tests
             Settings(job, fixedSettings);
             using (var host = Process.Start(new ProcessStartInfo("mono", $"\"{Host}\" export \"{job}\"") { UseShellExecute = false }))
             {
-                Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"Recover batch\" mousemove --window %1 70 80 click 1") { UseShellExecute = false }).WaitForExit(60000);
+                Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"Recover batch\" sleep 1 mousemove --window %1 70 80 click 1") { UseShellExecute = false }).WaitForExit(60000);
                 Assert.True(host.WaitForExit(60000));
                 Assert.Equal(0, host.ExitCode);
             }
