@@ -162,7 +162,8 @@ namespace GALRANIA.Common
 				}
 				if (false == range)
 				{
-					if (false == selectedItems.Contains(value1))
+					if ((0 > count || Utilities.In(value1, 1, count))
+						&& false == selectedItems.Contains(value1))
 					{
 						selectedItems.Add(value1);
 					}
