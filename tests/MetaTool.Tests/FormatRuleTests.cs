@@ -84,11 +84,13 @@ namespace MetaTool.Tests
         [Fact]
         public void NumberFormat()
         {
-            Assert.Equal(new[] { "1.234,50\n7,00\n12,00 3,50", "1,23", "00000042", "00.000.042" }, Format(new[] { "1,234.5\n7\nabc\n12 3.5", "1,234.5", "42", "42" },
+            Assert.Equal(new[] { "1.234,50\n7,00\n12,00 3,50\n8,00", "1,23", "00000042", "00.000.042" }, Format(new[] { "1,234.5\n7\nabc\n12 3.5\n 8", "1,234.5", "42", "42" },
                 Number("F0", true, ",", ".", 2),
                 Number("F1", false, ",", ".", 2),   // only ',' is the decimal symbol: 1.2345
                 Number("F2", true, ".", "", 0, true),
                 Number("F3", true, ".", ".", 0, true)));
+            // a space before or after the number
+            Assert.Equal(new[] { "8,00" }, Format(new[] { " 8 " }, Number("F0", true, ",", ".", 2)));
         }
 
         [Fact]

@@ -293,7 +293,7 @@ namespace CB_MetaTool.Rules.Format.Number
 		{
 			string sourceDecimalSeparator = (NumberFormat.Currency == outputFormat) ? currencyFormat.CurrencyDecimalSeparator : decimalSeparator;
 			List<string> convertedValues = new List<string>();
-			foreach (string number in strValue.Split(new char[] {' '}))
+			foreach (string number in strValue.Split(new char[] {' '}, StringSplitOptions.RemoveEmptyEntries))
 				convertedValues.Add(Format(number, bothSeparators, sourceDecimalSeparator, outputFormat, currencyFormat,
 				                           decimalSeparator, decimals, groupSeparator, leadingZeros, length));
 			return string.Join(" ", convertedValues.ToArray());
