@@ -78,6 +78,9 @@ namespace MetaTool.Tests
             var partOfWord = LineMask("NV-9999-9999");
             partOfWord.WholeWord = false;
             Assert.Equal("Invoice No: INV-2024-0815", Extract("", partOfWord));
+            // whole word: a space inside the match only where the mask has a separator ("2 x" in the middle of the line)
+            Assert.Equal("", Extract("", LineMask("9BA")));
+            Assert.Equal("Widget 2 x 12.50 25.00\nGadget 1 x 1,234.56 1,234.56", Extract("", LineMask("9?A")));
         }
 
         [Fact]

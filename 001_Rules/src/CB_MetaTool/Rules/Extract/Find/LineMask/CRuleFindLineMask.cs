@@ -697,7 +697,7 @@ namespace CB_MetaTool.Rules.Extract.Find.LineMask
                             if (wordSeparators.Contains(charIndex + matchLength))
                             {
                                 bool invalidConstantCharacter = false;
-                                for (int wordSeparatorsIndex = charIndex + 1; wordSeparatorsIndex < wordSeparators.Count; ++wordSeparatorsIndex)
+                                for (int wordSeparatorsIndex = 0; wordSeparatorsIndex < wordSeparators.Count; ++wordSeparatorsIndex)
                                 {
                                     var wordSeparator = wordSeparators[wordSeparatorsIndex];
                                     // Disallow a constant character in the middle of a word, unless it's in the mask.
