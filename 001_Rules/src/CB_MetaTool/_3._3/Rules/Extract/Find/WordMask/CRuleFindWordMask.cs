@@ -961,7 +961,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                             if (wordSeparators.Contains(ii + ll))
                             {
                                 bool valid = true;
-                                for (int idx = 1 + ii; idx < wordSeparators.Count; ++idx)
+                                for (int idx = 1 + wordSeparators.IndexOf(ii); idx < wordSeparators.Count; ++idx)
                                 {
                                     int sep = wordSeparators[idx];
                                     if (ii < sep && sep < ii + ll - 1 && ' ' == line[sep] && !expandedMask.IsSeparator(sep - ii))
