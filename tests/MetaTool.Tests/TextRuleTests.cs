@@ -133,6 +133,8 @@ namespace MetaTool.Tests
             var rule = new CRuleEditCalcDate { IndexFieldName = "Result", Date = "Invoice", Days = "Supplier", DateSourceFormat = EvaluateDateInputFormat.Instance.Normalize("DD.MM.YYYY"), DateOutputFormat = EvaluateDateOutputFormat.Instance.Normalize("YYYY-MM-DD") };
             // every date with every number of days; a value that is no date is left out
             Assert.Equal("2024-03-30\n2024-03-01", Export(new IExtractRule[] { rule }, "28.02.2024\nnone", "31\n2", "")[2]);
+            // and so is a value that is no number of days
+            Assert.Equal("2024-03-30", Export(new IExtractRule[] { rule }, "28.02.2024", "31\nnone", "")[2]);
             rule.Add = false;
             Assert.Equal("2023-12-31", Export(new IExtractRule[] { rule }, "30.01.2024", "30", "")[2]);
         }

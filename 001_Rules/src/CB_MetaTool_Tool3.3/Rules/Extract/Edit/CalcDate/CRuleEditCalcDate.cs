@@ -202,7 +202,15 @@ namespace CB_MetaTool.Rules.Extract.Edit.CalcDate
             System.Collections.Generic.List<string> values = new System.Collections.Generic.List<string>();
             foreach (string daysString in indexInfo[daysIID].Values)
             {
-                int days = Convert.ToInt32(daysString);
+                int days;
+                try
+                {
+                    days = Convert.ToInt32(daysString);
+                }
+                catch (System.Exception)
+                {
+                    continue;
+                }
                 foreach (string date in indexInfo[dateIID].Values)
                 {
                     try
