@@ -357,6 +357,12 @@ namespace GALRANIA.Common
                             else
                             {
                                 // Sub-Menu
+                                if ((null == itemLevels[0]) || (itemLevels[0].Caption != option.Menu))
+                                {
+                                    itemLevels[0] = new BarSubItem(menu.Manager, option.Menu);
+                                    itemLevels[1] = null;
+                                    menu.ItemLinks.Add(itemLevels[0], insertBeforeSeparatorGroup);
+                                }
                                 if ((null == itemLevels[1]) || (itemLevels[1].Caption != option.SubMenu))
                                 {
                                     itemLevels[1] = new BarSubItem(menu.Manager, option.SubMenu);
