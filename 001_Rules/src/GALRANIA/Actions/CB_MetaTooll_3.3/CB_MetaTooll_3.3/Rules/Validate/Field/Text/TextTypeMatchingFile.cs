@@ -18,11 +18,12 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
 		{
 			m_SetupStart = DateTime.Now;
 			m_IndexFieldValues = new List<string>();
-			foreach (var fieldName in fieldNames)
-				m_IndexFieldValues.Add("@" + fieldName);
+			if (fieldNames != null)
+				foreach (var fieldName in fieldNames)
+					m_IndexFieldValues.Add("@" + fieldName);
 			m_FieldNames = fieldNames;
 			InitializeComponent();
-			EvaluateDocumentCopyFile.Instance.UpdateMenu(popupMenuFolder, popupMenuFolder_ItemClick, new List<string>(fieldNames));
+			EvaluateDocumentCopyFile.Instance.UpdateMenu(popupMenuFolder, popupMenuFolder_ItemClick, new List<string>(fieldNames ?? new string[0]));
 			if (fieldNames != null)
 			{
 				chkMoveInvalid.Enabled = lstInvalidField.Enabled = chkMoveInvalid.Visible = lstInvalidField.Visible = true;
