@@ -397,7 +397,7 @@ namespace VellaRel._3.DB.SharePoint
 			List<string> queries = new List<string>();
 			if (null != filterFields)
 			{
-				for (int inx = 0; (inx < filterFields.Length) && (null != filterFields[0]); inx++)
+				for (int inx = 0; inx < filterFields.Length; inx++)
 				{
 					if (!string.IsNullOrEmpty(filterValues[inx]))
 					{
