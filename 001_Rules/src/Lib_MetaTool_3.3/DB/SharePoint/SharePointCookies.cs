@@ -66,7 +66,7 @@ namespace VellaRel._3.DB.SharePoint.Online
 			try
 			{
 				string wa = string.Format("{0}/_forms/default.aspx?wa=wsignin1.0", m_Host.GetLeftPart(UriPartial.Authority));
-				string xmlResponse = GetResponse(new Uri(m_Host, "/extSTS.srf").ToString(), wa);
+				string xmlResponse = GetResponse(Office365Sts, wa);
 				var xDocument = System.Xml.Linq.XDocument.Parse(xmlResponse);
 				var expiresList = new System.Collections.Generic.List<System.Xml.Linq.XElement>();
 				foreach (System.Xml.Linq.XElement element in xDocument.Descendants())
