@@ -114,6 +114,19 @@ namespace MetaTool.Tests
             Assert.Equal(new[] { "Acme Supplies", "Acme Tools" }, Find("ODBC", "MetaToolTest", "", "", "Customers", "Account", "10", new[] { "Name" }).Select(r => r[0]).OrderBy(n => n));
         }
 
+        /// <summary> The SQL of a look-up: an exact filter on a number field, the record count limited by ROWNUM (Oracle) after the conditions </summary>
+        [Fact]
+        public void Odbc_SqlOfANumberFilterLimitedByRowNum()
+        {
+            var name = new CB_MetaToolLib_3._3.Field("Name", typeof(string));
+            var account = new CB_MetaToolLib_3._3.Field("Account", typeof(int));
+            var format = new CB_MetaTool.Rules.Validate.Field.Database.Odbc.SqlFormat(CB_MetaTool.Rules.Validate.Field.Database.Odbc.BracketFormat.None, CB_MetaTool.Rules.Validate.Field.Database.Odbc.CaseFormat.NotApplicable,
+                CB_MetaTool.Rules.Validate.Field.Database.Odbc.QualifyFormat.Default, CB_MetaTool.Rules.Validate.Field.Database.Odbc.TerminatorFormat.None, CB_MetaTool.Rules.Validate.Field.Database.Odbc.CountFormat.RowNum);
+            Assert.Equal("SELECT Name FROM Customers WHERE (Account = 1002) AND (Name LIKE 'Acme%') AND ROWNUM <= 5 ORDER BY Name",
+                new CB_MetaTool.Rules.Validate.Field.Database.Odbc.Formatter.OdbcGenericSqlFormatter().FindString(format, new TableName("Customers", "Customers", "", true), true,
+                    new[] { account }, new[] { 0 }, new[] { "1002" }, name, null, "Acme", 5, new[] { name }));
+        }
+
         [Fact]
         public void SharePoint_LooksUpListItemsAfterSignIn()
         {

@@ -166,7 +166,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc.Formatter
 
         private string RowNumString(string tableName, string where, int maxiRecords, string orderBy, string[] fieldNames)
         {
-            return string.Format("SELECT {3} FROM {0} {2}{4}{1}",  tableName, 0 < maxiRecords ? string.Format(" WHERE ROWNUM <= {0}", maxiRecords) : "",    where, string.Join(",", fieldNames), orderBy);
+            return string.Format("SELECT {3} FROM {0} {2}{1}{4}",  tableName, 0 < maxiRecords ? string.Format("AND ROWNUM <= {0} ", maxiRecords) : "",    where, string.Join(",", fieldNames), orderBy);
         }
 
         private string TopString(string tableName, string where, int maxiRecords, string orderBy, string[] fieldNames)
@@ -414,6 +414,14 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc.Formatter
             if ("System.String" == field.DataType.ToString())
             {
                 return Quote(equal ? value : Like(value));
+            }
+            if ("System.DateTime" == field.DataType.ToString())
+            {
+                return Quote(value);
+            }
+            if (new string[] { "System.Single", "System.Double", "System.Decimal", "System.Byte", "System.Int16", "System.Int32", "System.Int64", "System.UInt16", "System.UInt32", "System.UInt64" }.Contains(field.DataType.ToString()))
+            {
+                return value;
             }
             throw new Exception(string.Format("{0} Formatter does not handle field type {1}", Description()[0], field.DataType));
         }
