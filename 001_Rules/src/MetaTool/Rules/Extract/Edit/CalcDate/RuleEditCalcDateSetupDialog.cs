@@ -64,7 +64,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.CalcDate
 
       barManagerForPopupMenu.ForceLinkCreate();
       VellaRel._3.EvaluateDateInputFormat.Instance.UpdateMenu(popupMenuDateSourceFormat, popupMenuDateSourceFormat_ItemClick, m_IndexFieldNames);
-      VellaRel._3.EvaluateDateInputFormat.Instance.UpdateMenu(popupMenuDateOutputFormat, popupMenuDateOutputFormat_ItemClick, m_IndexFieldNames);
+      VellaRel._3.EvaluateDateOutputFormat.Instance.UpdateMenu(popupMenuDateOutputFormat, popupMenuDateOutputFormat_ItemClick, m_IndexFieldNames);
 
       var controls = new DevExpress.XtraEditors.ComboBoxEdit[] { lstIndexField, lstSubValueSourceField, lstDays };
       foreach (var control in controls)
