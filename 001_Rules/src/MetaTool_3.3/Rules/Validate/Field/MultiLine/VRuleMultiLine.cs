@@ -749,7 +749,7 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
                                 characters += c;
                             }
                         }
-                        errorText += "\r\nwhere custom characters are: " + characters.Substring(2);
+                        errorText += "\r\nwhere custom characters are: " + characters.Substring(Math.Min(2, characters.Length));
                     }
                 }
             }
