@@ -506,6 +506,8 @@ namespace CB_MetaTool.Rules.Extract.Extract.MarkDetection
             rule.Alignment = Alignment;
             rule.Brightness = Brightness;
             rule.DropOut = DropOut;
+            rule.HorizontalThickness = HorizontalThickness;
+            rule.VerticalThickness = VerticalThickness;
             rule.BlackLevel = BlackLevel;
             rule.ValueIfBlack = ValueIfBlack;
             rule.ValueIfWhite = ValueIfWhite;
@@ -795,7 +797,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.MarkDetection
 
         private void btnConditionSetup_Click(object sender, EventArgs e)
         {
-            using (ConditionSetupDialog dialog = new ConditionSetupDialog(m_JobName, m_BatchName, OriginalFileName(m_Document[m_DocumentIndex]), Condition, m_IndexFieldNames))
+            using (ConditionSetupDialog dialog = new ConditionSetupDialog(m_JobName, m_BatchName, 0 <= m_DocumentIndex ? OriginalFileName(m_Document[m_DocumentIndex]) : string.Empty, Condition, m_IndexFieldNames))
             {
                 dialog.ConditionField = ConditionField;
                 dialog.ConditionSetup = ConditionSetup;
