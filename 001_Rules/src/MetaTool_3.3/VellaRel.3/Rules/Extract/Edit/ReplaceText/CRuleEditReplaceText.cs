@@ -557,7 +557,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.ReplaceText {
             if (line.Substring(start, match).Length >= minimumLength) {
               if (wordSeparators.Contains(start + match)) {
                 bool found = true;
-                for (int j = start + 1; j < wordSeparators.Count; j++) {
+                for (int j = i + 1; j < wordSeparators.Count; j++) {
                   int sep2 = wordSeparators[j];
                   if (start < sep2 && sep2 < start + match - 1 && ' ' == line[sep2] && !expandedMask.IsSeparator(sep2- start)) {
                     found = false;
