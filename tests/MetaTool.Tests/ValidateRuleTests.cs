@@ -157,6 +157,8 @@ namespace MetaTool.Tests
             var rule = new VRuleDate { Formats = "dd/MM/yyyy;yyyy-MM-dd", LatestDays = "0" };
             Assert.Equal(new[] { "valid", "valid", "Value: The value is not a date of the format dd/MM/yyyy or yyyy-MM-dd.", "Value: The date must be on or before " + DateTime.Today.ToString("dd/MM/yyyy") + "." },
                 Validate(rule, "31/01/2024", "2024-01-31", "01/31/2024", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd")));
+            // a limit that is no number of days limits nothing
+            Assert.Equal("valid", Validate(new VRuleDate { Formats = "yyyy-MM-dd", EarliestDays = "30 days" }, "2024-01-31")[0]);
         }
 
         [Fact]

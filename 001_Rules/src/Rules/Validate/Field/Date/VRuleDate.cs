@@ -204,6 +204,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Date
                 return false;
             }
             DateTime date;
+            int earliest, latest;
             if (string.IsNullOrEmpty(value))
             {
                 if (Required)
@@ -217,13 +218,13 @@ namespace CB_MetaTool.Rules.Validate.Field.Date
             {
                 m_ErrorText = string.Format("The value is not a date of the format {0}.", Formats.Replace(";", " or "));
             }
-            else if (!string.IsNullOrEmpty(EarliestDays) && date < DateTime.Today.AddDays(Convert.ToInt32(EarliestDays)))
+            else if (!string.IsNullOrEmpty(EarliestDays) && int.TryParse(EarliestDays, out earliest) && date < DateTime.Today.AddDays(earliest))
             {
-                m_ErrorText = string.Format("The date must be on or after {0}.", DateTime.Today.AddDays(Convert.ToInt32(EarliestDays)).ToString(Formats.Split(';')[0]));
+                m_ErrorText = string.Format("The date must be on or after {0}.", DateTime.Today.AddDays(earliest).ToString(Formats.Split(';')[0]));
             }
-            else if (!string.IsNullOrEmpty(LatestDays) && date > DateTime.Today.AddDays(Convert.ToInt32(LatestDays)))
+            else if (!string.IsNullOrEmpty(LatestDays) && int.TryParse(LatestDays, out latest) && date > DateTime.Today.AddDays(latest))
             {
-                m_ErrorText = string.Format("The date must be on or before {0}.", DateTime.Today.AddDays(Convert.ToInt32(LatestDays)).ToString(Formats.Split(';')[0]));
+                m_ErrorText = string.Format("The date must be on or before {0}.", DateTime.Today.AddDays(latest).ToString(Formats.Split(';')[0]));
             }
             return string.IsNullOrEmpty(m_ErrorText);
         }
