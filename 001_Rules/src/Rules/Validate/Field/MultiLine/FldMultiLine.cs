@@ -91,6 +91,7 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
         txtRich.SelectionStart = selectionStart;
         txtRich.SelectionLength = selectionLength;
         SendMessage(txtRich.Handle, EM_SETSCROLLPOS, IntPtr.Zero, out pt);
+        rtb.Dispose();
       }
 
       txtValue.BorderStyle = (Validity.Valid == validity) ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.Simple;
@@ -173,6 +174,7 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
             txtRich.SelectionLength = selectionLength;
             SendMessage(txtRich.Handle, EM_SETSCROLLPOS, IntPtr.Zero, out pt);
           }
+          rtb.Dispose();
         }
         finally
         {
