@@ -859,7 +859,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode
 
         private void btnConditionSetup_Click(object sender, EventArgs e)
         {
-            using (ConditionSetupDialog dialog = new ConditionSetupDialog(this.m_JobName, this.m_BatchName, OriginalFileName(this.m_Document[this.m_DocumentIndex]), this.Condition, this.m_IndexFieldNames))
+            using (ConditionSetupDialog dialog = new ConditionSetupDialog(this.m_JobName, this.m_BatchName, (0 <= this.m_DocumentIndex) ? OriginalFileName(this.m_Document[this.m_DocumentIndex]) : String.Empty, this.Condition, this.m_IndexFieldNames))
             {
                 dialog.ConditionField = this.ConditionField;
                 dialog.ConditionSetup = this.ConditionSetup;
