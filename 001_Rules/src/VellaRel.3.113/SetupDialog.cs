@@ -498,7 +498,7 @@ namespace VellaRel._3.Dialogs
 
     private void AddVRule(IValidateRule rule)
     {
-      if (rule.Setup(m_SetupStart, m_Exporters, m_JobName, m_Batch.Name, m_ExportId, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames.ToArray(), ValidateIndexFieldNames()))
+      if (rule.Setup(m_SetupStart, m_Exporters, m_JobName, m_Batch != null ? m_Batch.Name : "", m_ExportId, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames.ToArray(), ValidateIndexFieldNames()))
       {
         InsertNewVRule(rule);
       }
@@ -594,7 +594,7 @@ namespace VellaRel._3.Dialogs
         var rule = lstVRules.FocusedNode[colVRule] as IValidateRule;
         if (rule != null)
         {
-          if (rule.Setup(m_SetupStart, m_Exporters, m_JobName, m_Batch.Name, m_ExportId, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames.ToArray(), ValidateIndexFieldNames(rule.IndexFieldName)))
+          if (rule.Setup(m_SetupStart, m_Exporters, m_JobName, m_Batch != null ? m_Batch.Name : "", m_ExportId, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames.ToArray(), ValidateIndexFieldNames(rule.IndexFieldName)))
           {
             UpdateVRule(rule);
           }
@@ -715,7 +715,7 @@ namespace VellaRel._3.Dialogs
 
     private void AddFRule(IFormatRule rule)
     {
-      if (rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.Verify, m_JobName, m_Batch.Name, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
+      if (rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.Verify, m_JobName, m_Batch != null ? m_Batch.Name : "", m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
       {
         InsertNewFRule(rule);
       }
