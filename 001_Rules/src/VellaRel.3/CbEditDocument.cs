@@ -210,6 +210,8 @@ namespace VellaRel._3
 
       if (pageIndex == m_ClipPage)
         m_ClipPage = -1;
+      else if (pageIndex < m_ClipPage)
+        m_ClipPage--;
 
       // Save result:
       m_Page = page;
