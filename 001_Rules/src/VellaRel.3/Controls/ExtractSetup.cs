@@ -1227,7 +1227,7 @@ namespace CB_MetaTool.Controls
                 for (var p = page; (0 <= p) && (p < m_Document[document].PageCount); p += increment)
                 {
                   ApplyRules(m_Document[document], p, ExtractRules, ref indexInfo);
-                  if ((!String.IsNullOrEmpty(indexInfo[separateIndex].AllValues(Separator))) || m_KeepExpressDocuments || (0 == p))
+                  if ((!String.IsNullOrEmpty(indexInfo[separateIndex].AllValues(Separator))) || (m_KeepExpressDocuments && (0 == p)))
                   {
                     SetDocument(document);
                     SetPage(p);
