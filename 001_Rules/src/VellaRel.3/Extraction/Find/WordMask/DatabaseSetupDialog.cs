@@ -23,7 +23,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
         internal bool Connected { get { return m_ShouldConnect; } }
         internal string UserName { get { return txtUserName.Text.Trim(); } }
         internal string Password { get { return txtPassword.Text.Trim(); } }
-        internal int Timeout { get { return System.Convert.ToInt32(txtTimeOut.Text); } }
+        internal int Timeout { get { int timeout; return int.TryParse(txtTimeOut.Text, out timeout) ? timeout : m_DatabaseSettings.Timeout; } }
 
         internal CB_MetaToolLib_3._3.TableName Table
         {
