@@ -655,7 +655,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
                 }
                 case "System.DateTime":
                 {
-                    string format = alsoTime ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd";
+                    string format = (alsoTime && strValue.Length >= "yyyy-MM-dd HH:mm:ss".Length) ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd";
                     DateTime x = DateTime.ParseExact(strValue.Substring(0, format.Length), format, null);
                     string time = x.ToShortDateString();
                     if (alsoTime)
