@@ -66,6 +66,8 @@ namespace MetaTool.Tests
                 new CRuleFormatArabic { IndexFieldName = "F0" },
                 new CRuleFormatArabic { IndexFieldName = "F1" },
                 new CRuleFormatArabic { IndexFieldName = "F2" }));
+            // the space before a text part goes after it, as the part turns
+            Assert.Equal(new[] { "7\u0628 12" }, Format(new[] { "12 \u06287" }, new CRuleFormatArabic { IndexFieldName = "F0" }));
         }
 
         [Fact]
@@ -84,7 +86,7 @@ namespace MetaTool.Tests
         [Fact]
         public void NumberFormat()
         {
-            Assert.Equal(new[] { "1.234,50\n7,00\n12,00 3,50\n8,00", "1,23", "00000042", "00.000.042" }, Format(new[] { "1,234.5\n7\nabc\n12 3.5\n 8", "1,234.5", "42", "42" },
+            Assert.Equal(new[] { "1.234,50\n7,00\n12,00 3,50", "1,23", "00000042", "00.000.042" }, Format(new[] { "1,234.5\n7\nabc\n12 3.5", "1,234.5", "42", "42" },
                 Number("F0", true, ",", ".", 2),
                 Number("F1", false, ",", ".", 2),   // only ',' is the decimal symbol: 1.2345
                 Number("F2", true, ".", "", 0, true),

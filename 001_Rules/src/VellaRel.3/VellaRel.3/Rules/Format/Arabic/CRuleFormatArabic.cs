@@ -180,7 +180,7 @@ namespace CB_MetaTool.Rules.Format.Arabic
         private static string AdjustWordEnds(string part)
         {
             if (part.StartsWith(" "))
-                return part.TrimEnd() + " ";
+                return (part.EndsWith(" ") ? part.TrimEnd() : part.TrimStart()) + " ";
             if (part.EndsWith(" "))
                 return " " + part.TrimEnd();
             return part;
