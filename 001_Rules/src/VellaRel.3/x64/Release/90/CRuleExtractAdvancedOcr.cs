@@ -1234,7 +1234,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedOcr
         /// <param name="e">MSVS-introduced parameter</param>
         private void btnConditionSetup_Click(object sender, EventArgs e)
         {
-            using (ConditionSetupDialog conditionSetup = new ConditionSetupDialog(m_JobName, m_BatchName, OriginalFileName(m_Document[m_DocumentIndex]), Condition, m_IndexFieldNames))
+            using (ConditionSetupDialog conditionSetup = new ConditionSetupDialog(m_JobName, m_BatchName, (0 <= m_DocumentIndex) ? OriginalFileName(m_Document[m_DocumentIndex]) : string.Empty, Condition, m_IndexFieldNames))
             {
                 conditionSetup.ConditionField = ConditionField;
                 conditionSetup.ConditionSetup = ConditionSetup;
