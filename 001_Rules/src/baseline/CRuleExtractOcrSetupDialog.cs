@@ -465,14 +465,24 @@ namespace CB_MetaTool.Rules.Extract.Extract.Ocr
           this.txtOCRResult.Update();
           this.btnTest.Enabled = false;
           _Rule.StartExtract();
-          _Rule.Apply(false, m_Exporters, null, String.Empty, m_BrowseMode, m_JobName, m_BatchName, 13579, 54321, 36791, m_SetupStart, 49384, m_Document[m_DocumentIndex], DateTime.Now, m_PageIndex + 1, ref indexValue);
-          _Rule.EndExtract();
+          try
+          {
+            _Rule.Apply(false, m_Exporters, null, String.Empty, m_BrowseMode, m_JobName, m_BatchName, 13579, 54321, 36791, m_SetupStart, 49384, m_Document[m_DocumentIndex], DateTime.Now, m_PageIndex + 1, ref indexValue);
+          }
+          finally
+          {
+            _Rule.EndExtract();
+          }
           if (0 == indexValue[0].Values.Length)
           {
             txtOCRResult.Text = "{No text found}";
             return;
           }
           this.txtOCRResult.Lines = indexValue[0].Values;
+        }
+        catch (System.Exception ex)
+        {
+          XtraMessageBox.Show(ex.Message, this.Text);
         }
         finally
         {
@@ -596,7 +606,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.Ocr
 
     private void btnConditionSetup_Click(object sender, EventArgs e)
     {
-      using (ConditionSetupDialog _Dialog = new ConditionSetupDialog(m_JobName, m_BatchName, OriginalFileName(m_Document[m_DocumentIndex]), Condition, m_IndexFieldNames))
+      using (ConditionSetupDialog _Dialog = new ConditionSetupDialog(m_JobName, m_BatchName, 0 <= m_DocumentIndex ? OriginalFileName(m_Document[m_DocumentIndex]) : String.Empty, Condition, m_IndexFieldNames))
       {
         _Dialog.ConditionField = this.ConditionField;
         _Dialog.ConditionSetup = this.ConditionSetup;
