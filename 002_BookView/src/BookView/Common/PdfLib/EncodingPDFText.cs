@@ -19,12 +19,12 @@ namespace GALRANIA.Common.PdfLib
             if (text != Encoding.ASCII.GetString(bytes))
             {
                 // UTF conversions
-                Byte[] utfBytes = Encoding.Unicode.GetBytes(text);
+                Byte[] utfBytes = Encoding.BigEndianUnicode.GetBytes(text);
                 
                 // 2 extra single byte characters: byte order mark
                 bytes = new Byte[utfBytes.Length + 2];
-                bytes[1] = 0xFE;
-                bytes[0] = 0xFF;
+                bytes[0] = 0xFE;
+                bytes[1] = 0xFF;
                 // copy 2 bytes per character over
                 Array.Copy(utfBytes, 0, bytes, 2, utfBytes.Length);
             }
