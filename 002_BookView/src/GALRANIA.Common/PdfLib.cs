@@ -460,7 +460,7 @@ namespace GALRANIA.Common.PdfLib {
                     var utcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(dateTime);
                     string pdfDate = "(D:" + dateTime.ToString("yyyyMMddHHmmss");
                     if (0 > utcOffset.TotalMinutes) {
-                        pdfDate += string.Format("-{0:D2}'{1:D2})", (int)utcOffset.TotalHours, utcOffset.Minutes);
+                        pdfDate += string.Format("-{0:D2}'{1:D2})", Math.Abs((int)utcOffset.TotalHours), Math.Abs(utcOffset.Minutes));
                     } else if (0 < utcOffset.TotalMinutes) {
                         pdfDate += string.Format("+{0:D2}'{1:D2})", (int)utcOffset.TotalHours, utcOffset.Minutes);
                     } else {
@@ -481,7 +481,7 @@ namespace GALRANIA.Common.PdfLib {
                         WriteValue("Subtype", "XML");
                         pdfDate = dateTime.ToString("yyyy-MM-ddTHH:mm:ss");
                         if (0 > utcOffset.TotalMinutes) {
-                            pdfDate += string.Format("-{0:D2}:{1:D2}", (int)utcOffset.TotalHours, utcOffset.Minutes);
+                            pdfDate += string.Format("-{0:D2}:{1:D2}", Math.Abs((int)utcOffset.TotalHours), Math.Abs(utcOffset.Minutes));
                         } else if (0 < utcOffset.TotalMinutes) {
                             pdfDate += string.Format("+{0:D2}:{1:D2}", (int)utcOffset.TotalHours, utcOffset.Minutes);
                         } else {
@@ -496,7 +496,6 @@ namespace GALRANIA.Common.PdfLib {
                         metadataEnd.CopyTo(metadata, metadataBegin.Length);
                         WriteValue("Length", metadata.Length);
                         WriteObjectFooter(metadata, m_MetadataObjectNumber);
-                        WriteObjectFooter();
                     }
                 }
 
@@ -759,6 +758,7 @@ namespace GALRANIA.Common.PdfLib {
                     }
                     paragraph = new Paragraph();
                     iOperands--;
+                    paragraph.AddText((string)operands[iOperands]);
                     index++;
                     continue;
                 default:
@@ -875,6 +875,7 @@ namespace GALRANIA.Common.PdfLib {
                         break;
                     default:
                         MessageBox.Show(string.Format("Operator is not yet handled: {0}", name), "PdfReader");
+                        iOperands = 0;
                         break;
                     }
                     continue;
@@ -1523,8 +1524,35 @@ namespace GALRANIA.Common.PdfLib {
                 if (IsKey(dicoBytes, ref index, keyBytes)) {
                     switch (entryType) {
                     case EntryType.Dico:
+                        if (IsKey(dicoBytes, ref index, "<<")) {
+                            for (int depth = 1; 0 < depth && index < dicoBytes.Length - 1; index++) {
+                                if ('<' == (char)dicoBytes[index] && '<' == (char)dicoBytes[index + 1]) {
+                                    depth++;
+                                    index++;
+                                } else if ('>' == (char)dicoBytes[index] && '>' == (char)dicoBytes[index + 1]) {
+                                    depth--;
+                                    index++;
+                                }
+                            }
+                            break;
+                        }
+                        goto case EntryType.Reference;
                     case EntryType.String:
-                        throw new InvalidPdfException();
+                        SkipWhiteSpaces(dicoBytes, ref index);
+                        char close = '(' == (char)dicoBytes[index] ? ')' : '>';
+                        int level = 0;
+                        for (; index < dicoBytes.Length; index++) {
+                            char c = (char)dicoBytes[index];
+                            if ('\\' == c) {
+                                index++;
+                            } else if ('(' == c) {
+                                level++;
+                            } else if (close == c && (')' != close || 0 == --level)) {
+                                index++;
+                                break;
+                            }
+                        }
+                        break;
                     case EntryType.Reference:
                     case EntryType.Integer:
                     case EntryType.Array:
