@@ -184,7 +184,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc.Formatter
             List<string> wheres = new List<string>();
             if (null != filterFields)
             {
-                for (int i = 0; i < filterFields.Length && null != filterFields[0]; ++i)
+                for (int i = 0; i < filterFields.Length; ++i)
                 {
                     if (!string.IsNullOrEmpty(filterValues[i]))
                     {
