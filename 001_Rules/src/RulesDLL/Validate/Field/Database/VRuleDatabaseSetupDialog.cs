@@ -57,6 +57,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database
         String[] m_FilterField;
         Int32[] m_FilterType;
         String[] m_FilterValue;
+        int m_Timeout;
 
         System.ComponentModel.IContainer components;
         DevExpress.XtraEditors.LabelControl lblPageNumber;
@@ -514,7 +515,8 @@ namespace CB_MetaTool.Rules.Validate.Field.Database
         {
             get
             {
-                return Convert.ToInt32(txtTimeOut.Text);
+                int timeout;
+                return int.TryParse(txtTimeOut.Text, out timeout) ? timeout : m_Timeout;
             }
         }
 
@@ -804,6 +806,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database
 
 
             txtTimeOut.Text = rule.Timeout.ToString();
+            m_Timeout = rule.Timeout;
             lstTable.Text = rule.Table.ToString();
 
             m_FilterTable = rule.FilterTable;
