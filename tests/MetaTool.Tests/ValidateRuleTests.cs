@@ -75,6 +75,9 @@ namespace MetaTool.Tests
             var rule = new VRuleText { Required = true, MinimumLength = 4, Mask = "<94>" };
             Assert.Equal(new[] { "valid", "Value: This field is required. It cannot be left blank.", "Value: The length of the value must be at least 4.", "Value: The value doesn't match the validation mask:\r\n    <94>" },
                 Validate(rule, "1234", "", "123", "12a4"));
+            // a custom character in the mask, no custom characters set
+            Assert.Equal("Value: The value doesn't match the validation mask:\r\n    C\r\nwhere custom characters are:", Validate(new VRuleText { Mask = CB_MetaTool.Rules.ValidateMask.Instance.Normalize("C"),
+                CustomCharacterMask = new CustomCharacterMask { LowercaseLetter = false, UppercaseLetter = false, Characters = new string[0] } }, "x")[0]);
         }
 
         [Theory]

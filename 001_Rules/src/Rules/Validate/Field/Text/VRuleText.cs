@@ -1538,7 +1538,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
                                     characters += character;
                                 }
                             }
-                            m_ErrorText = m_ErrorText + "\r\nwhere custom characters are: " + characters.Substring(2);
+                            m_ErrorText = m_ErrorText + "\r\nwhere custom characters are: " + characters.Substring(Math.Min(2, characters.Length));
                         }
                     }
                 }

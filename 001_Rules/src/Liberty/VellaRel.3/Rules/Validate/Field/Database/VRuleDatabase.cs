@@ -2373,7 +2373,7 @@ class VRuleDatabase : IValidateRuleExtract
                             custom += s;
                         }
                     }
-                    errorText += "\r\nwhere custom characters are: " + custom.Substring(2);
+                    errorText += "\r\nwhere custom characters are: " + custom.Substring(Math.Min(2, custom.Length));
                 }
             }
         }
