@@ -140,6 +140,62 @@ namespace MetaTool.Tests
             Assert.Equal("0001_001.tif,0001_002.tif", Exported(invalid));
         }
 
+        /// <summary> A job with no batch open, as Kofax Express shows the connector's setup before anything is scanned </summary>
+        class JobWithoutBatch : Kofax.Eclipse.Base.IJob, Kofax.Eclipse.Base.IApplication
+        {
+            public string Name => "Job";
+            public Kofax.Eclipse.EclipseStorage.Metadata.JobProfile Profile => new Kofax.Eclipse.EclipseStorage.Metadata.JobProfile();
+            public string JobPath => "";
+            public Kofax.Eclipse.Base.IIndexField[] IndexFields => new Kofax.Eclipse.Base.IIndexField[] { new IndexFieldFromDisk { m_Label = "Invoice", m_Id = Guid.NewGuid() } };
+            public Kofax.Eclipse.Base.IBatch GetBatch(string name) => null;
+            public string SerialNumber => "";
+        }
+
+        /// <summary> Setup with no batch: the dialogs of a new validate, format and extract rule open (and are cancelled) </summary>
+        [Fact]
+        public void SetupWithoutBatchAddsRules()
+        {
+            var opened = new List<string>();
+            Exception failure = null;
+            var adds = new Queue<string>(new[] { "btnVRuleDate_ItemClick", "btnFRuleFormatChangeCase_ItemClick", "extractSetup.btnCRuleFormatChangeCase_ItemClick" });
+            System.Windows.Forms.Form[] Forms() => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToArray();
+            var closer = new System.Windows.Forms.Timer { Interval = 500 };
+            closer.Tick += (s, e) =>
+            {
+                var ruleDialog = Forms().FirstOrDefault(f => !(f is VellaRel._3.Dialogs.SetupDialog));
+                opened.Add(ruleDialog?.GetType().Name);
+                ruleDialog?.Close();
+            };
+            var driver = new System.Windows.Forms.Timer { Interval = 1000 };
+            driver.Tick += (s, e) =>
+            {
+                // a rule's dialog opens in this tick: the closer, another timer, closes it
+                object setup = Forms().OfType<VellaRel._3.Dialogs.SetupDialog>().Single(), target = setup;
+                const System.Reflection.BindingFlags member = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                if (0 == adds.Count)
+                {
+                    driver.Stop();
+                    ((System.Windows.Forms.Form)setup).Close();
+                    return;
+                }
+                string[] path = adds.Dequeue().Split('.');
+                if (2 == path.Length)
+                    target = target.GetType().GetField(path[0], member).GetValue(target);
+                try { target.GetType().GetMethod(path[path.Length - 1], member).Invoke(target, new object[] { null, null }); }
+                catch (System.Reflection.TargetInvocationException ex) { failure = ex.InnerException; }
+            };
+            closer.Start();
+            driver.Start();
+            var job = new JobWithoutBatch();
+            var connector = new ExportConnector();
+            connector.DeserializeSettings(new MemoryStream());
+            connector.Setup(new List<Kofax.Eclipse.Base.IExporter>(), job, new Dictionary<string, string>(), job);
+            closer.Dispose();
+            driver.Dispose();
+            Assert.Null(failure);
+            Assert.Equal(new[] { "VRuleDateSetupDialog", "CRuleFormatCaseSetupDialog", "CRuleFormatCaseSetupDialog" }, opened.Where(name => null != name).Take(3));
+        }
+
         [Fact]
         public void ExtractionTestBenchTestsAllRulesOrUpToTheSelectedOne()
         {

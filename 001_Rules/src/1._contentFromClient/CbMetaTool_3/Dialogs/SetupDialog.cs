@@ -93,7 +93,7 @@ namespace VellaRel._3.Dialogs
 
         private void btnFRuleEdit_Click(object sender, EventArgs e)
         {
-            if (lstFRules.FocusedNode != null && lstFRules.FocusedNode[colFRule] is IFormatRule rule && rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.Setup, m_JobName, m_Batch.Name, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
+            if (lstFRules.FocusedNode != null && lstFRules.FocusedNode[colFRule] is IFormatRule rule && rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.Setup, m_JobName, m_Batch != null ? m_Batch.Name : "", m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
             {
                 UpdateFRule(rule);
             }
