@@ -802,6 +802,10 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedOcr
                         txtOCRResult.Lines = indexFieldInfos[0].Values;
                     }
                 }
+                catch (Exception x)
+                {
+                    XtraMessageBox.Show(x.Message, this.Text);
+                }
                 finally
                 {
                     btnTest.Enabled = !chkAutoTest.Checked;
