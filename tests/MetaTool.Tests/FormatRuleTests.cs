@@ -66,6 +66,8 @@ namespace MetaTool.Tests
                 new CRuleFormatArabic { IndexFieldName = "F0" },
                 new CRuleFormatArabic { IndexFieldName = "F1" },
                 new CRuleFormatArabic { IndexFieldName = "F2" }));
+            // the space before a text part goes after it, as the part turns
+            Assert.Equal(new[] { "7\u0628 12" }, Format(new[] { "12 \u06287" }, new CRuleFormatArabic { IndexFieldName = "F0" }));
         }
 
         [Fact]
@@ -89,6 +91,8 @@ namespace MetaTool.Tests
                 Number("F1", false, ",", ".", 2),   // only ',' is the decimal symbol: 1.2345
                 Number("F2", true, ".", "", 0, true),
                 Number("F3", true, ".", ".", 0, true)));
+            // a space before or after the number
+            Assert.Equal(new[] { "8,00" }, Format(new[] { " 8 " }, Number("F0", true, ",", ".", 2)));
         }
 
         [Fact]

@@ -75,6 +75,9 @@ namespace MetaTool.Tests
             var rule = new VRuleText { Required = true, MinimumLength = 4, Mask = "<94>" };
             Assert.Equal(new[] { "valid", "Value: This field is required. It cannot be left blank.", "Value: The length of the value must be at least 4.", "Value: The value doesn't match the validation mask:\r\n    <94>" },
                 Validate(rule, "1234", "", "123", "12a4"));
+            // a custom character in the mask, no custom characters set
+            Assert.Equal("Value: The value doesn't match the validation mask:\r\n    C\r\nwhere custom characters are:", Validate(new VRuleText { Mask = CB_MetaTool.Rules.ValidateMask.Instance.Normalize("C"),
+                CustomCharacterMask = new CustomCharacterMask { LowercaseLetter = false, UppercaseLetter = false, Characters = new string[0] } }, "x")[0]);
         }
 
         [Theory]
@@ -157,6 +160,8 @@ namespace MetaTool.Tests
             var rule = new VRuleDate { Formats = "dd/MM/yyyy;yyyy-MM-dd", LatestDays = "0" };
             Assert.Equal(new[] { "valid", "valid", "Value: The value is not a date of the format dd/MM/yyyy or yyyy-MM-dd.", "Value: The date must be on or before " + DateTime.Today.ToString("dd/MM/yyyy") + "." },
                 Validate(rule, "31/01/2024", "2024-01-31", "01/31/2024", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd")));
+            // a limit that is no number of days limits nothing
+            Assert.Equal("valid", Validate(new VRuleDate { Formats = "yyyy-MM-dd", EarliestDays = "30 days" }, "2024-01-31")[0]);
         }
 
         [Fact]
