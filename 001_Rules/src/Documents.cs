@@ -72,7 +72,7 @@ namespace VellaRel._3 {
                                        ICbDocument document,
                                        string batchFailedDirectory,
                                        ref int imageNumber) {
-            writer.Write((int)0);
+            writer.Write(0);
             writer.Write(document.Number);
             writer.Write(document.CreationDateTime);
             writer.Write(document.Valid);

@@ -189,7 +189,7 @@ namespace VellaRel._3.Dialogs
         {
             if (lstFRules.FocusedNode != null)
             {
-                IRule rule = (IRule)(lstFRules.FocusedNode[colFRule] as IFormatRule);
+                IRule rule = lstFRules.FocusedNode[colFRule] as IFormatRule;
                 rule.Enabled = CheckState.Checked == (sender as CheckEdit).CheckState;
             }
         }

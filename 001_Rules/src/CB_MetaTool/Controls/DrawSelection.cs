@@ -435,11 +435,11 @@ namespace CB_MetaTool.Controls
 						float yToXratio = (float)((float)rect.Height / (float)rect.Width);
 						if (0 <= yToXratio)
 						{
-							rect.Inflate((int)((float)inflate / yToXratio), (int)inflate);
+							rect.Inflate((int)((float)inflate / yToXratio), inflate);
 						}
 						else
 						{
-							rect.Inflate((int)((float)inflate * yToXratio), (int)inflate);
+							rect.Inflate((int)((float)inflate * yToXratio), inflate);
 						}
 						const double MIN_DIMENSION = 0.4;
 						if (MIN_DIMENSION > rect.Width / resolution)
@@ -474,11 +474,11 @@ namespace CB_MetaTool.Controls
 		{
 			if (1.0 < e.Scale)
 			{
-				barSliderZoom.EditValue = (float)(((e.Scale + 2) * 50) / 3.0F);
+				barSliderZoom.EditValue = ((e.Scale + 2) * 50) / 3.0F;
 			}
 			else
 			{
-				barSliderZoom.EditValue = (float)(((e.Scale - 0.1F) * 500) / 9.0F);
+				barSliderZoom.EditValue = ((e.Scale - 0.1F) * 500) / 9.0F;
 			}
 			ShowScale(e.Scale);
 		} // OnScaleChanged

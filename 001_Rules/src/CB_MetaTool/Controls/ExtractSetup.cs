@@ -727,8 +727,7 @@ namespace CB_MetaTool.Controls
 
     private void AddCRule(CB_MetaToolLib_3._3.IExtractRule rule)
     {
-      var newRule = rule as CB_MetaToolLib_3._3.IExtractRule;
-      if (newRule.Setup(m_SetupStart, m_Exporters, m_ProgressSettings, m_BrowseMode, this.JobName, m_Batch != null ? m_Batch.Name : "", m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
+      if (rule.Setup(m_SetupStart, m_Exporters, m_ProgressSettings, m_BrowseMode, this.JobName, m_Batch != null ? m_Batch.Name : "", m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
       {
         InsertNewCRule(rule);
       }
@@ -914,9 +913,7 @@ namespace CB_MetaTool.Controls
         var rule = lstCRules.FocusedNode[colCRule] as CB_MetaToolLib_3._3.IExtractRule;
         if (null != rule)
         {
-          var editRule = rule as CB_MetaToolLib_3._3.IExtractRule;
-
-          if (editRule.Setup(m_SetupStart, m_Exporters, m_ProgressSettings, m_BrowseMode, this.JobName, m_Batch != null ? m_Batch.Name : "", m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
+          if (rule.Setup(m_SetupStart, m_Exporters, m_ProgressSettings, m_BrowseMode, this.JobName, m_Batch != null ? m_Batch.Name : "", m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
           {
             UpdateCRule(rule);
             if (rule is CB_MetaToolLib_3._3.IExtractRuleExtract)

@@ -100,7 +100,7 @@ namespace CB_MetaTool.SeparateDocuments
         {
             get
             {
-                return m_Batch.FirstDocumentNumber + ((ICbBatch)this).DocumentCount - 1;
+                return m_Batch.FirstDocumentNumber + DocumentCount - 1;
             }
         }
         public ICbDocument GetDocument(int docNumber)

@@ -24,7 +24,7 @@ namespace VellaRel._3.DB.Abn
 
         public override string ToString()
         {
-            return ((IDbType)this).StringId;
+            return StringId;
         }
 
         public string DatabaseLabel

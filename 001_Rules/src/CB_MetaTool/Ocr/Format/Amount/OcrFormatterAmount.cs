@@ -71,7 +71,7 @@ namespace CB_MetaTool.Ocr.Format.Amount
         /// <param name="writer"></param>
         public void Serialize(Serializer writer)
         {
-            writer.Write((Int32)0);  
+            writer.Write(0);  
             writer.Write(this.DecimalSeparator);
             writer.Write(this.Example);
         }

@@ -390,7 +390,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.MarkDetection
                 switch (this.PageSelectionType)
                 {
                     case PageSelection.One:
-                        settings += string.Format("p.{0}", (int)((this.PageIndex < 0) ? this.PageIndex : this.PageIndex + 1));
+                        settings += string.Format("p.{0}", (this.PageIndex < 0) ? this.PageIndex : this.PageIndex + 1);
                         break;
                     case PageSelection.List:
                         settings += string.Format("p.{0}", this.PageList);

@@ -336,7 +336,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.Ocr
 
 		public void Serialize(Serializer writer)
 			{
-			writer.Write((int) 6);
+			writer.Write(6);
 
 			writer.Write(On);
 			writer.Write((int) OnSide);
@@ -516,7 +516,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.Ocr
 						case SelectionType.Zone:
 							RectangleF zoneCm = SelectionCm;
 							if (!AlignTop)
-								zoneCm.Y = (float) (tiff1.SizeCm.Height - ImageSizeCm.Height + SelectionCm.Y);
+								zoneCm.Y = tiff1.SizeCm.Height - ImageSizeCm.Height + SelectionCm.Y;
 							zone = new ClipCoordinates(tiff1.SizePx, tiff1.Resolution, zoneCm).Rectangle;
 								break;
 						case SelectionType.FullPage:

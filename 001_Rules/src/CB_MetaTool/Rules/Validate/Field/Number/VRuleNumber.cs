@@ -727,7 +727,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
 
 		public void Serialize(Serializer writer)
 		{
-			writer.Write((int)13);
+			writer.Write(13);
 			writer.Write(On);
 			writer.Write(IndexFieldName);
 			writer.Write(Label);

@@ -23,7 +23,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text {
         }
 
         public void Serialize(Serializer writer) {
-            writer.Write((int)0);
+            writer.Write(0);
         }
 
         public override string ToString() {

@@ -34,7 +34,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
         }
         public void Serialize(Serializer writer)
         {
-            writer.Write((int)0);
+            writer.Write(0);
             writer.Write(Folder);
             writer.Write(Extension);
             writer.Write(MoveInvalid);

@@ -149,7 +149,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
 		}
 		public void Serialize(Serializer writer)
 		{
-			writer.Write((int)0);
+			writer.Write(0);
 		}
 		public override string ToString()
 		{
@@ -221,7 +221,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
 		}
 		public void Serialize(Serializer writer)
 		{
-			writer.Write((int)0);
+			writer.Write(0);
 		}
 		public override string ToString()
 		{
@@ -305,7 +305,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
 		}
 		public void Serialize(Serializer writer)
 		{
-			writer.Write((int)0);
+			writer.Write(0);
 			writer.Write(Format);
 		}
 		public override string ToString()

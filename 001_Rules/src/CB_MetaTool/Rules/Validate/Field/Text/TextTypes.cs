@@ -31,7 +31,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
             catch (Exception) { }
         }
         public virtual string Settings() { return Name; }
-        public virtual void Serialize(Serializer writer) { writer.Write((int)0); }
+        public virtual void Serialize(Serializer writer) { writer.Write(0); }
         public override string ToString() { return Name; }
         public virtual int Options() { return 0; }
         public virtual void Click(string batchName, ICbDocument document) { }
