@@ -139,8 +139,7 @@ namespace VellaRel._3
         if (m_Page is IPageEx e)
           return e.Properties;
 
-        IDictionary<string, string> dictionary = new Dictionary<string, string>();
-        return dictionary;
+        return new Dictionary<string, string>();
       }
     }
   }

@@ -276,8 +276,7 @@ namespace VellaRel._3 {
             if (pageEx != null) {
                 return pageEx.Properties;
             }
-            var properties = new Dictionary<string, string>();
-            return properties;
+            return new Dictionary<string, string>();
         }
 
         #region ICbDocument Members

@@ -273,9 +273,7 @@ namespace VellaRel._3.Dialogs
                         WaitDialogForm wait = new WaitDialogForm("", "Applying document separation...");
                         try
                         {
-                            ISeparateMethod[] array = new ISeparateMethod[]
-                            { new SeparateIfIndexField(), new SeparateEveryPage() };
-                            foreach (ISeparateMethod separateMethod in array)
+                            foreach (ISeparateMethod separateMethod in new ISeparateMethod[] { new SeparateIfIndexField(), new SeparateEveryPage() })
                             {
                                 if (separateMethod.Id.Equals(SeparateMethod))
                                 {
@@ -386,9 +384,8 @@ namespace VellaRel._3.Dialogs
 
         private void mnuCopy_ItemClick(object sender, ItemClickEventArgs e)
         {
-            MetaToolSettings metaToolSettings = new MetaToolSettings();
-            metaToolSettings.ProgressSettings = m_Settings.ProgressSettings;
-            MetaToolSettings settings = metaToolSettings;
+            MetaToolSettings settings = new MetaToolSettings();
+            settings.ProgressSettings = m_Settings.ProgressSettings;
             Save(settings);
             Utilities.ToClipboard(settings);
         }

@@ -283,12 +283,7 @@ namespace VellaRel._3.Dialogs
             extractSetup.Initialize("https://help.example/metatool/metatool-help/extraction/", BrowseMode.Extract, m_Exporters, m_IndexFieldNames);
 
             // PROCESS
-            ISeparateMethod[] separateMethods = new ISeparateMethod[]
-                {
-                    new SeparateIfIndexField(),
-                    new SeparateEveryPage()
-                };
-            foreach (ISeparateMethod separateMethod in separateMethods)
+            foreach (ISeparateMethod separateMethod in new ISeparateMethod[] { new SeparateIfIndexField(), new SeparateEveryPage() })
             {
                 this.lstSSeparateMethod.Properties.Items.Add(separateMethod);
             }

@@ -227,25 +227,25 @@ namespace CB_MetaTool.Controls
       {
         case CB_MetaToolLib_3._3.BrowseMode.Extract:
 
-          var hideSeparatorId = panelNavigateSeparator.Enabled = txtSeparator.Visible = txtNotSeparator.Visible = panelNavigateSeparator.Visible = false;
+          panelNavigateSeparator.Enabled = txtSeparator.Visible = txtNotSeparator.Visible = panelNavigateSeparator.Visible = false;
 
           // Make label to be shown more visible to user
           var resultButtonHeightIncrease = lstIndexValues.Top - btnCTest.Top;
           lstIndexValues.Height += resultButtonHeightIncrease;
           lstIndexValues.Top -= resultButtonHeightIncrease;
 
-          var hideLineSeparator = panelLineSeparator.Enabled = panelLineSeparator.Visible = false;
+          panelLineSeparator.Enabled = panelLineSeparator.Visible = false;
           break;
 
         case CB_MetaToolLib_3._3.BrowseMode.Batch:
 
           grpBatchPage.Location = grpDocument.Location;
-          var showBatchPage = grpBatchPage.Enabled = grpBatchPage.Visible = true;
+          grpBatchPage.Enabled = grpBatchPage.Visible = true;
 
           grpDocument.Location = grpPage.Location;
-          var hideDocument = grpPage.Enabled = grpPage.Visible = false;
+          grpPage.Enabled = grpPage.Visible = false;
 
-          var showLineSeparator = panelLineSeparator.Enabled = panelLineSeparator.Visible = false;
+          panelLineSeparator.Enabled = panelLineSeparator.Visible = false;
           break;
       }
 

@@ -274,14 +274,7 @@ namespace CB_MetaTool.Ocr
             this.InitializeComponent();
             if (!RegionInfo.CurrentRegion.IsMetric)
             {
-                LabelControl[] array = new LabelControl[]
-                {
-                    this.lblLongSpaceLengthUnit
-                };
-                for (int i = 0; i < array.Length; i++)
-                {
-                    array[i].Text = "in";
-                }
+                this.lblLongSpaceLengthUnit.Text = "in";
             }
         }
 

@@ -32,10 +32,9 @@ namespace CB_MetaTool.SeparateDocuments
         {
             if (!string.IsNullOrEmpty(separateField))
             {
-                ICbBatch newBatch = new BatchWithSeparatedDocuments(exporting, exporters,
+                return new BatchWithSeparatedDocuments(exporting, exporters,
                     progressSettings, progressLevel, jobName, batch, separateField, deleteSeparator,
                     separateAfter, separatorSide, keepExpressDocuments, separateRules);
-                return newBatch;
             }
             return batch;
         }

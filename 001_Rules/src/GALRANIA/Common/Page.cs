@@ -70,8 +70,7 @@ namespace GALRANIA.Common
 			{
 				return pageEx.Properties;
 			}
-			IDictionary<string, string> p = new Dictionary<string, string>();
-			return p;
+			return new Dictionary<string, string>();
 		}
 
 		private int m_Number;

@@ -41,8 +41,7 @@ namespace GALRANIA.Common
 			{
 				return pageEx.Properties;
 			}
-			IDictionary<string, string> p = new Dictionary<string, string>();
-			return p;
+			return new Dictionary<string, string>();
 		}
 
 		#region ICbDocument Members

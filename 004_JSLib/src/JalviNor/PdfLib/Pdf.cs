@@ -200,8 +200,7 @@ namespace JalviNor.PdfLib
             // horizontal sort
             for (var i = 0; i < array.Length - 1; i++)
             {
-                var j0 = i + 1;
-                for (var j = j0; j < array.Length; j++)
+                for (var j = i + 1; j < array.Length; j++)
                 {
                     if (!array[j].VerticalMatch(array[i], lineSeparateExact)) break;
                     if (array[i].Rectangle.Left > array[j].Rectangle.Left)

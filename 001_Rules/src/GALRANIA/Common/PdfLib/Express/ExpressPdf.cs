@@ -44,8 +44,7 @@ namespace GALRANIA.Common.PdfLib.Express
             xmlNode.AppendChild(xmlDocument.CreateElement("SupportSuperCompression")).InnerText = "false";
             XmlNode xmlNode2 = xmlNode.AppendChild(xmlDocument.CreateElement("SelectedLanguages"));
             bool flag = false;
-            OcrLanguage[] availableLanguages = ExpressPdf.AvailableLanguages();
-            foreach (OcrLanguage ocrLanguage in availableLanguages)
+            foreach (OcrLanguage ocrLanguage in ExpressPdf.AvailableLanguages())
             {
                 if (-1 < ocrLanguages.IndexOf(ocrLanguage.Id))
                 {

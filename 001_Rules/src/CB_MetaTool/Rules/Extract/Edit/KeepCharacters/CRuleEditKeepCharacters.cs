@@ -36,8 +36,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.KeepCharacters
         
         public string Settings(BrowseMode browseMode, List<string> indexFieldNames)
         {
-            string text = string.Format("{0}: {1}", IndexFieldName, Characters);
-            return text;
+            return string.Format("{0}: {1}", IndexFieldName, Characters);
         }
 
         #endregion

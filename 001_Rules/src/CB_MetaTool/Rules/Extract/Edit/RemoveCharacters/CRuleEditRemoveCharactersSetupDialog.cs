@@ -104,8 +104,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.RemoveCharacters
 		private void RuleRemoveCharactersSetupDialog_Load(object sender, EventArgs e)
 		{
 			Screen screen = Screen.FromControl(this);
-			Size screenSize = new Size(screen.WorkingArea.Width, Size.Height);
-			this.MaximumSize = screenSize;
+			this.MaximumSize = new Size(screen.WorkingArea.Width, Size.Height);
 			this.MinimumSize = new Size(Size.Width, Size.Height);
 		}
 

@@ -96,8 +96,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedOcr
 					m_IndexFieldValues.Add("@" + indexFieldName);
 				}
 			}
-			ComboBoxEdit[] array = new ComboBoxEdit[1] { lstIndexField };
-			foreach (ComboBoxEdit comboBoxEdit in array)
+			foreach (ComboBoxEdit comboBoxEdit in new ComboBoxEdit[1] { lstIndexField })
 			{
 				comboBoxEdit.Properties.Items.AddRange(indexFieldNames);
 			}

@@ -722,11 +722,10 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                                        })
       {
         Control left1 = controls[0], right1 = controls[2], right2 = controls[4];
-        Size s;
         left1.Size
           = right1.Size
             = right2.Size
-              = s = new Size (
+              = new Size (
                 (Width - m_Widths[0])/3,
                 controls[0].Height
               );

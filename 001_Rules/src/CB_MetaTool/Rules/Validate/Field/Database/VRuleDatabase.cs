@@ -1387,8 +1387,7 @@ class VRuleDatabase : IValidateRuleExtract
     const int SerializationVersion = 18;
 
     public void Serialize(Serializer writer)
-    {   const int v = SerializationVersion;
-        writer.Write(v);
+    {   writer.Write(SerializationVersion);
         writer.Write(On);
         writer.Write( IndexFieldName);
         writer.Write(Label);

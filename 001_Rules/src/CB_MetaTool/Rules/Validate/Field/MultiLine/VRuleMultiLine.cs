@@ -620,9 +620,7 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
         {
             info = null;
 
-            string[] outputfieldValues = new string[indexFieldValues.Length];
-
-            return outputfieldValues;
+            return new string[indexFieldValues.Length];
         }
 
         public bool IsValid(CB_MetaToolLib_3._3.ICbDocument lastDocument, CB_MetaToolLib_3._3.ICbDocument document,
