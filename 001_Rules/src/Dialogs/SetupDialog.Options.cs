@@ -214,8 +214,8 @@ namespace VellaRel._3.Dialogs
 
         private void lstSProcessDocument_SelectedIndexChanged(object sender, EventArgs e)
         {
-            panelDeletePage.Enabled = 1 == lstSProcessDocument.SelectedIndex;
-            panelSeparate.Enabled = 2 == lstSProcessDocument.SelectedIndex;
+            panelDeletePage.Enabled = RuleSettings.Processing.DeletePages == lstSProcessDocument.SelectedIndex;
+            panelSeparate.Enabled = RuleSettings.Processing.SeparateDocuments == lstSProcessDocument.SelectedIndex;
             UpdateSeparateSetup();
         }
 
@@ -232,7 +232,7 @@ namespace VellaRel._3.Dialogs
         private void UpdateSeparateSetup()
         {
             m_SeparateSetupHasChanged = true;
-            separateSetup.SetExtractSettings(2 == Processing, SeparateField, KeepExpressDocuments);
+            separateSetup.SetExtractSettings(RuleSettings.Processing.SeparateDocuments == Processing, SeparateField, KeepExpressDocuments);
         }
 
         private void chkSDeleteSeparator_CheckedChanged(object sender, EventArgs e)
@@ -267,7 +267,7 @@ namespace VellaRel._3.Dialogs
                 {
                     m_SeparatedBatch = m_Batch;
                     m_SeparatedDocumentIndex = m_DocumentIndex;
-                    if (m_Batch != null && 2 == Processing)
+                    if (m_Batch != null && RuleSettings.Processing.SeparateDocuments == Processing)
                     {
                         ExportProgress.Close();
                         WaitDialogForm wait = new WaitDialogForm("", "Applying document separation...");

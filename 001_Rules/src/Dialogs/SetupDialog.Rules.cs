@@ -134,7 +134,7 @@ namespace VellaRel._3.Dialogs
       try
       {
         DialogResult = DialogResult.None;
-        if (1 == Processing)
+        if (CB_MetaToolLib_3._3.RuleSettings.Processing.DeletePages == Processing)
         {
           if (string.IsNullOrEmpty(DeletePageField))
           {
@@ -145,7 +145,7 @@ namespace VellaRel._3.Dialogs
         }
         else
         {
-          if (2 == Processing)
+          if (CB_MetaToolLib_3._3.RuleSettings.Processing.SeparateDocuments == Processing)
           {
             if (lstSSeparateField.Enabled && string.IsNullOrEmpty(SeparateField))
             {

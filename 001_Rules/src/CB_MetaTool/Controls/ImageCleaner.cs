@@ -425,7 +425,7 @@ namespace CB_MetaTool.Controls
                 m_ImageFull.Dispose();
             }
             m_ImageFull = bitmap;
-            m_ImageColor = 0;
+            m_ImageColor = GALRANIA.Common.BitmapExt.ColorMode.eColorAny;
             Invalidate();
             Update();
         }
@@ -692,7 +692,7 @@ namespace CB_MetaTool.Controls
         {
             if (!Capture)
             {
-                if (131072 != ((int)ModifierKeys & 131072))
+                if (Keys.Control != (ModifierKeys & Keys.Control))
                 {
                     CtrlUp();
                 }

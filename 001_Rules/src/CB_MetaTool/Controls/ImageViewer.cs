@@ -793,7 +793,7 @@ namespace CB_MetaTool.Controls
 		{
 			if (!Capture)
 			{
-				if (131072 != ((int)(ModifierKeys) & 131072))
+				if (Keys.Control != (ModifierKeys & Keys.Control))
 				{
 					CtrlUp();
 				}

@@ -181,7 +181,7 @@ namespace VellaRel._3.DB.SharePoint
 				if (Attribute(node.Attributes, "Hidden", false))
 				{ continue; }
 				int intBaseType = Convert.ToInt32(node.Attributes["BaseType"].Value);
-				if (0 == intBaseType)
+				if ((int)BaseType.GenericList == intBaseType)
 				{
 					string name = node.Attributes["Name"].Value;
 					string title = node.Attributes["Title"].Value;
@@ -333,7 +333,7 @@ namespace VellaRel._3.DB.SharePoint
 		{
 			XmlDocument query = new XmlDocument();
 			XmlElement Query = query.CreateElement("Query");
-			int recordCount = ((int)count == 0) ? 2 : (FindCount.Maxi == count) ? MaxiRecords : 0;
+			int recordCount = (FindCount.Multiple == count) ? 2 : (FindCount.Maxi == count) ? MaxiRecords : 0;
 			if (0 < recordCount)
 			{ Query.InnerXml = WhereFilter(table, filter ? filterFields : null, filterTypes, filterValues, WhereStarts(table, recordField, recordValue)); }
 

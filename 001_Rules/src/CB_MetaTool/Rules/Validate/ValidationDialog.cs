@@ -558,16 +558,16 @@ namespace CB_MetaTool.Rules.Validate
         {
             switch (keyData)
             {
-                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.MButton:
+                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Home:
                     SetDocument(0, m_FieldIndex);
                     return true;
-                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.LButton:
+                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.PageUp:
                     PreviousDocument();
                     return true;
-                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.RButton:
+                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.PageDown:
                     NextDocument();
                     return true;
-                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.RButton:
+                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.End:
                     SetDocument(m_Batch.DocumentCount - 1, m_FieldIndex);
                     return true;
                 case System.Windows.Forms.Keys.PageUp:
@@ -579,14 +579,14 @@ namespace CB_MetaTool.Rules.Validate
                 case System.Windows.Forms.Keys.Return:
                     NextInvalid_Click();
                     return true;
-                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton:
+                case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Return:
                     if (m_ValidateRules[m_FieldIndex].Control.Tag == null)
                     {
                         NextInvalid_Click();
                         return true;
                     }
                     break;
-                case System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton:
+                case System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Return:
                     LastField_Click();
                     return true;
                 case System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S:
@@ -766,7 +766,7 @@ namespace CB_MetaTool.Rules.Validate
                 }
                 ShowErrorMessage(m_FieldIndex);
             }
-            if ((-1 == m_PageIndex || 0 == m_ValidateRules[m_FieldIndex].View) || firstDocumentFieldFocused)
+            if ((-1 == m_PageIndex || ViewMode.Input == m_ValidateRules[m_FieldIndex].View) || firstDocumentFieldFocused)
             {
                 int pageIndex = m_ValidateRules[m_FieldIndex].PageIndex;
                 if (pageIndex < 0)
@@ -844,7 +844,7 @@ namespace CB_MetaTool.Rules.Validate
                     {
                         txtPageNumber.Text = (m_PageIndex + 1).ToString();
                         string fileName = doc.GetPage(m_PageIndex + 1).OutputFileName;
-                        if ((3 == m_ValidateRules[m_FieldIndex].View) && imgPage.Loaded)
+                        if ((ViewMode.Manual == m_ValidateRules[m_FieldIndex].View) && imgPage.Loaded)
                         {
                             imgPage.ChangeImage(fileName);
                         }
@@ -1175,8 +1175,8 @@ namespace CB_MetaTool.Rules.Validate
             for (int index = 0; index < m_RuleFieldIndex.Length; index++)
             {
                 if (
-                    (1 != m_ValidateRules[index].View) &&
-                    (2 != m_ValidateRules[index].View))
+                    (ViewMode.Review != m_ValidateRules[index].View) &&
+                    (ViewMode.Hidden != m_ValidateRules[index].View))
                 {
                     return index;
                 }
@@ -1190,8 +1190,8 @@ namespace CB_MetaTool.Rules.Validate
             while (0 < (--index))
             {
                 if (
-                    (1 != m_ValidateRules[index].View) &&
-                    (2 != m_ValidateRules[index].View))
+                    (ViewMode.Review != m_ValidateRules[index].View) &&
+                    (ViewMode.Hidden != m_ValidateRules[index].View))
                 {
                     return index;
                 }

@@ -17,7 +17,7 @@ namespace CB_MetaTool.Rules.Validate.Field
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private static readonly string[] Views = { "Input", "Input (manual navigation)", "Read only", "Hidden" };
-        private static readonly int[] ViewOfItem = { 0, 3, 1, 2 };
+        private static readonly int[] ViewOfItem = { ViewMode.Input, ViewMode.Manual, ViewMode.Review, ViewMode.Hidden };
 
         private readonly object m_Rule;
         private readonly Dictionary<string, Func<object>> m_Editors = new Dictionary<string, Func<object>>();

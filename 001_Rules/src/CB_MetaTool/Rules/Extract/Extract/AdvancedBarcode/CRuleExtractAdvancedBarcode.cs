@@ -231,7 +231,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode
                     case 0:
                         On              = reader.ReadBoolean();
                         OnSide          = (SideSelection ) (reader.ReadInt32());
-                        Condition       = (CRuleExtractAdvancedOcr.ApplyCondition ) (reader.ReadBoolean() ? 1 : 0);
+                        Condition       = reader.ReadBoolean() ? CRuleExtractAdvancedOcr.ApplyCondition.FirstDocument : CRuleExtractAdvancedOcr.ApplyCondition.All;
                         IndexFieldName  = reader.ReadString();
                         AppendToField   = reader.ReadBoolean();
                         ClearIfBlank    = reader.ReadBoolean();

@@ -854,7 +854,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode
 
         private void lstCondition_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.btnConditionSetup.Enabled = (2 <= this.lstCondition.SelectedIndex);
+            this.btnConditionSetup.Enabled = ((int)CRuleExtractAdvancedOcr.ApplyCondition.EqualTo <= this.lstCondition.SelectedIndex);
         }
 
         private void btnConditionSetup_Click(object sender, EventArgs e)

@@ -1228,7 +1228,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedOcr
         /// <param name="e">MSVS-introduced parameter</param>
         private void lstCondition_SelectedIndexChanged(object sender, EventArgs e)
         {
-            btnConditionSetup.Enabled = (2 <= lstCondition.SelectedIndex);
+            btnConditionSetup.Enabled = ((int)CRuleExtractAdvancedOcr.ApplyCondition.EqualTo <= lstCondition.SelectedIndex);
         }
 
         /// <summary>

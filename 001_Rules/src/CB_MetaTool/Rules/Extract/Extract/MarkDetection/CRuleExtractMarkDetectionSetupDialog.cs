@@ -700,7 +700,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.MarkDetection
         private void radPages_SelectedIndexChanged(object sender, EventArgs e)
         {
             Control[] pageControls = { txtPage, null, txtPages };
-            for (int index = 0; index < 3; index++)
+            for (int index = 0; index < pageControls.Length; index++)
             {
                 Control control = pageControls[index];
                 if (control != null)
@@ -792,7 +792,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.MarkDetection
 
         private void lstCondition_SelectedIndexChanged(object sender, EventArgs e)
         {
-            btnConditionSetup.Enabled = 2 <= lstCondition.SelectedIndex;
+            btnConditionSetup.Enabled = (int)CRuleExtractAdvancedOcr.ApplyCondition.EqualTo <= lstCondition.SelectedIndex;
         }
 
         private void btnConditionSetup_Click(object sender, EventArgs e)

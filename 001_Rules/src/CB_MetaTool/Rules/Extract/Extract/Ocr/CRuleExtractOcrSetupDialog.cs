@@ -601,7 +601,7 @@ namespace CB_MetaTool.Rules.Extract.Extract.Ocr
 
     private void lstCondition_SelectedIndexChanged(object sender, EventArgs e)
     {
-      btnConditionSetup.Enabled = 2 <= lstCondition.SelectedIndex;
+      btnConditionSetup.Enabled = (int)CRuleExtractAdvancedOcr.ApplyCondition.EqualTo <= lstCondition.SelectedIndex;
     }
 
     private void btnConditionSetup_Click(object sender, EventArgs e)

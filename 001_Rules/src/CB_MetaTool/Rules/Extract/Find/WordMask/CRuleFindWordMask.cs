@@ -605,7 +605,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                             }
                         }
                     }
-                    for (int ii = 0; ii < 3; ii++)
+                    for (int ii = 0; ii < m_FilterFld.Length; ii++)
                     {
                         FilterFldList.Add(m_FilterFld[ii]);
                     }

@@ -303,7 +303,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database
 			{
 				m_Validity = value;
 				var popupOpen = txtValue.IsPopupOpen;
-				txtValue.Properties.Appearance.BorderColor = txtValue.ForeColor = value == 0 ? Color.Red : (Validity.NotChecked == value ? Color.Green : m_Color);
+				txtValue.Properties.Appearance.BorderColor = txtValue.ForeColor = Validity.Invalid == value ? Color.Red : (Validity.NotChecked == value ? Color.Green : m_Color);
 				txtValue.BorderStyle = Validity.Valid == value ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.Simple;
 				if (popupOpen && !txtValue.IsPopupOpen)
 					txtValue.ShowPopup();

@@ -2011,7 +2011,7 @@ class VRuleDatabase : IValidateRuleExtract
             }
             fields.AddRange(mappedFields);
             m_Fields = fields.ToArray();
-            m_PreloadedRecords = Preload && allowPreload && 1 != View && 2 != View && 1 != m_LookupType? m_Db.FindAll(Table, m_Fields, AlsoTime) : null;
+            m_PreloadedRecords = Preload && allowPreload && ViewMode.Review != View && ViewMode.Hidden != View && 1 != m_LookupType? m_Db.FindAll(Table, m_Fields, AlsoTime) : null;
         }
         catch (Exception)
         {   Close();
@@ -2121,7 +2121,7 @@ class VRuleDatabase : IValidateRuleExtract
     public bool IsValid(ICbDocument lastDocument, ICbDocument document, int fieldIndex,
                         string value, string[] indexFieldValues, bool checkStatus)
     {   m_ErrorText = string.Empty;
-        if (!On || 1 == View || 2 == View)
+        if (!On || ViewMode.Review == View || ViewMode.Hidden == View)
         {   return true;
         }
 
@@ -2393,7 +2393,7 @@ class VRuleDatabase : IValidateRuleExtract
 
     public Control CreateControl(string batchName, GetCurrentDocument getCurrentDocument, int id)
     {   this.GetCurrentDocument = getCurrentDocument;
-        m_Control = new FldDatabase(id, Label, batchName, getCurrentDocument, CursorInfo, (1 != View && 2 != View), Uppercase,
+        m_Control = new FldDatabase(id, Label, batchName, getCurrentDocument, CursorInfo, (ViewMode.Review != View && ViewMode.Hidden != View), Uppercase,
                                 MatchRequired, TextType, Mask, MinimumLength, CustomCharacterMask,
                                 FindMatchingRecords, FilterMatchingRecords, LookupField,DrillDown,
                                 LookupDescription, m_PreloadedRecords);

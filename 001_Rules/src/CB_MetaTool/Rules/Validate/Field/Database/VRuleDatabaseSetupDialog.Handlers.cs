@@ -219,8 +219,8 @@ namespace CB_MetaTool.Rules.Validate.Field.Database
         #region Options
         private void lstView_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool input = 0 == View || 3 == View;
-            panelView.Enabled = 2 != View;
+            bool input = ViewMode.Input == View || ViewMode.Manual == View;
+            panelView.Enabled = ViewMode.Hidden != View;
             foreach (Control control in new Control[] { chkRequired, chkAlwaysCheck, chkOnlyFirstDocument, chkMatchRequired, panelMatchRequired, chkCheckHits, chkCheckBlank, chkCheckNotBlank, chkOcr, panelOCR })
                 control.Enabled = input;
             if (input)

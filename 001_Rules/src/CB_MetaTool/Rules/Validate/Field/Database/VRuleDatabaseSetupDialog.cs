@@ -292,7 +292,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database
         {
             get
             {
-                int[] views ={0, 3, 1, 2};
+                int[] views ={ ViewMode.Input, ViewMode.Manual, ViewMode.Review, ViewMode.Hidden };
                 return views[lstView.SelectedIndex];
             }
         }

@@ -628,7 +628,7 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
         {
             m_ErrorText = string.Empty;
 
-            if (!On || 1 == View || 2 == View)
+            if (!On || ViewMode.Review == View || ViewMode.Hidden == View)
             {
                 return true;
             }
@@ -757,7 +757,7 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
 
         public Control CreateControl(string batchName, GetCurrentDocument getCurrentDocument, int id)
         {
-            m_Control = new FldMultiLine(this, id, Label, batchName, getCurrentDocument, CursorInfo, !(1 == View || 2 == View), Uppercase, LineCount);
+            m_Control = new FldMultiLine(this, id, Label, batchName, getCurrentDocument, CursorInfo, !(ViewMode.Review == View || ViewMode.Hidden == View), Uppercase, LineCount);
             m_Control.FocusChanged += OnFocusChanged;
             m_Control.ValueChanged += OnValueChanged;
             return m_Control;

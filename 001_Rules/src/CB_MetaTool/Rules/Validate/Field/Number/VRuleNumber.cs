@@ -926,7 +926,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
 		public bool IsValid(ICbDocument lastDocument, ICbDocument document, int fieldIndex, string value, string[] indexFieldValues, bool checkStatus)
 		{
 			m_ErrorText = string.Empty;
-			if (!On || 1 == View || 2 == View)
+			if (!On || ViewMode.Review == View || ViewMode.Hidden == View)
 				return true;
 
 			if (AlwaysCheckDocument(document.Number) || m_StickyChecked)
@@ -996,7 +996,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
 		#region Manage
 		public Control CreateControl(string batchName, GetCurrentDocument getCurrentDocument, int id)
 		{
-			m_Control = new FldNumber(this, getCurrentDocument, id, Label, CursorInfo, (1 != View) && (2 != View));
+			m_Control = new FldNumber(this, getCurrentDocument, id, Label, CursorInfo, (ViewMode.Review != View) && (ViewMode.Hidden != View));
 			m_Control.FocusChanged += OnFocusChanged;
 			m_Control.ValueChanged += OnValueChanged;
 			return m_Control;

@@ -854,7 +854,7 @@ namespace CB_MetaTool.Rules.Validate.Field.QuickChoice
 		{
 			m_ErrorText = string.Empty;
 
-			if (!On || 1 == View || 2 == View)  // Image OR Data View
+			if (!On || ViewMode.Review == View || ViewMode.Hidden == View)
 				return true;
 
 			if (AlwaysCheckDocument(document.Number) || m_StickyChecked)
@@ -895,7 +895,7 @@ namespace CB_MetaTool.Rules.Validate.Field.QuickChoice
 
 		public Control CreateControl(string batchName, GetCurrentDocument getCurrentDocument, int id)
 		{
-			m_Control = new FldQuickChoice(id, Label, Options, 1 != View && 2 != View, Radio, MinimumSelections, MaximumSelections);
+			m_Control = new FldQuickChoice(id, Label, Options, ViewMode.Review != View && ViewMode.Hidden != View, Radio, MinimumSelections, MaximumSelections);
 			m_Control.FocusChanged += OnFocusChanged;
 			m_Control.ValueChanged += OnValueChanged;
 

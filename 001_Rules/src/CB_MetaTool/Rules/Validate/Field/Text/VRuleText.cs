@@ -1460,7 +1460,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
         {
             m_ErrorText = String.Empty;
 
-            if (!On || 1 == View || 2 == View)
+            if (!On || ViewMode.Review == View || ViewMode.Hidden == View)
             {
                 return true;
             }
@@ -1549,7 +1549,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
 
         public Control CreateControl(string batchName, GetCurrentDocument getCurrentDocument, int id)
         {
-            m_Control = new FldText(id, this.Label, CursorInfo, 1 != View && 2 != View, Uppercase);
+            m_Control = new FldText(id, this.Label, CursorInfo, ViewMode.Review != View && ViewMode.Hidden != View, Uppercase);
             m_Control.FocusChanged += OnFocusChanged;
             m_Control.ValueChanged += OnValueChanged;
             return m_Control;
