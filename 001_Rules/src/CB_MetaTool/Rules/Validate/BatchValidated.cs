@@ -18,8 +18,8 @@ namespace CB_MetaTool.Rules.Validate
             bool exportInvalidBatches, string errorFieldName, int panelWidth,
             bool closeProgressDuringValidation)
         {
-            bool[] displayInfo;
-            displayInfo = new bool[validateRules.Length];
+            bool[] started;
+            started = new bool[validateRules.Length];
             try
             {
                 string[] fields = new string[batch.IndexFieldCount];
@@ -32,11 +32,11 @@ namespace CB_MetaTool.Rules.Validate
                 }
                 int countPages = GALRANIA.Common.Utilities.BatchPageCount(batch);
                 int countSheets = GALRANIA.Common.Utilities.BatchSheetCount(batch);
-                var src = new List<object>();
+                var connections = new List<object>();
                 for (int i = 0; i < validateRules.Length; i++)
                 {
-                    validateRules[i].StartValidate(jobName, batch.Name, batch.DocumentCount, countPages, countSheets, exportStart, fields, attributes, ref src);
-                    displayInfo[i] = true;
+                    validateRules[i].StartValidate(jobName, batch.Name, batch.DocumentCount, countPages, countSheets, exportStart, fields, attributes, ref connections);
+                    started[i] = true;
                 }
                 using (ValidationDialog validationDialog = new ValidationDialog(jobName, batch, exportId, validateRules,
                     validateFailedBatch, confirmExport, showErrorMessage,
@@ -56,10 +56,10 @@ namespace CB_MetaTool.Rules.Validate
             {
                 for (int i = 0; i < validateRules.Length; i++)
                 {
-                    if (displayInfo[i])
+                    if (started[i])
                     {
                         validateRules[i].EndValidate();
-                        displayInfo[i] = false;
+                        started[i] = false;
                     }
                 }
             }

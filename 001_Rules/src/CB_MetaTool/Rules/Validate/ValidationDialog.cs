@@ -379,21 +379,21 @@ namespace CB_MetaTool.Rules.Validate
             DocumentValidated doc = CurrentDocument();
             int field = m_RuleFieldIndex[ruleIndex];
             IValidateRule rule = m_ValidateRules[ruleIndex];
-            string[] fieldProcessInfo = new string[doc.IndexDataCount];
+            string[] indexValues = new string[doc.IndexDataCount];
             for (int index = 0; index < doc.IndexDataCount; index++)
             {
                 int indexRule = ValidateRuleIndex(index);
                 bool isBatchLevel = ((-1 != indexRule) && m_ValidateRules[indexRule].BatchLevel);
                 DocumentValidated assignedDoc = isBatchLevel ? Document(0) : doc;
-                fieldProcessInfo[index] = assignedDoc.GetIndexDataValue(index);
+                indexValues[index] = assignedDoc.GetIndexDataValue(index);
             }
-            object procesInfo;
+            object processInfo;
             bool result = rule.PostProcess(
                 doc,
                 field,
-                out procesInfo,
-                fieldProcessInfo);
-            MapIndexValues(lastDoc, doc, field, procesInfo, fieldProcessInfo);
+                out processInfo,
+                indexValues);
+            MapIndexValues(lastDoc, doc, field, processInfo, indexValues);
 
             string[] lastIndexValues = new string[doc.IndexDataCount];
             for (int index = 0; index < doc.IndexDataCount; index++)
@@ -409,19 +409,19 @@ namespace CB_MetaTool.Rules.Validate
                 {
                     if (postProcessRule.HasMappedFields)
                     {
-                        string[] nextFieldProcessInfo = new string[doc.IndexDataCount];
+                        string[] nextIndexValues = new string[doc.IndexDataCount];
                         for (int index = 0; index < doc.IndexDataCount; index++)
                         {
-                            nextFieldProcessInfo[index] = doc.GetIndexDataValue(index);
+                            nextIndexValues[index] = doc.GetIndexDataValue(index);
                         }
-                        object nextProcesInfo;
+                        object nextProcessInfo;
                         string[] nextDocumentIndexValues = postProcessRule.Process(
                             doc,
                             nextField,
-                            out nextProcesInfo,
-                            nextFieldProcessInfo,
+                            out nextProcessInfo,
+                            nextIndexValues,
                             lastIndexValues);
-                        MapIndexValues(lastDoc, doc, nextField, nextProcesInfo, nextDocumentIndexValues);
+                        MapIndexValues(lastDoc, doc, nextField, nextProcessInfo, nextDocumentIndexValues);
                     }
                 }
             }
@@ -810,8 +810,8 @@ namespace CB_MetaTool.Rules.Validate
                         offsetWidth =
                             System.Windows.Forms.TextRenderer.MeasureText(g, message, toolTipControllerBalloon.Appearance.Font).Width +
                             System.Windows.Forms.TextRenderer.MeasureText(g, "000", toolTipControllerBalloon.Appearance.Font).Width;
-                        int offsetHeight = System.Windows.Forms.TextRenderer.MeasureText(g, fieldText, font).Width;
-                        pointAnchor.Offset(offsetHeight, btnRotateRight.Height - (btnRotateRight.Top - btnRotateLeft.Bottom) / 2);
+                        int labelWidth = System.Windows.Forms.TextRenderer.MeasureText(g, fieldText, font).Width;
+                        pointAnchor.Offset(labelWidth, btnRotateRight.Height - (btnRotateRight.Top - btnRotateLeft.Bottom) / 2);
                     }
 
                     toolTipControllerBalloon.ShowBeak = false;

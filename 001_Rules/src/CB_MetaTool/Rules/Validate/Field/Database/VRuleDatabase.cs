@@ -1918,8 +1918,8 @@ class VRuleDatabase : IValidateRuleExtract
     }
 
     internal static IDbType GetDbType(Guid dbTypeId)
-    {   foreach (IDbType i in Utilities.LoadDbTypes())
-        {   if (i.Id.Equals(dbTypeId))  return i;
+    {   foreach (IDbType dbType in Utilities.LoadDbTypes())
+        {   if (dbType.Id.Equals(dbTypeId))  return dbType;
         }
 
         throw new Exception(string.Format("Database type not found: {0}", dbTypeId));
@@ -1976,11 +1976,11 @@ class VRuleDatabase : IValidateRuleExtract
             Field[] mapFields = m_Db.GetMapFields(Table);
             List<int> fieldIndex = new List<int>();
             List<Field> mappedFields = new List<Field>();
-            foreach (KeyValuePair<string, string> i in IndexFieldMapping)
+            foreach (KeyValuePair<string, string> mapping in IndexFieldMapping)
             {   for (int j = 0; j < indexFieldNames.Length; j++)
-                {   if (i.Key == indexFieldNames[j])
+                {   if (mapping.Key == indexFieldNames[j])
                     {   fieldIndex.Add(j);
-                        mappedFields.Add(GetField(Table, mapFields, i.Value));
+                        mappedFields.Add(GetField(Table, mapFields, mapping.Value));
                         break;
                     }
                 }
@@ -2490,9 +2490,9 @@ class VRuleDatabase : IValidateRuleExtract
         tiff.Save(snippetFile);
         tiff.DisposeBitmap();
         
-        int left;
-        int top;
-        int bottom;
+        int minimumConfidence;
+        int minimumCharacterSize;
+        int maximumCharacterSize;
         TextBy[] filters = new TextBy[0];
         if (OcrSettings.Replace)
         {   filters = new TextBy[OcrSettings.TextBy.Length];
@@ -2508,7 +2508,7 @@ class VRuleDatabase : IValidateRuleExtract
                              indexFieldValues, originalFileName));
             }
         }
-        string[] result = Tocr.OcrFile(snippetFile, resolution, OcrSettings, out left, out top, out bottom, 
+        string[] result = Tocr.OcrFile(snippetFile, resolution, OcrSettings, out minimumConfidence, out minimumCharacterSize, out maximumCharacterSize, 
                                        filters, OcrSettings.OcrFormatter, emptySnippet);
         m_Control.Type(emptySnippet && 0 < result.Length ? (result[0] + " ").Split(' ')[0] : string.Join(" ", result));
     }

@@ -294,8 +294,8 @@ namespace CB_MetaTool.Rules.Validate.Field.Database
                 string snippetFile = TempDirectory.NewFileName(".tif");
                 tiff.Save(snippetFile);
                 tiff.DisposeBitmap();
-                int left, top, bottom;
-                string[] result = Tocr.OcrFile(snippetFile, resolution, m_OcrSettings, out left, out top, out bottom, new TextBy[0], m_OcrSettings.OcrFormatter, false);
+                int minimumConfidence, minimumCharacterSize, maximumCharacterSize;
+                string[] result = Tocr.OcrFile(snippetFile, resolution, m_OcrSettings, out minimumConfidence, out minimumCharacterSize, out maximumCharacterSize, new TextBy[0], m_OcrSettings.OcrFormatter, false);
                 XtraMessageBox.Show(string.Join("\r\n", result), btnTestOcr.Text);
             }
         }

@@ -145,19 +145,19 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
           RichTextBox rtb = new RichTextBox();
           string[] lines = txtRich.Lines;
           bool[] invalidLine = new bool[lines.Length];
-          bool anyValid = true;
+          bool allLinesValid = true;
           for (int i = 0; i < lines.Length; i++)
           {
             invalidLine[i] = !string.IsNullOrEmpty(m_Rule.IsValid(document, null, 0, lines[i]));
             if (invalidLine[i])
             {
-              anyValid = false;
+              allLinesValid = false;
             }
           }
 
           for (int i = 0; i < lines.Length; i++)
           {
-            rtb.SelectionColor = (anyValid || invalidLine[i]) ? Color.Red : m_Color;
+            rtb.SelectionColor = (allLinesValid || invalidLine[i]) ? Color.Red : m_Color;
             rtb.AppendText(lines[i] + ((i == lines.Length - 1) ? "" : "\n"));
           }
 

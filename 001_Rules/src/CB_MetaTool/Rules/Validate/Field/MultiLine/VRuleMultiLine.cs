@@ -864,9 +864,9 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
             tiff.Save(outputTifFileName);
             tiff.DisposeBitmap();
 
-            int averageConfidence;
             int minimumConfidence;
-            int maximumConfidence;
+            int minimumCharacterSize;
+            int maximumCharacterSize;
             CB_MetaTool.Rules.Extract.TextBy[] textBy = new CB_MetaTool.Rules.Extract.TextBy[0];
 
             if (OcrSettings.Replace)
@@ -892,9 +892,9 @@ namespace CB_MetaTool.Rules.Validate.Field.MultiLine
                 outputTifFileName,
                 resolution,
                 OcrSettings,
-                out averageConfidence,
                 out minimumConfidence,
-                out maximumConfidence, 
+                out minimumCharacterSize,
+                out maximumCharacterSize, 
                 textBy, OcrSettings.OcrFormatter, fullSize);
 
             m_Control.Type(fullSize && 0 < lines.Length ? (lines[0] + " ").Split(' ')[0] : string.Join("\n", lines));

@@ -163,26 +163,26 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
 
             string format = (0 == m_Rule.Decimals ? "0" : ("0.000000000".Substring(0, 2 + m_Rule.Decimals)));
 
-            var indexList = ExtractUtilities.GetIndex(m_IndexInfo, m_Rule.CalculatedField1);
+            var field1Index = ExtractUtilities.GetIndex(m_IndexInfo, m_Rule.CalculatedField1);
 
-            int indexValue;
+            int field2Index;
             List<decimal> decimalList = new List<decimal>();
 
             try
             {
-                indexValue = ExtractUtilities.GetIndex(m_IndexInfo, m_Rule.CalculatedField2);
+                field2Index = ExtractUtilities.GetIndex(m_IndexInfo, m_Rule.CalculatedField2);
             }
             catch (Exception)
             {
-                indexValue = -1;
+                field2Index = -1;
             }
-            if (-1 == indexValue)
+            if (-1 == field2Index)
             {
                 decimalList.Add(Convert.ToDecimal(m_Rule.CalculatedField2, provider));
             }
             else
             {
-                foreach (string value in m_IndexInfo[indexValue].Values)
+                foreach (string value in m_IndexInfo[field2Index].Values)
                 {
                     decimalList.Add(Convert.ToDecimal(value, provider));
                 }
@@ -192,9 +192,9 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
 
             foreach (decimal decimalValue in decimalList)
             {
-                foreach (string value in m_IndexInfo[indexList].Values)
+                foreach (string value in m_IndexInfo[field1Index].Values)
                 {
-                    decimal decimalList2 = Convert.ToDecimal(value, provider);
+                    decimal field1Value = Convert.ToDecimal(value, provider);
                     try
                     {
                         decimal decimalResult;
@@ -202,19 +202,19 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
                         switch (m_Rule.CalculatedOperation)
                         {
                             case 0: // Add
-                                decimalResult = decimalList2 + decimalValue;
+                                decimalResult = field1Value + decimalValue;
                                 break;
 
                             case 1: // Subtract
-                                decimalResult = decimalList2 - decimalValue;
+                                decimalResult = field1Value - decimalValue;
                                 break;
 
                             case 2: // Multiply
-                                decimalResult = decimalList2 * decimalValue;
+                                decimalResult = field1Value * decimalValue;
                                 break;
 
                             case 3: // Divide
-                                decimalResult = decimalList2 / decimalValue;
+                                decimalResult = field1Value / decimalValue;
                                 break;
 
                             default:

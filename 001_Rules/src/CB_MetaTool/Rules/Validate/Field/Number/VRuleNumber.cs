@@ -1038,17 +1038,17 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
 			tiffImage.Save(snippetTifFileName);
 			tiffImage.DisposeBitmap();
 
-			int exitCode;
-			int read;
-			int bad;
-			TextBy[] anotherTextBy = new TextBy[0];
+			int minimumConfidence;
+			int minimumCharacterSize;
+			int maximumCharacterSize;
+			TextBy[] textBy = new TextBy[0];
 			if (OcrSettings.Replace)
 			{
-				anotherTextBy = new TextBy[OcrSettings.TextBy.Length];
-				for (int i = 0; i < anotherTextBy.Length; i++)
-					anotherTextBy[i] = new TextBy(Evaluate(OcrSettings.TextBy[i].Text, 1, m_JobName, m_BatchName, m_BatchDocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart, documentNumber, documentPageCount, documentSheetCount, indexFieldValues, originalFileName), Evaluate(OcrSettings.TextBy[i].By, 1, m_JobName, m_BatchName, m_BatchDocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart, documentNumber, documentPageCount, documentSheetCount, indexFieldValues, originalFileName));
+				textBy = new TextBy[OcrSettings.TextBy.Length];
+				for (int i = 0; i < textBy.Length; i++)
+					textBy[i] = new TextBy(Evaluate(OcrSettings.TextBy[i].Text, 1, m_JobName, m_BatchName, m_BatchDocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart, documentNumber, documentPageCount, documentSheetCount, indexFieldValues, originalFileName), Evaluate(OcrSettings.TextBy[i].By, 1, m_JobName, m_BatchName, m_BatchDocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart, documentNumber, documentPageCount, documentSheetCount, indexFieldValues, originalFileName));
 			}
-			string[] text = Tocr.OcrFile(snippetTifFileName, tiffResolution, OcrSettings, out exitCode, out read, out bad, anotherTextBy, OcrSettings.OcrFormatter, defaultSnippet);
+			string[] text = Tocr.OcrFile(snippetTifFileName, tiffResolution, OcrSettings, out minimumConfidence, out minimumCharacterSize, out maximumCharacterSize, textBy, OcrSettings.OcrFormatter, defaultSnippet);
 
 			m_Control.Type(defaultSnippet && 0 != text.Length ? text[0].Split(' ')[0] : string.Join(" ", text));
 		}

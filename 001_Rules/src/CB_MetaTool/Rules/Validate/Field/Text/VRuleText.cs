@@ -1410,9 +1410,9 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
             
             int index = value.Length;
             while (0 <= --index && !Char.IsDigit(value[index])) ;
-            int lastNonDigitIndex = index;
+            int lastDigitIndex = index;
             while (--index >= 0 && Char.IsDigit(value[index])) ;
-            int digitCount = lastNonDigitIndex - index;
+            int digitCount = lastDigitIndex - index;
             int digitIndex = index + 1;
 
             int counterValue = Convert.ToInt32(value.Substring(digitIndex, digitCount)) + increment;
@@ -1650,24 +1650,24 @@ namespace CB_MetaTool.Rules.Validate.Field.Text
             tiff.Save(tmpFileName);
             tiff.DisposeBitmap();
 
-            int nWords;
-            int nChars;
-            int nConfidence;
-            TextBy[] temporaryByList = new TextBy[0];
+            int minimumConfidence;
+            int minimumCharacterSize;
+            int maximumCharacterSize;
+            TextBy[] textBy = new TextBy[0];
             if (OcrSettings.Replace)
             {
-                temporaryByList = new TextBy[OcrSettings.TextBy.Length];
-                for (int i = 0; i < temporaryByList.Length; ++i)
+                textBy = new TextBy[OcrSettings.TextBy.Length];
+                for (int i = 0; i < textBy.Length; ++i)
                 {
-                    temporaryByList[i] = new TextBy(Evaluate(OcrSettings.TextBy[i].Text, 1, m_JobName, m_BatchName, m_BatchDocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart,
+                    textBy[i] = new TextBy(Evaluate(OcrSettings.TextBy[i].Text, 1, m_JobName, m_BatchName, m_BatchDocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart,
                                                              documentNumber, documentPageCount, documentSheetCount, indexFieldValues, originalFileName),
                                                     Evaluate(OcrSettings.TextBy[i].By, 1, m_JobName, m_BatchName, m_BatchDocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart,
                                                              documentNumber, documentPageCount, documentSheetCount, indexFieldValues, originalFileName));
                 }
             }
-            string[] info = Tocr.OcrFile(tmpFileName, resolution, OcrSettings, out nWords, out nChars, out nConfidence, temporaryByList, OcrSettings.OcrFormatter, emptySnippet);
+            string[] lines = Tocr.OcrFile(tmpFileName, resolution, OcrSettings, out minimumConfidence, out minimumCharacterSize, out maximumCharacterSize, textBy, OcrSettings.OcrFormatter, emptySnippet);
 
-            m_Control.Type(emptySnippet && 0 < info.Length ? info[0].Split(new[] {' '})[0] : String.Join(" ", info));
+            m_Control.Type(emptySnippet && 0 < lines.Length ? lines[0].Split(new[] {' '})[0] : String.Join(" ", lines));
         }
 
         private static string Evaluate(string formula, int lineNumber, string jobName, string batchName, int batchDocumentCount, int batchPageCount, int batchSheetCount, DateTime batchExportTime,

@@ -412,7 +412,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
         private SqlFormat DetectSqlFormat(TableName table, Field[] fields)
         {
             #region For Microsoft Access, Microsoft Excel, and other programs that show their column names as first rec
-            bool isExcelECM2D = m_DataSource.DriverName.Contains("Microsoft Access") || m_DataSource.DriverName.Contains("Microsoft Excel");
+            bool isAccessOrExcel = m_DataSource.DriverName.Contains("Microsoft Access") || m_DataSource.DriverName.Contains("Microsoft Excel");
             #endregion
 
             #region Default
@@ -426,7 +426,7 @@ namespace CB_MetaTool.Rules.Validate.Field.Database.Odbc
             List<string[]> select = new List<string[]>();
             #region Step 1. Find the selected sql expression that returns valid data.
             #region Excel Formats
-            if (isExcelECM2D)
+            if (isAccessOrExcel)
             {
                 // "SELECT [Self Age] FROM [Sheet1$] WHERE JobTitle='President' ORDER BY [Sheet1$].[Self Age]",
                 select.Add(new string[] { BracketFormat.Square.ToString(), QualifyFormat.OrderByTable.ToString(), TerminatorFormat.None.ToString(), "SELECT{3} [{1}] FROM [{0}] WHERE {2} ORDER BY [{0}].[{1}]{4}" });
