@@ -15,8 +15,8 @@ namespace CB_MetaTool.Rules.Extract {
 
       internal TextBy(CB_MetaToolLib_3._3.Deserializer reader) {
          try {
-            int rt = reader.ReadInt32();          // object representation
-            switch (rt) {
+            int version = reader.ReadInt32();          // object representation
+            switch (version) {
             case 0:
                Text = reader.ReadString();
                By = reader.ReadString();
@@ -37,7 +37,7 @@ namespace CB_MetaTool.Rules.Extract {
                throw new System.Exception("Deserialization: Unexpected version.");
             }
 
-            if (rt != 3) {
+            if (version != 3) {
                Text = Text.Replace("\n", "{Line Separator}");
                By = By.Replace("\n", "{Line Separator}");
 

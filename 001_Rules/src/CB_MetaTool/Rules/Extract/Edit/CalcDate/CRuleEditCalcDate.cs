@@ -196,11 +196,11 @@ namespace CB_MetaTool.Rules.Extract.Edit.CalcDate
           , ref IndexInfo[] indexInfo
           )
         {
-            int indexIID = ExtractUtilities.GetIndex(indexInfo, IndexFieldName);
-            int dateIID = ExtractUtilities.GetIndex(indexInfo, Date);
-            int daysIID = ExtractUtilities.GetIndex(indexInfo, Days);
+            int indexFieldIndex = ExtractUtilities.GetIndex(indexInfo, IndexFieldName);
+            int dateIndex = ExtractUtilities.GetIndex(indexInfo, Date);
+            int daysIndex = ExtractUtilities.GetIndex(indexInfo, Days);
             System.Collections.Generic.List<string> values = new System.Collections.Generic.List<string>();
-            foreach (string daysString in indexInfo[daysIID].Values)
+            foreach (string daysString in indexInfo[daysIndex].Values)
             {
                 int days;
                 try
@@ -211,7 +211,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.CalcDate
                 {
                     continue;
                 }
-                foreach (string date in indexInfo[dateIID].Values)
+                foreach (string date in indexInfo[dateIndex].Values)
                 {
                     try
                     {
@@ -226,16 +226,16 @@ namespace CB_MetaTool.Rules.Extract.Edit.CalcDate
                     }
                 }
             }
-            indexInfo[indexIID].Values = values.ToArray();
+            indexInfo[indexFieldIndex].Values = values.ToArray();
         }
 
         internal string Format(string value, int days, string sourceFormat, string outputFormat)
         {
             int formatLength;
-            System.DateTime dt =
+            System.DateTime date =
                 VellaRel._3.EvaluateDateInputFormat.Instance.Evaluate(sourceFormat, value, out formatLength)
               + new System.TimeSpan(Add ? days : -days, 0, 0, 0);
-            return VellaRel._3.EvaluateDateOutputFormat.Instance.Evaluate(outputFormat, dt);
+            return VellaRel._3.EvaluateDateOutputFormat.Instance.Evaluate(outputFormat, date);
         }
     }
 }

@@ -56,9 +56,9 @@ namespace CB_MetaTool.Rules.Extract.Edit.CalcDate
       m_IndexFieldValues = new List<string>();
       if (null != m_IndexFieldNames)
       {
-        foreach (var e in m_IndexFieldNames)
+        foreach (var indexFieldName in m_IndexFieldNames)
         {
-          m_IndexFieldValues.Add("@" + e);
+          m_IndexFieldValues.Add("@" + indexFieldName);
         }
       }
 

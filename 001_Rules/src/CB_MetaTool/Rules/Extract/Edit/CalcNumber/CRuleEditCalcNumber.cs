@@ -240,22 +240,22 @@ namespace CB_MetaTool.Rules.Extract.Edit.CalcNumber
 
             string format = (0 == Decimals) ? "0" : "0.000000000".Substring(0, 2 + Decimals);
 
-            int nIndex = ExtractUtilities.GetIndex(indexInfo, IndexFieldName);
-            int nNumber = ExtractUtilities.GetIndex(indexInfo, Number);
+            int indexFieldIndex = ExtractUtilities.GetIndex(indexInfo, IndexFieldName);
+            int numberIndex = ExtractUtilities.GetIndex(indexInfo, Number);
 
-            int nValue;
+            int valueIndex;
             List<decimal> valuesAsNumbers = new List<decimal>();
 
             try
             {
-                nValue = ExtractUtilities.GetIndex(indexInfo, Value);
+                valueIndex = ExtractUtilities.GetIndex(indexInfo, Value);
             }
             catch(Exception)
             {
-                nValue = -1;
+                valueIndex = -1;
             }
 
-            if (-1 == nValue)
+            if (-1 == valueIndex)
             {
                 // value is a literal
                 valuesAsNumbers.Add(Convert.ToDecimal(Value, provider));
@@ -263,18 +263,18 @@ namespace CB_MetaTool.Rules.Extract.Edit.CalcNumber
             else
             {
                 // value is a field name
-                foreach (string Value_i in indexInfo[nValue].Values)
+                foreach (string valueText in indexInfo[valueIndex].Values)
                 {
-                    valuesAsNumbers.Add(Convert.ToDecimal(Value_i, provider));
+                    valuesAsNumbers.Add(Convert.ToDecimal(valueText, provider));
                 }
             }
             List<string> result = new List<string>();
 
             foreach (decimal number in valuesAsNumbers)
             {
-                foreach (string Number_i in indexInfo[nNumber].Values)
+                foreach (string numberText in indexInfo[numberIndex].Values)
                 {
-                    decimal inumber = Convert.ToDecimal(Number_i, provider);
+                    decimal inumber = Convert.ToDecimal(numberText, provider);
                     try
                     {
                         decimal newValue;
@@ -305,7 +305,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.CalcNumber
                 }
             }
 
-            indexInfo[nIndex].Values = result.ToArray();
+            indexInfo[indexFieldIndex].Values = result.ToArray();
         }
         #endregion
     }

@@ -182,26 +182,26 @@ namespace CB_MetaTool.Rules.Extract.Edit.KeepCharacters
         {
             string validChars = (CaseSensitive) ? Characters : Characters.ToLower() + Characters.ToUpper();
             int index = ExtractUtilities.GetIndex(indexInfo, IndexFieldName);
-            List<string> newVal = new List<string>();
-            foreach (string Val in indexInfo[index].Values)
+            List<string> keptValues = new List<string>();
+            foreach (string value in indexInfo[index].Values)
             {
-                string newVal_i = string.Empty;
-                foreach (char c in Val)
+                string kept = string.Empty;
+                foreach (char c in value)
                 {
                     // if char is in validChars
                     if (validChars.Contains(c.ToString()))
                     {
                         // add to new string
-                        newVal_i += c.ToString();
+                        kept += c.ToString();
                     }
                 }
-                newVal_i = newVal_i.Trim();
-                if (!string.IsNullOrEmpty(newVal_i))
+                kept = kept.Trim();
+                if (!string.IsNullOrEmpty(kept))
                 {
-                    newVal.Add(newVal_i);
+                    keptValues.Add(kept);
                 }
             }
-            indexInfo[index].Values = newVal.ToArray();
+            indexInfo[index].Values = keptValues.ToArray();
         }
 
         #endregion

@@ -313,12 +313,12 @@ namespace CB_MetaTool.Rules.Extract.Edit.ReplaceText {
 
       int index = ExtractUtilities.GetIndex(indexInfo, IndexFieldName);
 
-      List<string> filteredValues = new List<string>();
+      List<string> indexFieldValues = new List<string>();
       List<string> replacedValues = new List<string>();
       List<int> mask = new List<int>();
 
       foreach (CB_MetaToolLib_3._3.IndexInfo indInfo in indexInfo) {
-        filteredValues.Add(indInfo.AllValues("\n"));
+        indexFieldValues.Add(indInfo.AllValues("\n"));
       }
 
       //-------------------
@@ -348,8 +348,8 @@ namespace CB_MetaTool.Rules.Extract.Edit.ReplaceText {
 
           string s2 = s;
           foreach (TextBy textBy in TextBy) {
-            string aText = Evaluate(textBy.Text, lineNumber, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), filteredValues.ToArray(), originalFileName);
-            string aBy = Evaluate(textBy.By, lineNumber, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), filteredValues.ToArray(), originalFileName);
+            string aText = Evaluate(textBy.Text, lineNumber, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), originalFileName);
+            string aBy = Evaluate(textBy.By, lineNumber, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), originalFileName);
             if (string.IsNullOrEmpty(aText)) {
               if (string.IsNullOrEmpty(s)) {
                 s2 = aBy;
@@ -370,8 +370,8 @@ namespace CB_MetaTool.Rules.Extract.Edit.ReplaceText {
       else {
         string joinedLines = string.Join("\n", indexInfo[index].Values);
         foreach (TextBy textBy in TextBy) {
-          string aText = Evaluate(textBy.Text, 1, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), filteredValues.ToArray(), originalFileName);
-          string aBy = Evaluate(textBy.By, 1, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), filteredValues.ToArray(), originalFileName);
+          string aText = Evaluate(textBy.Text, 1, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), originalFileName);
+          string aBy = Evaluate(textBy.By, 1, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), originalFileName);
           if (string.IsNullOrEmpty(aText)) {
             if (string.IsNullOrEmpty(joinedLines)) {
               joinedLines = aBy;

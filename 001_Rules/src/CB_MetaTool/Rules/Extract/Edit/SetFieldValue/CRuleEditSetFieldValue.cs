@@ -338,7 +338,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
         int index = ExtractUtilities.GetIndex(indexInfo, IndexFieldName);
 
         bool result = true;
-        List<string> indexes = indexInfo.Select(idxInfo => idxInfo.AllValues("\n")).ToList();
+        List<string> indexFieldValues = indexInfo.Select(idxInfo => idxInfo.AllValues("\n")).ToList();
         switch (Condition)
         {
           case ApplyCondition.Empty:
@@ -351,20 +351,20 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             string equal = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName)
               : EvaluateSetFieldValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName);
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName);
             result = (ConvertToString(indexInfo) == equal);
             break;
           case ApplyCondition.DifferentThan:
             string different = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName)
               : EvaluateSetFieldValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName);
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName);
             result = (ConvertToString(indexInfo) != different);
             break;
           case ApplyCondition.GreaterThan:
@@ -375,10 +375,10 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             string greater = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName)
               : EvaluateSetFieldValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName);
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName);
             result = (ConvertToDouble(indexInfo) > ConvertToDouble(greater));
             break;
           case ApplyCondition.GreaterThanOrEqualTo:
@@ -389,10 +389,10 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             string greaterThanOrEqual = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName)
               : EvaluateSetFieldValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName);
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName);
             result = (ConvertToDouble(indexInfo) >= ConvertToDouble(greaterThanOrEqual));
             break;
           case ApplyCondition.LessThan:
@@ -403,10 +403,10 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             string less = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName)
               : EvaluateSetFieldValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName);
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName);
             result = (ConvertToDouble(indexInfo) < ConvertToDouble(less));
             break;
           case ApplyCondition.LessThanOrEqualTo:
@@ -417,10 +417,10 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             string lessThanOrEqualTo = (BrowseMode.Batch == browseMode)
               ? EvaluateSetFieldBatchValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName)
               : EvaluateSetFieldValue.Instance.Evaluate(ConditionSetup, 1, jobName, batchName, batchDocumentCount,
                 batchPageCount, batchSheetCount, batchExportTime,
-                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName);
+                document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName);
             result = (ConvertToDouble(indexInfo) <= ConvertToDouble(lessThanOrEqualTo));
             break;
         }
@@ -434,17 +434,17 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
             if (MultiLine)
             {
               // Evaluate for each field sub-value to better support Unnamed, Multiple Values arrays
-              for (int value = 0; value < indexInfo[index].Values.Length; value++)
+              for (int lineIndex = 0; lineIndex < indexInfo[index].Values.Length; lineIndex++)
               {
-                indexes[index] = indexInfo[index].Values[value];
-                // Update value
+                indexFieldValues[index] = indexInfo[index].Values[lineIndex];
+                // Update lineIndex
                 list.AddRange(Lines(((BrowseMode.Batch == browseMode)
-                  ? EvaluateSetFieldBatchValue.Instance.Evaluate(Value, value + 1, jobName, batchName, batchDocumentCount,
+                  ? EvaluateSetFieldBatchValue.Instance.Evaluate(Value, lineIndex + 1, jobName, batchName, batchDocumentCount,
                     batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
-                    document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
-                  : EvaluateSetFieldValue.Instance.Evaluate(Value, value + 1, jobName, batchName, batchDocumentCount,
+                    document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName)
+                  : EvaluateSetFieldValue.Instance.Evaluate(Value, lineIndex + 1, jobName, batchName, batchDocumentCount,
                     batchPageCount, batchSheetCount, batchExportTime,
-                    document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName))));
+                    document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName))));
               }
             }
             else
@@ -454,10 +454,10 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
 
                 ? EvaluateSetFieldBatchValue.Instance.Evaluate(Value, 1, jobName, batchName, batchDocumentCount,
                   batchPageCount, batchSheetCount, batchExportTime, batchPageNumber,
-                  document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName)
+                  document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName)
                 : EvaluateSetFieldValue.Instance.Evaluate(Value, 1, jobName, batchName, batchDocumentCount,
                   batchPageCount, batchSheetCount, batchExportTime,
-                  document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexes.ToArray(), fileName))));
+                  document.Number, document.PageCount, Utilities.DocumentSheetCount(document), indexFieldValues.ToArray(), fileName))));
             }
           }
           catch (Exception)

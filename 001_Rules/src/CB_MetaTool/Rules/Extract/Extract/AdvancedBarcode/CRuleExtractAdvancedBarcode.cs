@@ -89,15 +89,15 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode
                     return PageIndex;
 
                 case PageSelection.List:
-                    List<int> listPageZeroOffset = new List<int>();
+                    List<int> pageNumbers = new List<int>();
                     try                      {
-                                             listPageZeroOffset = NumberList.Evaluate(PageList, document.PageCount);
+                                             pageNumbers = NumberList.Evaluate(PageList, document.PageCount);
                     }
                     catch (InvalidListException)                      {
                     // We ignore an invalid list.
                     }
 
-                    return listPageZeroOffset.Contains(defaultPage + 1) || listPageZeroOffset.Count == 0 ? defaultPage : listPageZeroOffset[0] - 1;
+                    return pageNumbers.Contains(defaultPage + 1) || pageNumbers.Count == 0 ? defaultPage : pageNumbers[0] - 1;
 
                 default:
                     return defaultPage;
@@ -484,10 +484,10 @@ namespace CB_MetaTool.Rules.Extract.Extract.AdvancedBarcode
 
             var readBarcodes = new List<string>();
 
-            foreach (int pageIndex in pageArray)
-                if (pageIndex > 0 && pageIndex <= document.PageCount)
+            foreach (int page in pageArray)
+                if (page > 0 && page <= document.PageCount)
                 {
-                    var   tiff = new Tiff(document.GetPage(pageIndex).OutputFileName);
+                    var   tiff = new Tiff(document.GetPage(page).OutputFileName);
                     Rectangle rect;
                     switch (SelectionType)
                     {

@@ -545,11 +545,11 @@ namespace CB_MetaTool.Rules.Extract.Extract.MarkDetection
                             break;
                         case PageSelection.One:
                             {
-                                int pageIndex = this.PageIndex + 1;
+                                int page = this.PageIndex + 1;
                                 // Negative numbers starts from the end
-                                if (0 >= pageIndex) pageIndex = document.PageCount + pageIndex;
-                                if ((0 >= pageIndex) || (document.PageCount < pageIndex)) break;
-                                pagesToScan = new int[] { pageIndex };
+                                if (0 >= page) page = document.PageCount + page;
+                                if ((0 >= page) || (document.PageCount < page)) break;
+                                pagesToScan = new int[] { page };
                                 break;
                             }
                         case PageSelection.All:
@@ -567,11 +567,11 @@ namespace CB_MetaTool.Rules.Extract.Extract.MarkDetection
             int index = ExtractUtilities.GetIndex(indexInfo, this.IndexFieldName);
             List<string> markDetectionList = new List<string>();
             // Evaluate each page
-            foreach (int pageIndex in pagesToScan)
+            foreach (int page in pagesToScan)
             {
-                if (0 < pageIndex && pageIndex <= document.PageCount)
+                if (0 < page && page <= document.PageCount)
                 {
-                    Tiff tif = new Tiff(document.GetPage(pageIndex).OutputFileName);
+                    Tiff tif = new Tiff(document.GetPage(page).OutputFileName);
 
                     Rectangle selectionRect;
                     switch (this.SelectionType)

@@ -137,15 +137,15 @@ namespace CB_MetaTool.Rules.Extract.Extract.Ocr
     {
       get
       {
-        List<String> OcrLanguages = new List<string>();
+        List<String> languages = new List<string>();
         for (int i = 0; i < lstLanguages.Items.Count; ++i)
         {
           if (CheckState.Checked == lstLanguages.Items[i].CheckState)
           {
-            OcrLanguages.Add(((OcrLanguage)lstLanguages.Items[i].Value).Id);
+            languages.Add(((OcrLanguage)lstLanguages.Items[i].Value).Id);
           }
         }
-        return OcrLanguages;
+        return languages;
       }
       set
       {

@@ -550,7 +550,7 @@ namespace CB_MetaTool.Rules.Extract.Find.LineMask
         {
             SuspendLayout();
 
-            var test = new[]
+            var rows = new[]
             {
                 new Control[]
                 {
@@ -594,22 +594,22 @@ namespace CB_MetaTool.Rules.Extract.Find.LineMask
                 }
             };
 
-            foreach (var n in test)
+            foreach (var row in rows)
             {
-                var accept1 = n[0];
-                var accept2 = n[2];
-                var reject  = n[4];
+                var accept1 = row[0];
+                var accept2 = row[2];
+                var reject  = row[4];
                 
-                accept1.Size = accept2.Size = reject.Size = new Size((Width - m_Widths[0]) / 3, n[0].Height); 
+                accept1.Size = accept2.Size = reject.Size = new Size((Width - m_Widths[0]) / 3, row[0].Height); 
 
-                n[1].Location = new Point(n[0].Right + m_Widths[1], n[1].Top);
-                n[2].Location = new Point(n[1].Right + m_Widths[3], n[2].Top);
-                n[4].Location = new Point(btnCancel.Right - m_Widths[5] - n[4].Width, n[4].Top);
-                n[3].Location = new Point(n[4].Left - m_Widths[3] - n[3].Width , n[3].Top);
+                row[1].Location = new Point(row[0].Right + m_Widths[1], row[1].Top);
+                row[2].Location = new Point(row[1].Right + m_Widths[3], row[2].Top);
+                row[4].Location = new Point(btnCancel.Right - m_Widths[5] - row[4].Width, row[4].Top);
+                row[3].Location = new Point(row[4].Left - m_Widths[3] - row[3].Width , row[3].Top);
 
-                if (txtSubValueAcceptWord01 == n[0])
+                if (txtSubValueAcceptWord01 == row[0])
                 {
-                    lblSubValueRejectWords.Location = new Point(n[3].Left - m_Widths[2] - lblSubValueRejectWords.Width, lblSubValueRejectWords.Top);
+                    lblSubValueRejectWords.Location = new Point(row[3].Left - m_Widths[2] - lblSubValueRejectWords.Width, lblSubValueRejectWords.Top);
                 }
             }
 

@@ -528,35 +528,35 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
 
         public bool Setup(DateTime setupStart, IList<IExporter> exporters, ProgressSettings progressSettings, BrowseMode browseMode, string jobName, string batchName, ICbDocument[] documents, int currentDocument, int currentPage, List<string> indexFieldNames)
         {
-            using (CRuleFindWordMaskSetupDialog cRuleGenerateIndexedFileSetupDialog = new CRuleFindWordMaskSetupDialog(exporters, documents, indexFieldNames, this))
+            using (CRuleFindWordMaskSetupDialog setupDialog = new CRuleFindWordMaskSetupDialog(exporters, documents, indexFieldNames, this))
             {
-                if (DialogResult.OK == cRuleGenerateIndexedFileSetupDialog.ShowDialog())
+                if (DialogResult.OK == setupDialog.ShowDialog())
                 {
-                    IndexFieldName = cRuleGenerateIndexedFileSetupDialog.IndexFieldName;
-                    SourceFieldName = cRuleGenerateIndexedFileSetupDialog.SourceFieldName;
-                    WholeWord = cRuleGenerateIndexedFileSetupDialog.WholeWord;
-                    CaseSensitive = cRuleGenerateIndexedFileSetupDialog.CaseSensitive;
-                    AppendToField = cRuleGenerateIndexedFileSetupDialog.AppendToField;
-                    ClearIfBlank = cRuleGenerateIndexedFileSetupDialog.ClearIfBlank;
-                    DeleteDuplicates = cRuleGenerateIndexedFileSetupDialog.DeleteDuplicates;
+                    IndexFieldName = setupDialog.IndexFieldName;
+                    SourceFieldName = setupDialog.SourceFieldName;
+                    WholeWord = setupDialog.WholeWord;
+                    CaseSensitive = setupDialog.CaseSensitive;
+                    AppendToField = setupDialog.AppendToField;
+                    ClearIfBlank = setupDialog.ClearIfBlank;
+                    DeleteDuplicates = setupDialog.DeleteDuplicates;
 
-                    CheckType = cRuleGenerateIndexedFileSetupDialog.CheckType;
+                    CheckType = setupDialog.CheckType;
 
-                    AcceptMask = cRuleGenerateIndexedFileSetupDialog.AcceptMask;
-                    AcceptLength = cRuleGenerateIndexedFileSetupDialog.AcceptLength;
-                    RejectMask = cRuleGenerateIndexedFileSetupDialog.RejectMask;
-                    RejectLength = cRuleGenerateIndexedFileSetupDialog.RejectLength;
-                    Required = cRuleGenerateIndexedFileSetupDialog.Required;
-                    MatchType = cRuleGenerateIndexedFileSetupDialog.MatchType;
-                    AcceptCustomCharacterMask = cRuleGenerateIndexedFileSetupDialog.AcceptCustomCharacterMask;
-                    RejectCustomCharacterMask = cRuleGenerateIndexedFileSetupDialog.RejectCustomCharacterMask;
+                    AcceptMask = setupDialog.AcceptMask;
+                    AcceptLength = setupDialog.AcceptLength;
+                    RejectMask = setupDialog.RejectMask;
+                    RejectLength = setupDialog.RejectLength;
+                    Required = setupDialog.Required;
+                    MatchType = setupDialog.MatchType;
+                    AcceptCustomCharacterMask = setupDialog.AcceptCustomCharacterMask;
+                    RejectCustomCharacterMask = setupDialog.RejectCustomCharacterMask;
 
-                    AcceptWords = cRuleGenerateIndexedFileSetupDialog.AcceptWords;
-                    AcceptFromDatabase = cRuleGenerateIndexedFileSetupDialog.AcceptFromDatabase;
-                    AcceptDatabase = cRuleGenerateIndexedFileSetupDialog.AcceptDatabase;
-                    RejectWords = cRuleGenerateIndexedFileSetupDialog.RejectWords;
+                    AcceptWords = setupDialog.AcceptWords;
+                    AcceptFromDatabase = setupDialog.AcceptFromDatabase;
+                    AcceptDatabase = setupDialog.AcceptDatabase;
+                    RejectWords = setupDialog.RejectWords;
 
-                    Description = cRuleGenerateIndexedFileSetupDialog.Description;
+                    Description = setupDialog.Description;
                     return true;
                 }
                 else
@@ -728,7 +728,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
             List<string> filteredValues = new List<string>();
             foreach (string value in sourceValues)
             {
-                List<string> rejectedValues = new List<string>();
+                List<string> foundWords = new List<string>();
                 // Find inidices of separators
                 List<int> wordSeparators = ExtractUtilities.WordSeparators(value);
                 string[] Word = new string[2];
@@ -746,7 +746,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                         Word[1] = NextWordWords(value, index, wordSeparators);
                         Indices[1] = Index(value, index, Word[1]);
                     }
-                    int ii = 1;
+                    int selected = 1;
                     if (-1 == Indices[0])
                     {
                         if (-1 == Indices[1])
@@ -756,14 +756,14 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                     }
                     else if (-1 == Indices[1] || Indices[0] < Indices[1] || (Indices[0] == Indices[1] && Word[0].Length < Word[1].Length))
                     {
-                        ii = 0;
+                        selected = 0;
                     }
-                    string selectedWord = Word[ii];
-                    if (Indices[ii] == Indices[1 - ii])
+                    string selectedWord = Word[selected];
+                    if (Indices[selected] == Indices[1 - selected])
                     {
-                        Word[1 - ii] = null;
+                        Word[1 - selected] = null;
                     }
-                    Word[ii] = null;
+                    Word[selected] = null;
 
                     if (string.IsNullOrEmpty(RejectedMask(selectedWord)) && string.IsNullOrEmpty(RejectedWords(selectedWord)))
                     {
@@ -771,7 +771,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                         {
                             case Match.All:
                                 {
-                                    rejectedValues.Add(selectedWord);
+                                    foundWords.Add(selectedWord);
                                     break;
                                 }
                             case Match.First:
@@ -782,7 +782,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                             case Match.Last:
                                 {
                                     filteredValues = new List<string>();
-                                    rejectedValues = new List<string>(new string[] { selectedWord });
+                                    foundWords = new List<string>(new string[] { selectedWord });
                                     break;
                                 }
                             default:
@@ -792,7 +792,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                         }
                     }
 
-                    index = Indices[ii];
+                    index = Indices[selected];
 
                     if (WholeWord)
                     {
@@ -806,7 +806,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                         }
                     }
                 }
-                filteredValues.AddRange(rejectedValues);
+                filteredValues.AddRange(foundWords);
             }
             return filteredValues.ToArray();
         }
@@ -878,13 +878,13 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
             int minLen = 0;
             if (!WholeWord)
             {
-                for (int ii = index; ii <= line.Length - minLen; ++ii)
+                for (int position = index; position <= line.Length - minLen; ++position)
                 {
                     foreach (int length in CheckType.ValidLengths())
                     {
-                        if (ii + length - 1 < line.Length)
+                        if (position + length - 1 < line.Length)
                         {
-                            string word = line.Substring(ii, length);
+                            string word = line.Substring(position, length);
                             if (string.IsNullOrEmpty(CheckType.IsValid(batchName, document, string.Empty, word)))
                             {
                                 return word;
@@ -895,17 +895,17 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
             }
             else
             {
-                foreach (int ii in wordSeparators)
+                foreach (int position in wordSeparators)
                 {
-                    if (ii >= index && ii < line.Length && ' ' != line[ii])
+                    if (position >= index && position < line.Length && ' ' != line[position])
                     {
                         foreach (int length in CheckType.ValidLengths())
                         {
-                            if (ii + length - 1 <= line.Length)
+                            if (position + length - 1 <= line.Length)
                             {
-                                if (wordSeparators.Contains(ii + length))
+                                if (wordSeparators.Contains(position + length))
                                 {
-                                    string word = line.Substring(ii, length);
+                                    string word = line.Substring(position, length);
                                     if (string.IsNullOrEmpty(CheckType.IsValid(batchName, document, string.Empty, word)))
                                     {
                                         return word;
@@ -925,23 +925,23 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
 
             if (!WholeWord)
             {// Every possible index
-                for (int ii = index; ii <= line.Length - minimumLength; ++ii)
+                for (int position = index; position <= line.Length - minimumLength; ++position)
                 {
-                    if (' ' == line[ii])
+                    if (' ' == line[position])
                     {
                         continue;
                     }
-                    int ll = expandedMask.Validate(line.Substring(ii), minimumLength, customCharacterMask, m_Comparison);
-                    if (line.Substring(ii, ll).Trim().Length >= minimumLength)
+                    int matchLength = expandedMask.Validate(line.Substring(position), minimumLength, customCharacterMask, m_Comparison);
+                    if (line.Substring(position, matchLength).Trim().Length >= minimumLength)
                     {
                         int start = 0;
                         foreach (int sep in wordSeparators)
                         {
-                            if (sep <= ii)
+                            if (sep <= position)
                             {
                                 start = sep;
                             }
-                            if (sep >= ii + ll)
+                            if (sep >= position + matchLength)
                             {
                                 return line.Substring(start, sep - start);
                             }
@@ -951,20 +951,20 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
             }
             else
             {// Only beginning of words
-                foreach (int ii in wordSeparators)
+                foreach (int position in wordSeparators)
                 {
-                    if (ii >= index && ii < line.Length && ' ' != line[ii])
+                    if (position >= index && position < line.Length && ' ' != line[position])
                     {
-                        int ll = expandedMask.ValidateWholeWord(line.Substring(ii), minimumLength, customCharacterMask, m_Comparison);
-                        if (line.Substring(ii, ll).Trim().Length >= minimumLength)
+                        int matchLength = expandedMask.ValidateWholeWord(line.Substring(position), minimumLength, customCharacterMask, m_Comparison);
+                        if (line.Substring(position, matchLength).Trim().Length >= minimumLength)
                         {
-                            if (wordSeparators.Contains(ii + ll))
+                            if (wordSeparators.Contains(position + matchLength))
                             {
                                 bool valid = true;
-                                for (int idx = 1 + wordSeparators.IndexOf(ii); idx < wordSeparators.Count; ++idx)
+                                for (int idx = 1 + wordSeparators.IndexOf(position); idx < wordSeparators.Count; ++idx)
                                 {
                                     int sep = wordSeparators[idx];
-                                    if (ii < sep && sep < ii + ll - 1 && ' ' == line[sep] && !expandedMask.IsSeparator(sep - ii))
+                                    if (position < sep && sep < position + matchLength - 1 && ' ' == line[sep] && !expandedMask.IsSeparator(sep - position))
                                     {
                                         valid = false;
                                         break;
@@ -972,7 +972,7 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                                 }
                                 if (valid)
                                 {
-                                    return line.Substring(ii, ll);
+                                    return line.Substring(position, matchLength);
                                 }
                             }
                         }
@@ -1022,13 +1022,13 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
         {
             if (!WholeWord)
             {// Every possible index
-                for (int ii = index; ii < line.Length; ++ii)
+                for (int position = index; position < line.Length; ++position)
                 {
-                    if (' ' == line[ii])
+                    if (' ' == line[position])
                     {
                         continue;
                     }
-                    string testline = line.Substring(ii);
+                    string testline = line.Substring(position);
                     foreach (string testword in words)
                     {
                         if (testline.StartsWith(testword, m_Comparison))
@@ -1037,11 +1037,11 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
                             int wordLen = testword.Length;
                             foreach (int sep in wordSeparators)
                             {
-                                if (sep <= ii)
+                                if (sep <= position)
                                 {
                                     start = sep;
                                 }
-                                if (sep >= ii + wordLen)
+                                if (sep >= position + wordLen)
                                 {
                                     return line.Substring(start, sep - start);
                                 }
@@ -1052,14 +1052,14 @@ namespace CB_MetaTool.Rules.Extract.Find.WordMask
             }
             else
             {
-                foreach (int ii in wordSeparators)
+                foreach (int position in wordSeparators)
                 {
-                    if (ii >= index && ii < line.Length && ' ' != line[ii])
+                    if (position >= index && position < line.Length && ' ' != line[position])
                     {
-                        string testline = line.Substring(ii);
+                        string testline = line.Substring(position);
                         foreach (string testword in words)
                         {
-                            if (testline.StartsWith(testword, m_Comparison) && wordSeparators.Contains(ii + testword.Length))
+                            if (testline.StartsWith(testword, m_Comparison) && wordSeparators.Contains(position + testword.Length))
                             {
                                 return testline.Substring(0, testword.Length);
                             }

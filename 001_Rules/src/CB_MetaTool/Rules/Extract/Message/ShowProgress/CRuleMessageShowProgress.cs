@@ -29,8 +29,8 @@ namespace CB_MetaTool.Rules.Extract.Message.ShowProgress {
 
       internal CRuleMessageShowProgress(Deserializer reader) {
          try {
-            int rt = reader.ReadInt32();          // object representation
-            if (0 == rt) {
+            int version = reader.ReadInt32();          // object representation
+            if (0 == version) {
                On = reader.ReadBoolean();
                Text = reader.ReadString();
 
