@@ -20,22 +20,21 @@ namespace VellaRel._3
 	    this.m_BatchPageCount = BatchWithDeletedPages.BatchPageCount(this.m_Batch);
 	    this.m_TotalImagesCount = 0;
 	    int indexFieldCount = batch.IndexFieldCount;
-	    string[] array = new string[indexFieldCount];
+	    string[] indexFieldLabels = new string[indexFieldCount];
 	    for (int i = 0; i < indexFieldCount; i++)
 	    {
-		array[i] = batch.GetIndexField(i).Label;
+		indexFieldLabels[i] = batch.GetIndexField(i).Label;
 	    }
-	    int index = this.GetIndex(array, deletePageField);
+	    int index = this.GetIndex(indexFieldLabels, deletePageField);
 	    System.Collections.Generic.List<ICbDocument> list = new System.Collections.Generic.List<ICbDocument>();
-	    IExtractRule[] array2 = separateRules;
-	    bool[] array3 = new bool[array2.Length];
-	    int num = -1;
+	    bool[] started = new bool[separateRules.Length];
+	    int batchPageIndex = -1;
 	    try
 	    {
-		for (int i = 0; i < array2.Length; i++)
+		for (int i = 0; i < separateRules.Length; i++)
 		{
-		    array2[i].StartExtract();
-		    array3[i] = true;
+		    separateRules[i].StartExtract();
+		    started[i] = true;
 		}
 		for (int j = 0; j < batch.DocumentCount; j++)
 		{
@@ -43,15 +42,15 @@ namespace VellaRel._3
 		    DocumentAppendPage2 documentAppendPage = new DocumentAppendPage2(document);
 		    for (int k = 1; k <= document.PageCount; k++)
 		    {
-			num++;
+			batchPageIndex++;
 			IPage page = document.GetPage(k);
-			IndexInfo[] array4 = new IndexInfo[indexFieldCount];
+			IndexInfo[] indexInfo = new IndexInfo[indexFieldCount];
 			for (int l = 0; l < indexFieldCount; l++)
 			{
-			    array4[l] = new IndexInfo(array[l], document.GetIndexDataValue(l));
+			    indexInfo[l] = new IndexInfo(indexFieldLabels[l], document.GetIndexDataValue(l));
 			}
-			this.ApplyRules(exporting, progressSettings, progressLevel, (num + 1), document, page.Number - 1, separateRules, ref array4);
-			string allValues = array4[index].AllValues(" ");
+			this.ApplyRules(exporting, progressSettings, progressLevel, (batchPageIndex + 1), document, page.Number - 1, separateRules, ref indexInfo);
+			string allValues = indexInfo[index].AllValues(" ");
 			if ((0 == deletePageFieldCondition && string.IsNullOrEmpty(allValues)) || (1 == deletePageFieldCondition && !string.IsNullOrEmpty(allValues)))
 			{
 			    documentAppendPage.Add(document.GetPage(k));
@@ -66,12 +65,12 @@ namespace VellaRel._3
 	    }
 	    finally
 	    {
-		for (int j = 0; j < array2.Length; j++)
+		for (int j = 0; j < separateRules.Length; j++)
 		{
-		    if (array3[j])
+		    if (started[j])
 		    {
-			array2[j].EndExtract();
-			array3[j] = false;
+			separateRules[j].EndExtract();
+			started[j] = false;
 		    }
 		}
 	    }
@@ -103,14 +102,14 @@ namespace VellaRel._3
 
 	private void ApplyRules(bool exporting, GALRANIA.Common.ProgressSettings progressSettings, string progressLevel, int batchPageNumber, ICbDocument document, int pageIndex, IExtractRule[] rules, ref IndexInfo[] indexInfo)
 	{
-	    int num = 0;
-	    string str = string.Empty;
+	    int ruleNumber = 0;
+	    string ruleName = string.Empty;
 	    try
 	    {
 		foreach (IExtractRule extractRule in rules)
 		{
-		    num++;
-		    str = extractRule.Name;
+		    ruleNumber++;
+		    ruleName = extractRule.Name;
 		    if (extractRule.Enabled)
 		    {
 			extractRule.Apply(exporting, this.m_Exporters, progressSettings, progressLevel, BrowseMode.Page, this.m_JobName, this.m_Batch.Name, this.m_Batch.DocumentCount, this.m_BatchPageCount, this.m_BatchSheetCount, System.DateTime.Now, batchPageNumber, document, System.DateTime.Now, pageIndex + 1, ref indexInfo);
@@ -119,7 +118,7 @@ namespace VellaRel._3
 	    }
 	    catch (System.Exception ex)
 	    {
-		throw new System.Exception(string.Format("Rule {0}, {1}: {2}", num, str, ex.Message));
+		throw new System.Exception(string.Format("Rule {0}, {1}: {2}", ruleNumber, ruleName, ex.Message));
 	    }
 	}
 

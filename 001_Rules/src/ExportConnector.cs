@@ -196,7 +196,7 @@ namespace VellaRel._3
             throw new Exception(string.Format("Multipage connector is called like a single-page one: {0}", Name));
         }
 
-        public void EndBatch(IBatch zatch, object handle, ReleaseResult result)
+        public void EndBatch(IBatch expressBatch, object handle, ReleaseResult result)
         {
             try
             {

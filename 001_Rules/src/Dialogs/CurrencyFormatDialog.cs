@@ -12,17 +12,17 @@ namespace VellaRel._3.Dialogs
         {
             get
             {
-                var z = new CultureInfo(CultureInfo.CurrentCulture.Name).NumberFormat;
-                z.CurrencySymbol = txtCurrencySymbol.Text;
-                z.CurrencyDecimalSeparator = txtDecimalSeparator.Text;
-                z.CurrencyDecimalDigits = (int)txtDecimals.Value;
-                z.CurrencyGroupSeparator = txtDigitGroupingSymbol.Text;
-                z.CurrencyPositivePattern = lstPositiveFormat.SelectedIndex;
-                z.CurrencyNegativePattern = lstNegativeFormat.SelectedIndex;
-                z.NumberDecimalSeparator = z.CurrencyDecimalSeparator;
-                z.NumberDecimalDigits = z.CurrencyDecimalDigits;
-                z.NumberGroupSeparator = z.CurrencyGroupSeparator;
-                return z;
+                var format = new CultureInfo(CultureInfo.CurrentCulture.Name).NumberFormat;
+                format.CurrencySymbol = txtCurrencySymbol.Text;
+                format.CurrencyDecimalSeparator = txtDecimalSeparator.Text;
+                format.CurrencyDecimalDigits = (int)txtDecimals.Value;
+                format.CurrencyGroupSeparator = txtDigitGroupingSymbol.Text;
+                format.CurrencyPositivePattern = lstPositiveFormat.SelectedIndex;
+                format.CurrencyNegativePattern = lstNegativeFormat.SelectedIndex;
+                format.NumberDecimalSeparator = format.CurrencyDecimalSeparator;
+                format.NumberDecimalDigits = format.CurrencyDecimalDigits;
+                format.NumberGroupSeparator = format.CurrencyGroupSeparator;
+                return format;
             }
             set
             {

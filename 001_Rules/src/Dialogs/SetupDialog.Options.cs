@@ -51,16 +51,16 @@ namespace VellaRel._3.Dialogs
         {
             if (lstFRules.FocusedNode != null)
             {
-                IFormatRule s = lstFRules.FocusedNode[colFRule] as IFormatRule;
+                IFormatRule rule = lstFRules.FocusedNode[colFRule] as IFormatRule;
                 using (MemoryStream stream = new MemoryStream())
                 {
                     using (Serializer serializer = new Serializer(stream))
                     {
-                        s.Serialize(serializer);
+                        rule.Serialize(serializer);
                         stream.Position = 0L;
                         using (Deserializer deserializer = new Deserializer(stream))
                         {
-                            IFormatRule newRule = MetaToolSettings.DeserializeFormatRule(deserializer, s.Id);
+                            IFormatRule newRule = MetaToolSettings.DeserializeFormatRule(deserializer, rule.Id);
                             InsertNewFRule(newRule);
                         }
                     }

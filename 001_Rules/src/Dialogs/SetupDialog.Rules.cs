@@ -447,16 +447,16 @@ namespace VellaRel._3.Dialogs
     {
       if (null != lstVRules.FocusedNode)
       {
-        var node = lstVRules.FocusedNode[colVRule] as IValidateRule;
+        var focusedRule = lstVRules.FocusedNode[colVRule] as IValidateRule;
         using (var stream = new MemoryStream())
         {
           using (var serializer = new Serializer(stream))
           {
-            node.Serialize(serializer);
+            focusedRule.Serialize(serializer);
             stream.Position = 0;
             using (var deserializer = new Deserializer(stream))
             {
-              IValidateRule rule = MetaToolSettings.DeserializeValidateRule(deserializer, node.Id);
+              IValidateRule rule = MetaToolSettings.DeserializeValidateRule(deserializer, focusedRule.Id);
               rule.IndexFieldName = string.Empty;
               AddVRule(rule);
             }

@@ -229,9 +229,9 @@ namespace VellaRel._3.Dialogs
 
             m_ExportId = Utilities.ExportId(releaseData, ExportConnector.StringId);
 
-            bool isProgressSettings2021 = Utilities.GetKey(m_ReleaseData, "CB_Progress") == null;
+            bool topMostProgress = Utilities.GetKey(m_ReleaseData, "CB_Progress") == null;
             Utilities.SetKey(m_ReleaseData, "CB_Progress", string.Empty);
-            if (!isProgressSettings2021)
+            if (!topMostProgress)
                 m_Settings.ProgressSettings.Settings = Utilities.GetKey(m_ReleaseData, "CB_Progress.Settings");
 
             InitializeComponent();

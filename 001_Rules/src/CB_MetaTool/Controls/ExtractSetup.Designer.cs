@@ -317,7 +317,7 @@ namespace CB_MetaTool.Controls
       superToolTip2.Items.Add(toolTipItem2);
       this.btnGoToPage.SuperTip = superToolTip2;
       this.btnGoToPage.TabIndex = 7;
-      this.btnGoToPage.Click += new System.EventHandler(this.bntGoToPage_Click);
+      this.btnGoToPage.Click += new System.EventHandler(this.btnGoToPage_Click);
       // 
       // lblPageNumber
       // 

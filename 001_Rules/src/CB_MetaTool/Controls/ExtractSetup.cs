@@ -1088,7 +1088,7 @@ namespace CB_MetaTool.Controls
       SetPage(m_Document[m_DocumentIndex].PageCount - 1, false);
     }
 
-    private void bntGoToPage_Click(object sender, EventArgs e)
+    private void btnGoToPage_Click(object sender, EventArgs e)
     {
       using (var dlgGotoPage = new VellaRel._3.Dialogs.GoToPageDialog(m_Document[m_DocumentIndex].PageCount))
       {

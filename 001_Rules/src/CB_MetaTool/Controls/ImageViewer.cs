@@ -632,20 +632,20 @@ namespace CB_MetaTool.Controls
 		// _________________________________________________________________________
 		private void KeepImageInWindow()
 		{
-			int xMax = -(m_ImageWidth - Width + SelectionBorderThickness);
-			if (xMax > m_ImagePosition.X)
+			int xMin = -(m_ImageWidth - Width + SelectionBorderThickness);
+			if (xMin > m_ImagePosition.X)
 			{
-				m_ImagePosition.X = xMax;
+				m_ImagePosition.X = xMin;
 			}
 			if (SelectionBorderThickness < m_ImagePosition.X)
 			{
 				m_ImagePosition.X = SelectionBorderThickness;
 			}
 
-			int yMax = -(m_ImageHeight - Height + SelectionBorderThickness);
-			if (yMax > m_ImagePosition.Y)
+			int yMin = -(m_ImageHeight - Height + SelectionBorderThickness);
+			if (yMin > m_ImagePosition.Y)
 			{
-				m_ImagePosition.Y = yMax;
+				m_ImagePosition.Y = yMin;
 			}
 			if (SelectionBorderThickness < m_ImagePosition.Y)
 			{

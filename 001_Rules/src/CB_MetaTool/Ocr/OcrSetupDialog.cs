@@ -225,40 +225,40 @@ namespace CB_MetaTool.Ocr
 
       private void btnAdvancedSettings_Click(object sender, EventArgs e)
       {
-         using (ProcessingOptionsSetupDialog advBurningSetupDlg = new ProcessingOptionsSetupDialog())
+         using (ProcessingOptionsSetupDialog processingOptionsDlg = new ProcessingOptionsSetupDialog())
          {
-            advBurningSetupDlg.Rotate = m_OcrSettings.Rotate;
-            advBurningSetupDlg.OrientationType = m_OcrSettings.OrientationType;
-            advBurningSetupDlg.SpeedType = m_OcrSettings.SpeedType;
-            advBurningSetupDlg.InvertPage = m_OcrSettings.InvertPage;
-            advBurningSetupDlg.InvertZones = m_OcrSettings.InvertZones;
-            advBurningSetupDlg.MergeBreakChars = m_OcrSettings.MergeBreakChars;
-            advBurningSetupDlg.RejectRubbish = m_OcrSettings.RejectRubbish;
-            advBurningSetupDlg.OcrB = m_OcrSettings.OcrB;
-            advBurningSetupDlg.SectionPage = m_OcrSettings.SectionPage;
-            advBurningSetupDlg.RemoveSpacesBefore = m_OcrSettings.RemoveSpacesBefore;
-            advBurningSetupDlg.RemoveSpacesBetween = m_OcrSettings.RemoveSpacesBetween;
-            advBurningSetupDlg.RemoveSpacesAfter = m_OcrSettings.RemoveSpacesAfter;
-            advBurningSetupDlg.DetectLongSpaces = m_OcrSettings.DetectLongSpaces;
-            advBurningSetupDlg.LongSpaceLength = m_OcrSettings.LongSpaceLength;
-            advBurningSetupDlg.LongSpaceSymbol = m_OcrSettings.LongSpaceSymbol;
-            if (DialogResult.OK == advBurningSetupDlg.ShowDialog())
+            processingOptionsDlg.Rotate = m_OcrSettings.Rotate;
+            processingOptionsDlg.OrientationType = m_OcrSettings.OrientationType;
+            processingOptionsDlg.SpeedType = m_OcrSettings.SpeedType;
+            processingOptionsDlg.InvertPage = m_OcrSettings.InvertPage;
+            processingOptionsDlg.InvertZones = m_OcrSettings.InvertZones;
+            processingOptionsDlg.MergeBreakChars = m_OcrSettings.MergeBreakChars;
+            processingOptionsDlg.RejectRubbish = m_OcrSettings.RejectRubbish;
+            processingOptionsDlg.OcrB = m_OcrSettings.OcrB;
+            processingOptionsDlg.SectionPage = m_OcrSettings.SectionPage;
+            processingOptionsDlg.RemoveSpacesBefore = m_OcrSettings.RemoveSpacesBefore;
+            processingOptionsDlg.RemoveSpacesBetween = m_OcrSettings.RemoveSpacesBetween;
+            processingOptionsDlg.RemoveSpacesAfter = m_OcrSettings.RemoveSpacesAfter;
+            processingOptionsDlg.DetectLongSpaces = m_OcrSettings.DetectLongSpaces;
+            processingOptionsDlg.LongSpaceLength = m_OcrSettings.LongSpaceLength;
+            processingOptionsDlg.LongSpaceSymbol = m_OcrSettings.LongSpaceSymbol;
+            if (DialogResult.OK == processingOptionsDlg.ShowDialog())
             {
-               m_OcrSettings.Rotate = advBurningSetupDlg.Rotate;
-               m_OcrSettings.OrientationType = advBurningSetupDlg.OrientationType;
-               m_OcrSettings.SpeedType = advBurningSetupDlg.SpeedType;
-               m_OcrSettings.InvertPage = advBurningSetupDlg.InvertPage;
-               m_OcrSettings.InvertZones = advBurningSetupDlg.InvertZones;
-               m_OcrSettings.MergeBreakChars = advBurningSetupDlg.MergeBreakChars;
-               m_OcrSettings.RejectRubbish = advBurningSetupDlg.RejectRubbish;
-               m_OcrSettings.OcrB = advBurningSetupDlg.OcrB;
-               m_OcrSettings.SectionPage = advBurningSetupDlg.SectionPage;
-               m_OcrSettings.RemoveSpacesBefore = advBurningSetupDlg.RemoveSpacesBefore;
-               m_OcrSettings.RemoveSpacesBetween = advBurningSetupDlg.RemoveSpacesBetween;
-               m_OcrSettings.RemoveSpacesAfter = advBurningSetupDlg.RemoveSpacesAfter;
-               m_OcrSettings.DetectLongSpaces = advBurningSetupDlg.DetectLongSpaces;
-               m_OcrSettings.LongSpaceLength = advBurningSetupDlg.LongSpaceLength;
-               m_OcrSettings.LongSpaceSymbol = advBurningSetupDlg.LongSpaceSymbol;
+               m_OcrSettings.Rotate = processingOptionsDlg.Rotate;
+               m_OcrSettings.OrientationType = processingOptionsDlg.OrientationType;
+               m_OcrSettings.SpeedType = processingOptionsDlg.SpeedType;
+               m_OcrSettings.InvertPage = processingOptionsDlg.InvertPage;
+               m_OcrSettings.InvertZones = processingOptionsDlg.InvertZones;
+               m_OcrSettings.MergeBreakChars = processingOptionsDlg.MergeBreakChars;
+               m_OcrSettings.RejectRubbish = processingOptionsDlg.RejectRubbish;
+               m_OcrSettings.OcrB = processingOptionsDlg.OcrB;
+               m_OcrSettings.SectionPage = processingOptionsDlg.SectionPage;
+               m_OcrSettings.RemoveSpacesBefore = processingOptionsDlg.RemoveSpacesBefore;
+               m_OcrSettings.RemoveSpacesBetween = processingOptionsDlg.RemoveSpacesBetween;
+               m_OcrSettings.RemoveSpacesAfter = processingOptionsDlg.RemoveSpacesAfter;
+               m_OcrSettings.DetectLongSpaces = processingOptionsDlg.DetectLongSpaces;
+               m_OcrSettings.LongSpaceLength = processingOptionsDlg.LongSpaceLength;
+               m_OcrSettings.LongSpaceSymbol = processingOptionsDlg.LongSpaceSymbol;
                AutoTest(0);
             }
          }

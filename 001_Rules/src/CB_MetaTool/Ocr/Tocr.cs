@@ -437,10 +437,10 @@ namespace CB_MetaTool.Ocr
                                  {
                                     if ( ( int ) TocrCharacters.CarriageReturn != results.Item[item].OCRCha && ( int ) TocrCharacters.Space != results.Item[item].OCRCha )
                                     {
-                                       int right = results.Item[item].YPos + results.Item[item].YDim;
-                                       if ( bottom < right )
+                                       int itemBottom = results.Item[item].YPos + results.Item[item].YDim;
+                                       if ( bottom < itemBottom )
                                        {
-                                          bottom = right;
+                                          bottom = itemBottom;
                                        }
                                     }
                                  }
@@ -501,7 +501,7 @@ namespace CB_MetaTool.Ocr
          return resolution / 72f * 0.72f; // -ish.
       }
 
-      static void NewLine( TocrSettings settings, Point location, int width, string line, List<Paragraph> paragraphs, int minimumFontSize, int maximumFontSize, int lineMinimumFontSize, int lineMaximumFontSize, bool setCharacterSize, ref int miniCharacterSize, ref int maxiCharacterSize, TextBy[] replace, CB_MetaTool.Ocr.Format.IOcrFormatter formatter, bool useDefault )
+      static void NewLine( TocrSettings settings, Point location, int right, string line, List<Paragraph> paragraphs, int minimumFontSize, int maximumFontSize, int lineMinimumFontSize, int lineMaximumFontSize, bool setCharacterSize, ref int miniCharacterSize, ref int maxiCharacterSize, TextBy[] replace, CB_MetaTool.Ocr.Format.IOcrFormatter formatter, bool useDefault )
       {
          if ( ValidFontSize( settings.FontSize, minimumFontSize, maximumFontSize, lineMinimumFontSize, lineMaximumFontSize ) )
          {
@@ -516,7 +516,7 @@ namespace CB_MetaTool.Ocr
                   maxiCharacterSize = lineMaximumFontSize;
                }
             }
-            NewLine( settings, location, width, line, paragraphs, replace, formatter, useDefault );
+            NewLine( settings, location, right, line, paragraphs, replace, formatter, useDefault );
          }
       }
 
@@ -614,10 +614,10 @@ namespace CB_MetaTool.Ocr
             tiff.Bitmap = tiff.Bitmap.Snippet( new Rectangle( new Point( 8, 8 ), new Size( tiff.SizePx.Width - 16, tiff.SizePx.Height - 8 ) ), true, 255 - ocrSettings.Brightness, ocrSettings.DropOut );
          }
          tiff.Bitmap = tiff.Bitmap.Thicken( ocrSettings.HorizontalThickness, ocrSettings.VerticalThickness, null );
-         string byAnyMeans = TempDirectory.NewFileName( ".tif" );
-         tiff.Save( byAnyMeans );
+         string snippetFileName = TempDirectory.NewFileName( ".tif" );
+         tiff.Save( snippetFileName );
          tiff.DisposeBitmap();
-         return byAnyMeans;
+         return snippetFileName;
       }
    }
 }

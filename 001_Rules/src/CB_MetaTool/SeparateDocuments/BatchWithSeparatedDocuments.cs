@@ -35,12 +35,12 @@ namespace CB_MetaTool.SeparateDocuments
             int count = batch.IndexFieldCount;
             Guid[] ids = new Guid[count];
             string[] indexFieldLabel = new string[count];
-            string[] nullData = new string[count];
+            string[] emptyData = new string[count];
             for (int index = 0; index < count; index++)
             {
                 ids[index] = batch.GetIndexField(index).Id;
                 indexFieldLabel[index] = batch.GetIndexField(index).Label;
-                nullData[index] = string.Empty;
+                emptyData[index] = string.Empty;
             }
             IDictionary<int, string[]> supplier = new Dictionary<int, string[]>();
             ICollection<int> separators = new HashSet<int>();
@@ -123,11 +123,11 @@ namespace CB_MetaTool.SeparateDocuments
                     }
                     while (sheetPageEnd <= sourceDocument.PageCount
                         && page.SheetNumber == sourceDocument.GetPage(pageNum).SheetNumber);
-                    int sheetPageCount = pageNum - 1;
+                    int lastSheetPage = pageNum - 1;
                     if (!supplier.ContainsKey(page.SheetNumber))
                     {
                         // All pages to previous document.
-                        AppendPages(newDocument, sourceDocument, sheetPageStart, sheetPageCount);
+                        AppendPages(newDocument, sourceDocument, sheetPageStart, lastSheetPage);
                     }
                     else
                     {
@@ -138,7 +138,7 @@ namespace CB_MetaTool.SeparateDocuments
                                 newDocument = new DocumentAppendPage(documentsList.Count + 1, ids, indexFieldLabel, supplier[page.SheetNumber]);
                                 sheetNumber = page.SheetNumber;
                             }
-                            AppendPages(newDocument, sourceDocument, sheetPageStart, sheetPageCount);
+                            AppendPages(newDocument, sourceDocument, sheetPageStart, lastSheetPage);
                             newDocument.SetIndexValues(supplier[page.SheetNumber]);
                         }
                         if (sheetNumber != page.SheetNumber)
@@ -147,7 +147,7 @@ namespace CB_MetaTool.SeparateDocuments
                             {
                                 documentsList.Add(newDocument);
                             }
-                            newDocument = new DocumentAppendPage(documentsList.Count + 1, ids, indexFieldLabel, separateAfter ? nullData : supplier[page.SheetNumber]);
+                            newDocument = new DocumentAppendPage(documentsList.Count + 1, ids, indexFieldLabel, separateAfter ? emptyData : supplier[page.SheetNumber]);
                             sheetNumber = page.SheetNumber;
                         }
                         if (!separateAfter)
@@ -160,17 +160,17 @@ namespace CB_MetaTool.SeparateDocuments
                                 }
                                 else if (MetaToolSettings.DeleteSeparatorSide.Back == separatorSide)
                                 {
-                                    if (sheetPageCount > sheetPageStart)
-                                        sheetPageCount = sheetPageStart;
+                                    if (lastSheetPage > sheetPageStart)
+                                        lastSheetPage = sheetPageStart;
                                 }
                                 else
                                 {
-                                    sheetPageStart = sheetPageCount + 1;
+                                    sheetPageStart = lastSheetPage + 1;
                                 }
                             }
-                            if (sheetPageStart <= sheetPageCount)
+                            if (sheetPageStart <= lastSheetPage)
                             {
-                                AppendPages(newDocument, sourceDocument, sheetPageStart, sheetPageCount);
+                                AppendPages(newDocument, sourceDocument, sheetPageStart, lastSheetPage);
                             }
                         }
                     }
@@ -209,14 +209,14 @@ namespace CB_MetaTool.SeparateDocuments
         private void ApplyRules(bool exporting, ProgressSettings progressSettings, string progressLevel, int batchPageNumber,
             ICbDocument document, int pageIndex, IExtractRule[] rules, ref IndexInfo[] indexInfo)
         {
-            int n = 0;
-            string s = string.Empty;
+            int ruleNumber = 0;
+            string ruleName = string.Empty;
             try
             {
                 for (int index = 0; index < rules.Length; index++)
                 {
-                    n++;
-                    s = rules[index].Name;
+                    ruleNumber++;
+                    ruleName = rules[index].Name;
                     IExtractRule rule = rules[index];
                     if (rule.Enabled)
                     {
@@ -228,7 +228,7 @@ namespace CB_MetaTool.SeparateDocuments
             }
             catch (Exception e)
             {
-                throw new Exception(string.Format("Rule {0}, {1}: {2}", n, s, e.Message));
+                throw new Exception(string.Format("Rule {0}, {1}: {2}", ruleNumber, ruleName, e.Message));
             }
         }
 

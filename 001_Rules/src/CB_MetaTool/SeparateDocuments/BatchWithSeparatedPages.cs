@@ -21,12 +21,12 @@ namespace CB_MetaTool.SeparateDocuments
             int count = batch.IndexFieldCount;
             Guid[] ids = new Guid[count];
             string[] indexFieldLabel = new string[count];
-            string[] nullData = new string[count];
+            string[] emptyData = new string[count];
             for (int index = 0; index < count; index++)
             {
                 ids[index] = batch.GetIndexField(index).Id;
                 indexFieldLabel[index] = batch.GetIndexField(index).Label;
-                nullData[index] = string.Empty;
+                emptyData[index] = string.Empty;
             }
 
             int pageCount = 0;
@@ -50,7 +50,7 @@ namespace CB_MetaTool.SeparateDocuments
                 for (int pageIndex = 0; pageIndex < sourceDocument.PageCount; pageIndex++)
                 {
                     DocumentAppendPage doc = new DocumentAppendPage(documentCount + 1, ids, indexFieldLabel,
-                         (pageIndex == 0) ? data : nullData);
+                         (pageIndex == 0) ? data : emptyData);
                     doc.Add(sourceDocument.GetPage(1 + pageIndex));
                     m_Document[documentCount++] = doc;
                 }

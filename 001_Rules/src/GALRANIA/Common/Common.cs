@@ -135,8 +135,8 @@ namespace GALRANIA.Common
         /// <param name="value">Value</param>
         /// <param name="help">Help value</param>
         /// <param name="tag">Tag</param>
-        /// <param name="id">true if shown as menu item</param>
-        internal EvaluateOption(string menu, string subMenu, string text, string value, string help, string tag, bool id)
+        /// <param name="showInMenu">true if shown as menu item</param>
+        internal EvaluateOption(string menu, string subMenu, string text, string value, string help, string tag, bool showInMenu)
         {
             Menu = menu;
             SubMenu = subMenu;
@@ -144,7 +144,7 @@ namespace GALRANIA.Common
             Value = value;
             Help = help;
             Tag = tag;
-            Id = id ? 0 : -1;
+            Id = showInMenu ? 0 : -1;
             ShowValue = string.Empty;
         }
         /// <summary>
@@ -177,19 +177,19 @@ namespace GALRANIA.Common
         /// Caption
         /// </summary>
         /// <param name="firstIndexFieldId">First index field id</param>
-        /// <param name="indexFieldValues">Index field names</param>
+        /// <param name="indexFieldNames">Index field names</param>
         /// <returns>Text may be index field value</returns>
-        internal string Caption(int firstIndexFieldId, List<string> indexFieldValues)
+        internal string Caption(int firstIndexFieldId, List<string> indexFieldNames)
         {
             if (this.Tag.StartsWith("<IndexValue") || this.Tag.StartsWith("<çàùexValue"))
             {
-                if (firstIndexFieldId + indexFieldValues.Count <= Id)
+                if (firstIndexFieldId + indexFieldNames.Count <= Id)
                 {
                     return string.Empty;
                 }
                 else
                 {
-                    string value = Utilities.GetValue(indexFieldValues, Id - firstIndexFieldId);
+                    string value = Utilities.GetValue(indexFieldNames, Id - firstIndexFieldId);
                     if (!string.IsNullOrEmpty(value))
                     {
                         return value;
@@ -302,7 +302,7 @@ namespace GALRANIA.Common
             BarSubItem[] itemLevels = { null, null };
             bool insertBeforeSeparatorGroup = false;
             int id = 0;
-            int firstIndexFiledId = -1;
+            int firstIndexFieldId = -1;
             foreach (EvaluateOption option in this.Options())
             {
                 if (0 <= option.Id)
@@ -314,10 +314,10 @@ namespace GALRANIA.Common
                         option.UpdateShow(indexFieldNames);
                         if (("<IndexValue1>" == option.Tag) || ("<çàùexValue1>" == option.Tag))
                         {
-                            firstIndexFiledId = option.Id;
+                            firstIndexFieldId = option.Id;
                         }
 
-                        string text = option.Caption(firstIndexFiledId, indexFieldNames);
+                        string text = option.Caption(firstIndexFieldId, indexFieldNames);
                         string value = option.Value;
                         switch (this.SyntaxCheck())
                         {

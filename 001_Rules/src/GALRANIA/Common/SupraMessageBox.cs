@@ -31,7 +31,7 @@ namespace GALRANIA.Common
 		{
 			SupraMessageBox smb = new SupraMessageBox();
 			smb.InitializeComponent();
-			XtraMessageBoxArgs xtraMsgboxArgss = new XtraMessageBoxArgs(
+			XtraMessageBoxArgs args = new XtraMessageBoxArgs(
 				lookAndFeel,
 				null,
 				text,
@@ -42,7 +42,7 @@ namespace GALRANIA.Common
 				DefaultBoolean.Default,
 				MessageBeepSound.Default
 			);
-			return smb.ShowMessageBoxDialog(xtraMsgboxArgss);
+			return smb.ShowMessageBoxDialog(args);
 		}
 
 		/// <summary>Yes/No question as the ValidationDialog asks it: the default button given as MessageBoxButtons (OK: 0, Yes)</summary>
@@ -70,7 +70,7 @@ namespace GALRANIA.Common
 			}
 			SupraMessageBox smb = new SupraMessageBox();
 			smb.InitializeComponent();
-			XtraMessageBoxArgs xtraMsgboxArgss = new XtraMessageBoxArgs(
+			XtraMessageBoxArgs args = new XtraMessageBoxArgs(
 				lookAndFeel,
 				null,
 				text,
@@ -81,7 +81,7 @@ namespace GALRANIA.Common
 				DefaultBoolean.Default,
 				MessageBeepSound.Default
 			);
-			return smb.ShowMessageBoxDialog(xtraMsgboxArgss);
+			return smb.ShowMessageBoxDialog(args);
 		}
 
 		private void SupraMessageBox_Load(object sender, System.EventArgs e)

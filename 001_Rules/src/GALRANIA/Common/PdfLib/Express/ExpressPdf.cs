@@ -13,7 +13,7 @@ namespace GALRANIA.Common.PdfLib.Express
 
         internal static OcrLanguage[] AvailableLanguages()
         {
-            List<OcrLanguage> arrayList = new List<OcrLanguage>();
+            List<OcrLanguage> languages = new List<OcrLanguage>();
             try
             {
                 XmlDocument xmlDocument = new XmlDocument();
@@ -26,13 +26,13 @@ namespace GALRANIA.Common.PdfLib.Express
                 xmlDocument.Load(new StringReader(text));
                 foreach (XmlNode xmlNode in xmlDocument.DocumentElement.SelectNodes("SelectedLanguages/LanguageSettings"))
                 {
-                    arrayList.Add(new OcrLanguage(xmlNode.SelectSingleNode("InternalName").InnerText, xmlNode.SelectSingleNode("DisplayName").InnerText));
+                    languages.Add(new OcrLanguage(xmlNode.SelectSingleNode("InternalName").InnerText, xmlNode.SelectSingleNode("DisplayName").InnerText));
                 }
             }
             catch (Exception)
             {
             }
-            return arrayList.ToArray();
+            return languages.ToArray();
         }
 
         internal static byte[] Serialize(List<string> ocrLanguages, bool ocrFastMode)
@@ -43,7 +43,7 @@ namespace GALRANIA.Common.PdfLib.Express
             xmlNode.AppendChild(xmlDocument.CreateElement("SupportOCR")).InnerText = "true";
             xmlNode.AppendChild(xmlDocument.CreateElement("SupportSuperCompression")).InnerText = "false";
             XmlNode xmlNode2 = xmlNode.AppendChild(xmlDocument.CreateElement("SelectedLanguages"));
-            bool flag = false;
+            bool languageAdded = false;
             foreach (OcrLanguage ocrLanguage in ExpressPdf.AvailableLanguages())
             {
                 if (-1 < ocrLanguages.IndexOf(ocrLanguage.Id))
@@ -51,10 +51,10 @@ namespace GALRANIA.Common.PdfLib.Express
                     XmlNode xmlNode3 = xmlNode2.AppendChild(xmlDocument.CreateElement("LanguageSettings"));
                     xmlNode3.AppendChild(xmlDocument.CreateElement("InternalName")).InnerText = ocrLanguage.Id;
                     xmlNode3.AppendChild(xmlDocument.CreateElement("DisplayName")).InnerText = ocrLanguage.Label;
-                    flag = true;
+                    languageAdded = true;
                 }
             }
-            if (!flag)
+            if (!languageAdded)
             {
                 XmlNode xmlNode4 = xmlNode2.AppendChild(xmlDocument.CreateElement("LanguageSettings"));
                 xmlNode4.AppendChild(xmlDocument.CreateElement("InternalName")).InnerText = "English";
