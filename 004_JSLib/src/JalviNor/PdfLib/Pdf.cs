@@ -97,9 +97,9 @@ namespace JalviNor.PdfLib
                 selectionCm.Y += pageSizeCm.Height - imageSelection.ImageSizeCm.Height;
             }
 
-            var selectionMm = new RectangleF(selectionCm.X / 2.54f, selectionCm.Y / 2.54f, selectionCm.Width / 2.54f, selectionCm.Height / 2.54f);
+            var selectionInch = new RectangleF(selectionCm.X / 2.54f, selectionCm.Y / 2.54f, selectionCm.Width / 2.54f, selectionCm.Height / 2.54f);
 
-            var selection = ImageViewer.SelectionType.Page == imageSelection.SelectionType ? new PXC_Rect { top = pageHeight, bottom = 0, left = 0, right = pageWidth } : ImageViewer.SelectionType.Top == imageSelection.SelectionType ? new PXC_Rect { top = pageHeight, bottom = pageHeight / 2, left = 0, right = pageWidth } : ImageViewer.SelectionType.Bottom == imageSelection.SelectionType ? new PXC_Rect { top = pageHeight / 2, bottom = 0, left = 0, right = pageWidth } : new PXC_Rect { top = pageHeight - selectionMm.Top * 72, bottom = pageHeight - selectionMm.Bottom * 72, left = selectionMm.Left * 72, right = selectionMm.Right * 72 };
+            var selection = ImageViewer.SelectionType.Page == imageSelection.SelectionType ? new PXC_Rect { top = pageHeight, bottom = 0, left = 0, right = pageWidth } : ImageViewer.SelectionType.Top == imageSelection.SelectionType ? new PXC_Rect { top = pageHeight, bottom = pageHeight / 2, left = 0, right = pageWidth } : ImageViewer.SelectionType.Bottom == imageSelection.SelectionType ? new PXC_Rect { top = pageHeight / 2, bottom = 0, left = 0, right = pageWidth } : new PXC_Rect { top = pageHeight - selectionInch.Top * 72, bottom = pageHeight - selectionInch.Bottom * 72, left = selectionInch.Left * 72, right = selectionInch.Right * 72 };
             var pageBox = page.get_Box(PXC_BoxType.PBox_PageBox);
             selection.top += pageBox.bottom;
             selection.left += pageBox.left;
@@ -109,8 +109,8 @@ namespace JalviNor.PdfLib
             var text = new StringBuilder();
             float fontHeight = 0;
             uint lineIndex = 0;
-            var lastCharRect = new PXC_Rect();
-            var prevLastCharRect = new PXC_Rect();
+            var wordRect = new PXC_Rect();
+            var firstCharRect = new PXC_Rect();
             var newWord = true;
             var words = new List<Word>();
 
@@ -130,12 +130,12 @@ namespace JalviNor.PdfLib
                 if (newWord)
                 {
                     if (0 < text.Length) words.Add(new Word(text.ToString(), pageIndex, fontHeight, 
-                        lastCharRect.left - pageBox.left, pageBox.top - lastCharRect.top, 
-                        lastCharRect.right - pageBox.left, pageBox.top - lastCharRect.bottom, 
-                        prevLastCharRect.left > lastCharRect.left ? ImageViewer.Orientation.LeftToRight : ImageViewer.Orientation.RightToLeft));
+                        wordRect.left - pageBox.left, pageBox.top - wordRect.top, 
+                        wordRect.right - pageBox.left, pageBox.top - wordRect.bottom, 
+                        firstCharRect.left > wordRect.left ? ImageViewer.Orientation.LeftToRight : ImageViewer.Orientation.RightToLeft));
                     text = new StringBuilder();
-                    lastCharRect = pageText.get_CharRect(charIndex);
-                    prevLastCharRect = new PXC_Rect
+                    wordRect = pageText.get_CharRect(charIndex);
+                    firstCharRect = new PXC_Rect
                     {
                         left = pageText.get_CharRect(charIndex).left,
                         top = pageText.get_CharRect(charIndex).top,
@@ -149,13 +149,13 @@ namespace JalviNor.PdfLib
                 lineIndex = pageText.get_CharLineIndex(charIndex);
                 text.Append(ch);
 
-                if (lastCharRect.top < charRect.top) lastCharRect.top = charRect.top;
-                if (lastCharRect.left > charRect.left) lastCharRect.left = charRect.left;
-                if (lastCharRect.right < charRect.right) lastCharRect.right = charRect.right;
-                if (lastCharRect.bottom > charRect.bottom) lastCharRect.bottom = charRect.bottom;
+                if (wordRect.top < charRect.top) wordRect.top = charRect.top;
+                if (wordRect.left > charRect.left) wordRect.left = charRect.left;
+                if (wordRect.right < charRect.right) wordRect.right = charRect.right;
+                if (wordRect.bottom > charRect.bottom) wordRect.bottom = charRect.bottom;
             }
 
-            if (0 < text.Length) words.Add(new Word(text.ToString(), pageIndex, fontHeight, lastCharRect.left - pageBox.left, pageBox.top - lastCharRect.top, lastCharRect.right - pageBox.left, pageBox.top - lastCharRect.bottom, prevLastCharRect.left > lastCharRect.left ? ImageViewer.Orientation.LeftToRight : ImageViewer.Orientation.RightToLeft));
+            if (0 < text.Length) words.Add(new Word(text.ToString(), pageIndex, fontHeight, wordRect.left - pageBox.left, pageBox.top - wordRect.top, wordRect.right - pageBox.left, pageBox.top - wordRect.bottom, firstCharRect.left > wordRect.left ? ImageViewer.Orientation.LeftToRight : ImageViewer.Orientation.RightToLeft));
 
             var block = new Block();
             var line = new List<Word>();

@@ -590,18 +590,18 @@ namespace GALRANIA.Common.PdfLib {
                 buffer = ReadBytes(reader, firstXRefOffset, 100);
                 int index = 0;
                 SkipKey(buffer, ref index, "xref");
-                int trailerOffset = firstXRefOffset;
+                int subsectionOffset = firstXRefOffset;
                 bool needOne;
                 do {
                     needOne = false;
                     int first = ReadInt(buffer, ref index);
                     int count = ReadInt(buffer, ref index);
                     SkipWhiteSpaces(buffer, ref index);
-                    trailerOffset += index;
+                    subsectionOffset += index;
                     if (0 < count) {
-                        result.Add(new XRef(trailerOffset, first, count));
+                        result.Add(new XRef(subsectionOffset, first, count));
                     }
-                    var trailerIndex = trailerOffset + 20 * count;
+                    var trailerIndex = subsectionOffset + 20 * count;
                     buffer = ReadBytes(reader, trailerIndex, 1000);
                     index = 0;
                     if (IsKey(buffer, ref index, "trailer")) {
@@ -612,7 +612,7 @@ namespace GALRANIA.Common.PdfLib {
                         }
                     } else {
                         needOne = true;
-                        trailerOffset = trailerIndex;
+                        subsectionOffset = trailerIndex;
                     }
                 } while (needOne);
             }
@@ -628,9 +628,9 @@ namespace GALRANIA.Common.PdfLib {
                 throw new InvalidPdfException();
             }
             SkipKey(buffer, ref index, "obj");
-            var page = ReadObject(buffer, ref index, pagesGenerationNumber);
+            var pagesObject = ReadObject(buffer, ref index, pagesGenerationNumber);
             var result = new List<int>();
-            foreach (var childObjectNbr in ReadDicoRefs(page, "Kids")) {
+            foreach (var childObjectNbr in ReadDicoRefs(pagesObject, "Kids")) {
                 var child = ReadObject(reader, m_XrefTables, childObjectNbr);
                 switch (ReadDicoString(child, "Type")) {
                 case "Page":
@@ -1130,9 +1130,9 @@ namespace GALRANIA.Common.PdfLib {
             while (true) {
                 try {
                     var key = "ImK" + keyNbr;
-                    var tags = ReadDicoRefs(dico, key);
+                    var objectNumbers = ReadDicoRefs(dico, key);
                     result.Add(key);
-                    if (tags[0] >= ObjectCount - 1) {
+                    if (objectNumbers[0] >= ObjectCount - 1) {
                         break;
                     }
                 } catch (Exception) {
