@@ -137,6 +137,22 @@ namespace MetaTool.Tests
                 Validate(rule, "12.50", "12.505", "9.99", "100.01"));
         }
 
+        /// <summary> The calculate button of a number field: twice each line of the field Value that is a number. </summary>
+        [Fact]
+        public void NumberCalculatedFromTheLinesThatAreNumbers()
+        {
+            var rule = new VRuleNumber { IndexFieldName = "Error", Label = "Error", Calculated = true, CalculatedField1 = "Value", CalculatedOperation = 2, CalculatedField2 = "2" };
+            ICbDocument document = Batch("12\nabc").GetDocument(1);
+            using (var form = new Form())
+            {
+                form.Controls.Add(rule.CreateControl("B1", () => document, 0));
+                form.Show();
+                typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form.Controls.Find("btnCalculate", true)[0], new object[] { EventArgs.Empty });
+                Assert.Equal("24.00", rule.Text);
+            }
+        }
+
         [Fact]
         public void MultiLineLineCountAndTextTypeOfEachLine()
         {

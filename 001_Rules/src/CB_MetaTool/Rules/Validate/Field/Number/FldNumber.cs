@@ -184,7 +184,11 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
             {
                 foreach (string value in m_IndexInfo[field2Index].Values)
                 {
-                    decimalList.Add(Convert.ToDecimal(value, provider));
+                    try
+                    {
+                        decimalList.Add(Convert.ToDecimal(value, provider));
+                    }
+                    catch (Exception) { }
                 }
             }
 
@@ -194,9 +198,9 @@ namespace CB_MetaTool.Rules.Validate.Field.Number
             {
                 foreach (string value in m_IndexInfo[field1Index].Values)
                 {
-                    decimal field1Value = Convert.ToDecimal(value, provider);
                     try
                     {
+                        decimal field1Value = Convert.ToDecimal(value, provider);
                         decimal decimalResult;
 
                         switch (m_Rule.CalculatedOperation)
