@@ -102,6 +102,10 @@ namespace MetaTool.Tests
             // a comparison without a field to compare is an error of the document
             rule.Condition = CRuleEditSetFieldValue.ApplyCondition.EqualTo;
             Assert.Contains("No Index field selected", Assert.ThrowsAny<Exception>(() => Export(new IExtractRule[] { rule }, "1", "", "a")).Message);
+            // so is a value naming a field that the document doesn't have: the field is not emptied
+            rule.Condition = CRuleEditSetFieldValue.ApplyCondition.NotEmpty;
+            rule.Value = EvaluateSetFieldValue.Instance.Normalize("{Index Value 9}");
+            Assert.Contains("can't be evaluated", Assert.ThrowsAny<Exception>(() => Export(new IExtractRule[] { rule }, "1", "", "a")).Message);
         }
 
         [Fact]

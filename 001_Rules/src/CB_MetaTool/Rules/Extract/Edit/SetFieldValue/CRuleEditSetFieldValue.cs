@@ -462,7 +462,7 @@ namespace CB_MetaTool.Rules.Extract.Edit.SetFieldValue
           }
           catch (Exception)
           {
-            // ignore
+            throw new Exception("Value Setup: Value can't be evaluated.");
           }
 
           // Update value
